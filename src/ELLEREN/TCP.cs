@@ -1,0 +1,189 @@
+using System;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
+
+namespace DorlaLor {
+    public class TCP2{
+        public bool onReceived = false;
+        TcpClient tcpSocket;
+        public byte[] rcvBytes = new byte[256];
+        public bool onTestConnect = false;
+        public int rcvMsgLen = 0;
+        public DateTime nowTime;
+        Thread rcvThread;
+        public bool Init(int port, string ip){
+            try{
+                tcpSocket = new TcpClient(ip, port);
+                rcvThread = new Thread(new ThreadStart(Receive));
+                return true;
+            }catch{
+                return false;
+            }
+        }
+        public bool Send(string sendMsg){
+            try{
+                onReceived = false;
+                byte[] data = Encoding.UTF8.GetBytes(sendMsg);
+                tcpSocket.GetStream().Write(data, 0, data.Length);
+                return true;
+            }catch{
+                return false;
+            }
+        }
+        public bool ByteSend(byte[] sendMsg){
+            try{
+                onReceived = false;
+                byte[] data = sendMsg;
+                tcpSocket.GetStream().Write(data, 0, data.Length);
+                return true;
+            }catch{
+                return false;
+            }
+        }
+        public void Receive(){
+            while (true){
+                try{
+                    NetworkStream ns = tcpSocket.GetStream();
+                    int readLen = ns.Read(rcvBytes, 0, rcvBytes.Length);
+                    if (onTestConnect == true){
+                        if(readLen != 0 && ns.DataAvailable == false){
+                            nowTime = DateTime.Now;
+                            rcvMsgLen = readLen;
+                            onReceived = true;
+                            onTestConnect = false;
+                        }
+                    }else{
+                        if(readLen >= 11){
+                            byte[] byte6 = new byte[]{rcvBytes[9], (byte)0, (byte)0, (byte)0};
+                            int dataLen = BitConverter.ToInt32(byte6, 0);
+                            int proLen = 11+dataLen+1;
+
+                            if (ns.DataAvailable == false && readLen >= proLen){
+                                nowTime = DateTime.Now;
+                                rcvMsgLen = readLen;
+                                onReceived = true;
+                                onTestConnect = false;
+                            }
+                        }
+                    }
+                }catch{}
+            }
+        }
+        public void TcpStartReceive(){
+            try{rcvThread.Start();}catch{}
+        }
+        public void TcpStopReceive(){
+            try{rcvThread.Interrupt();}catch{}
+        }
+        public void TcpEnd(){
+            try{
+                tcpSocket.Close();
+                rcvThread.Abort();
+            }catch{}
+        }
+        public byte[] MsgPlusCheckSum(string msg){
+            var trimMsg = msg.Replace(" ", string.Empty);
+            byte[] byteArray = new byte[trimMsg.Length / 2];
+            int n = 0;
+            for (int i = 0; i < trimMsg.Length; i+=2){
+                var a = trimMsg.Substring(i, 2);
+                byteArray[n] = Convert.ToByte(a, 16);
+                n++;
+            }
+
+            int sum = 0;
+            int length = byteArray.Length;
+            for (int i = 0; i < length; i++){
+                sum += byteArray[i];
+            }
+            byte[] sumByte = BitConverter.GetBytes(sum & 0xFF);
+
+            int newLen = length + 1;
+            byte[] newByteArray = new byte[newLen];
+            byteArray.CopyTo(newByteArray, 0);
+            newByteArray[newLen-1] += sumByte[0];
+            return newByteArray;
+        }
+    }
+    public class TCP{
+        public bool onReceived = false;
+        TcpClient tcpSocket;
+        public string rcvMsg = "";
+        public int rcvMsgLen = 0;
+        public DateTime nowTime;
+        Thread rcvThread;
+        public bool Init(int port, string ip){
+            try{
+                tcpSocket = new TcpClient(ip, port);
+                rcvThread = new Thread(new ThreadStart(Receive));
+                return true;
+            }catch{
+                return false;
+            }
+        }
+        public bool Send(string sendMsg){
+            try{
+                byte[] data = Encoding.UTF8.GetBytes(sendMsg);
+                tcpSocket.GetStream().Write(data, 0, data.Length);
+                return true;
+            }catch{
+                return false;
+            }
+        }
+        public bool ByteSend(byte[] sendMsg){
+            try{
+                byte[] data = sendMsg;
+                tcpSocket.GetStream().Write(data, 0, data.Length);
+                return true;
+            }catch{
+                return false;
+            }
+        }
+        public void Receive(){
+            while (true){
+                try{
+                    NetworkStream ns = tcpSocket.GetStream();
+                    byte[] bytes = new Byte[256];
+                    int value = ns.Read(bytes, 0, bytes.Length);
+                    if(value != 0 && ns.DataAvailable == false){
+                        if (bytes[value-1] == 0x0a || bytes[value-1] == 0x0d){
+                            Interlocked.Exchange(ref rcvMsg, Encoding.ASCII.GetString(bytes));
+                            nowTime = DateTime.Now;
+                            rcvMsgLen = value;
+                            onReceived = true;
+                        }
+                    }
+                }catch{}
+            }
+        }
+        public void TcpStartReceive(){
+            try{rcvThread.Start();}catch{}
+        }
+        public void TcpStopReceive(){
+            try{rcvThread.Interrupt();}catch{}
+        }
+        public void TcpEnd(){
+            try{
+                tcpSocket.Close();
+                rcvThread.Abort();
+            }catch{}
+        }
+        public byte[] MsgPlusCheckSum(string msg){
+            int sumValue = 0;
+            byte[] byteArray = Encoding.GetEncoding("utf-8").GetBytes(msg);
+            int length = byteArray.Length;
+
+            for (int i = 0; i < length; i++){
+                sumValue += byteArray[i];
+            }
+            byte[] sumByte = BitConverter.GetBytes(sumValue & 0xFF);
+
+            int newLen = length + 1;
+            byte[] newByteArray = new byte[newLen];
+            byteArray.CopyTo(newByteArray, 0);
+            newByteArray[newLen-1] += sumByte[0];
+            return newByteArray;
+        }
+    }
+}
