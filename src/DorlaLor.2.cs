@@ -1,6 +1,4 @@
 using Microsoft.VisualBasic;
-using Microsoft.VisualBasic.CompilerServices;
-using Microsoft.VisualBasic.PowerPacks.Printing.Compatibility.VB6;
 using System.CodeDom.Compiler;
 using System.Data.OleDb;
 using System.IO.Ports;

@@ -1,0 +1,83 @@
+namespace DorlaLor
+{
+    partial class MainForm
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.buttonConnect = new System.Windows.Forms.Button();
+            this.buttonIpAddSearch = new System.Windows.Forms.Button();
+            this.labelMachine = new System.Windows.Forms.Label();
+            this.labelMachineType = new System.Windows.Forms.Label();
+            this.progressBar1 = new System.Windows.Forms.ProgressBar();
+            this.SuspendLayout();
+            // 
+            // buttonConnect
+            // 
+            this.buttonConnect.Location = new System.Drawing.Point(12, 12);
+            this.buttonConnect.Name = "buttonConnect";
+            this.buttonConnect.Size = new System.Drawing.Size(180, 40);
+            this.buttonConnect.TabIndex = 0;
+            this.buttonConnect.Click += new System.EventHandler(this.buttonConnect_Click);
+            // 
+            // buttonIpAddSearch
+            // 
+            this.buttonIpAddSearch.Location = new System.Drawing.Point(202, 12);
+            this.buttonIpAddSearch.Name = "buttonIpAddSearch";
+            this.buttonIpAddSearch.Size = new System.Drawing.Size(180, 40);
+            this.buttonIpAddSearch.TabIndex = 1;
+            this.buttonIpAddSearch.Click += new System.EventHandler(this.buttonIpAddSearch_Click);
+            // 
+            // labelMachine
+            // 
+            this.labelMachine.AutoSize = true;
+            this.labelMachine.Location = new System.Drawing.Point(12, 140);
+            this.labelMachine.Name = "labelMachine";
+            // 
+            // labelMachineType
+            // 
+            this.labelMachineType.AutoSize = true;
+            this.labelMachineType.Location = new System.Drawing.Point(120, 140);
+            this.labelMachineType.Name = "labelMachineType";
+            this.labelMachineType.Text = "---";
+            // 
+            // progressBar1
+            // 
+            this.progressBar1.Location = new System.Drawing.Point(12, 165);
+            this.progressBar1.Name = "progressBar1";
+            this.progressBar1.Size = new System.Drawing.Size(560, 20);
+            // 
+            // MainForm
+            // 
+            this.ClientSize = new System.Drawing.Size(584, 197);
+            this.Controls.Add(this.buttonConnect);
+            this.Controls.Add(this.buttonIpAddSearch);
+            this.Controls.Add(this.labelMachine);
+            this.Controls.Add(this.labelMachineType);
+            this.Controls.Add(this.progressBar1);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.Name = "MainForm";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private System.Windows.Forms.Button buttonConnect;
+        private System.Windows.Forms.Button buttonIpAddSearch;
+        private System.Windows.Forms.Label labelMachine;
+        private System.Windows.Forms.Label labelMachineType;
+        private System.Windows.Forms.ProgressBar progressBar1;
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Windows.Forms;
+
+namespace DorlaLor
+{
+    /// <summary>
+    /// メインフォーム: 装置との接続（UDP/TCP/TCP2）を持ち、各画面を開く
+    /// </summary>
+    public partial class MainForm : Form
+    {
+        // 表示言語
+        private static LanguageFormDefine language;
+
+        // 装置との通信（各画面が共有する）
+        public UDP comUDP = new UDP();
+        public TCP comTCP = new TCP();
+        public TCP2 comTCP2 = new TCP2();
+
+        public MainForm()
+        {
+            InitializeComponent();
+            languageSet();
+        }
+
+        /// <summary>
+        /// 言語表の1フォーム分を読む（&lt;LF&gt; は改行にする）
+        /// </summary>
+        internal static LanguageFormDefine LanguageRead(int formNo)
+        {
+            LanguageFormDefine source = GlobalClass1.m_Language.Form[formNo, GlobalClass1.m_Language.SelectLanguage];
+            LanguageFormDefine result;
+            result.Button = new string[100];
+            result.Label = new string[100];
+            result.Msg = new string[100];
+            for (int i = 0; i < 100; i++)
+            {
+                result.Button[i] = (source.Button[i] ?? "").Replace("<LF>", "\r\n");
+                result.Label[i] = source.Label[i] ?? "";
+                result.Msg[i] = (source.Msg[i] ?? "").Replace("<LF>", "\r\n");
+            }
+            return result;
+        }
+
+        private void languageSet()
+        {
+            language = LanguageRead(0);
+            buttonConnect.Text = language.Button[0];
+            buttonIpAddSearch.Text = language.Button[1];
+            this.Text = language.Label[0];
+            labelMachine.Text = language.Label[1];
+        }
+
+        /// <summary>
+        /// 接続中の装置の機種を表示する
+        /// </summary>
+        public void connectTypeNameSet(string name)
+        {
+            labelMachineType.Text = name;
+        }
+
+        /// <summary>
+        /// 送信の進捗バー初期化
+        /// </summary>
+        public void progressBarInit(int max)
+        {
+            progressBar1.Value = 0;
+            progressBar1.Minimum = 0;
+            progressBar1.Maximum = max;
+            progressBar1.Update();
+        }
+
+        /// <summary>
+        /// 送信の進捗バーを1つ進める
+        /// </summary>
+        public void progressBarInc()
+        {
+            if (progressBar1.Value < progressBar1.Maximum) progressBar1.Value++;
+            progressBar1.Update();
+        }
+
+        private void buttonConnect_Click(object sender, EventArgs e)
+        {
+            new ConnectForm(this) { Owner = this }.Show();
+        }
+
+        private void buttonIpAddSearch_Click(object sender, EventArgs e)
+        {
+            new IpAddSearcForm(this) { Owner = this }.Show();
+        }
+
+        private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // 設定保存（IPアドレス検索の選択など）
+            GlobalClass1.SysytemFileWrite();
+            // 通信を閉じ、受信スレッドを止める
+            comUDP.UdpEnd();
+            comTCP.TcpEnd();
+            comTCP2.TcpEnd();
+        }
+    }
+}
