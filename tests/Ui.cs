@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -14,6 +15,11 @@ namespace DorlaLor.Tests
         public static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(owner);
+        }
+
+        public static void Call(object owner, string method, params object[] args)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(owner, args);
         }
 
         public static void Click(Form form, string control)
@@ -49,19 +55,31 @@ namespace DorlaLor.Tests
             if (failure != null) throw failure;
         }
 
-        /// <summary>Closes the next message box (or modal dialog) that opens, and returns its text.</summary>
-        public static Func<string> AnswerNextModal(Keys key = Keys.Enter)
+        /// <summary>Answers each message box that opens while <paramref name="action"/> runs; returns their texts.</summary>
+        public static List<string> MessageBoxes(Action action, DialogResult answer = DialogResult.OK)
         {
-            string text = null;
-            var timer = new Timer { Interval = 100 };
+            var texts = new List<string>();
+            var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                text = Form.ActiveForm?.Text + "|" + string.Join("|", Form.ActiveForm?.Controls.Cast<Control>().Select(c => c.Text) ?? new string[0]);
-                SendKeys.Send(key == Keys.Enter ? "{ENTER}" : "{ESC}");
-                timer.Stop();
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add(Field<string>(box, "msgbox_text"));
+                    box.DialogResult = answer;
+                }
             };
             timer.Start();
-            return () => text;
+            try { action(); }
+            finally { timer.Stop(); }
+            return texts;
+        }
+
+        /// <summary>Lets the message loop run until <paramref name="done"/> holds (at most 10 s).</summary>
+        public static void WaitFor(Func<bool> done)
+        {
+            var end = DateTime.Now.AddSeconds(10);
+            while (!done() && DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+            Assert.True(done());
         }
     }
 }
