@@ -17,6 +17,7 @@ namespace DorlaLor
         {
             this.buttonConnect = new System.Windows.Forms.Button();
             this.buttonIpAddSearch = new System.Windows.Forms.Button();
+            this.buttonOperate = new System.Windows.Forms.Button();
             this.labelMachine = new System.Windows.Forms.Label();
             this.labelMachineType = new System.Windows.Forms.Label();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
@@ -37,6 +38,14 @@ namespace DorlaLor
             this.buttonIpAddSearch.Size = new System.Drawing.Size(180, 40);
             this.buttonIpAddSearch.TabIndex = 1;
             this.buttonIpAddSearch.Click += new System.EventHandler(this.buttonIpAddSearch_Click);
+            // 
+            // buttonOperate
+            // 
+            this.buttonOperate.Location = new System.Drawing.Point(12, 62);
+            this.buttonOperate.Name = "buttonOperate";
+            this.buttonOperate.Size = new System.Drawing.Size(180, 40);
+            this.buttonOperate.TabIndex = 2;
+            this.buttonOperate.Click += new System.EventHandler(this.buttonOperate_Click);
             // 
             // labelMachine
             // 
@@ -62,6 +71,7 @@ namespace DorlaLor
             this.ClientSize = new System.Drawing.Size(584, 197);
             this.Controls.Add(this.buttonConnect);
             this.Controls.Add(this.buttonIpAddSearch);
+            this.Controls.Add(this.buttonOperate);
             this.Controls.Add(this.labelMachine);
             this.Controls.Add(this.labelMachineType);
             this.Controls.Add(this.progressBar1);
@@ -69,6 +79,7 @@ namespace DorlaLor
             this.MaximizeBox = false;
             this.Name = "MainForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Resize += new System.EventHandler(this.MainForm_Resize);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -76,6 +87,7 @@ namespace DorlaLor
 
         private System.Windows.Forms.Button buttonConnect;
         private System.Windows.Forms.Button buttonIpAddSearch;
+        private System.Windows.Forms.Button buttonOperate;
         private System.Windows.Forms.Label labelMachine;
         private System.Windows.Forms.Label labelMachineType;
         private System.Windows.Forms.ProgressBar progressBar1;

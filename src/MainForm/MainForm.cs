@@ -16,6 +16,9 @@ namespace DorlaLor
         public TCP comTCP = new TCP();
         public TCP2 comTCP2 = new TCP2();
 
+        // 操作画面
+        private OperateForm operateForm;
+
         public MainForm()
         {
             InitializeComponent();
@@ -46,6 +49,7 @@ namespace DorlaLor
             language = LanguageRead(0);
             buttonConnect.Text = language.Button[0];
             buttonIpAddSearch.Text = language.Button[1];
+            buttonOperate.Text = language.Button[2];
             this.Text = language.Label[0];
             labelMachine.Text = language.Label[1];
         }
@@ -86,6 +90,27 @@ namespace DorlaLor
         private void buttonIpAddSearch_Click(object sender, EventArgs e)
         {
             new IpAddSearcForm(this) { Owner = this }.Show();
+        }
+
+        private void buttonOperate_Click(object sender, EventArgs e)
+        {
+            if (operateForm == null || operateForm.IsDisposed)
+            {
+                operateForm = new OperateForm(this);
+                operateForm.Owner = this;
+                operateForm.Show();
+            }
+        }
+
+        /// <summary>
+        /// 最小化・元に戻すとき操作画面の子画面も合わせる
+        /// </summary>
+        private void MainForm_Resize(object sender, EventArgs e)
+        {
+            if (operateForm != null && !operateForm.IsDisposed)
+            {
+                operateForm.formSizeChanged(WindowState == FormWindowState.Minimized ? 0 : 1);
+            }
         }
 
         private void MainForm_FormClosed(object sender, FormClosedEventArgs e)

@@ -992,7 +992,7 @@ namespace DorlaLor
             timer2.Enabled = true;
         }
 
-        private static string GetLineEnd()
+        internal static string GetLineEnd()
         {
             if (GlobalClass1.m_TcpDataSendCr && GlobalClass1.m_TcpDataSendLf)
             {
@@ -1005,7 +1005,7 @@ namespace DorlaLor
             return "\r";
         }
 
-        private static string GetTraceCommand()
+        internal static string GetTraceCommand()
         {
             if (GlobalClass1.m_TraceMode && !GlobalClass1.m_LazerTraceMode)
             {
@@ -1587,6 +1587,7 @@ namespace DorlaLor
                 MessageStatusUpDate();
                 textBoxMessage.Refresh();
                 Cursor.Current = Cursors.WaitCursor;
+                TcpPortOpen();
                 if (checkBoxPurge.Checked && GlobalClass1.m_MachineData[16] != 0d)
                 {
                     SendPurgeDataWithGcodeData();
@@ -1595,6 +1596,7 @@ namespace DorlaLor
                 {
                     SendGcodeData();
                 }
+                TcpPortClose();
                 dataSending = false;
                 Cursor.Current = Cursors.Default;
                 timer2.Enabled = true;
