@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -36,6 +37,11 @@ namespace DorlaLor.Tests
         /// <summary>Runs the program's Main; <paramref name="user"/> runs inside its message loop and closes the main window.</summary>
         public static void RunProgram(Action<MainForm> user)
         {
+            // A fresh start: the shipped data files, and the flags a new process starts with.
+            string data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SystemDataFiles");
+            foreach (string file in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "src", "SystemDataFiles")))
+                File.Copy(file, Path.Combine(data, Path.GetFileName(file)), true);
+            GlobalClass1.m_TraceMode = GlobalClass1.m_LazerTraceMode = false;
             Exception failure = null;
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
