@@ -604,13 +604,13 @@ namespace DorlaLor
                                 {
                                     if (GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].MachineDataType[l] == "0")
                                     {
-                                        i = int.Parse(GlobalClass1.m_ParamMachineData[l]);
+                                        i = int.Parse(GlobalClass1.m_ParamMachineWriteData[l]);
                                         mdlRecvData = i.ToString("X8");
                                         mdlRecvData = mdlRecvData.Substring(4, 4);
                                     }
                                     else
                                     {
-                                        mdlRecvData = GlobalClass1.m_ParamMachineData[l].Substring(2, 4);
+                                        mdlRecvData = GlobalClass1.m_ParamMachineWriteData[l].Substring(2, 4);
                                     }
                                     mdlSendData += " " + mdlRecvData.Substring(2, 2) + " " + mdlRecvData.Substring(0, 2);
                                     GlobalClass1.m_ParamFromRdWrNum++;
@@ -656,13 +656,13 @@ namespace DorlaLor
                                 {
                                     if (GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].ServoDataType[l] == "0")
                                     {
-                                        i = int.Parse(GlobalClass1.m_ParamServoData[l]);
+                                        i = int.Parse(GlobalClass1.m_ParamServoWriteData[l]);
                                         mdlRecvData = i.ToString("X8");
                                         mdlRecvData = mdlRecvData.Substring(4, 4);
                                     }
                                     else
                                     {
-                                        mdlRecvData = GlobalClass1.m_ParamServoData[l].Substring(2, 4);
+                                        mdlRecvData = GlobalClass1.m_ParamServoWriteData[l].Substring(2, 4);
                                     }
                                     mdlSendData += " " + mdlRecvData.Substring(2, 2) + " " + mdlRecvData.Substring(0, 2);
                                     GlobalClass1.m_ParamFromRdWrNum++;

@@ -28,7 +28,7 @@ namespace DorlaLor.Tests
 
         static string Text(Form form, string control) { return Ui.Field<Control>(form, control).Text; }
 
-        static void Connect(OperateForm form)
+        internal static void Connect(OperateForm form)
         {
             Ui.Click(form, "buttonConnect");
             Ui.WaitFor(() => Text(form, "labelFwVerNo") == "1.0.4" && Text(form, "textBoxTankTempCurrent") == "25");

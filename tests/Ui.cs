@@ -52,13 +52,19 @@ namespace DorlaLor.Tests
                 catch (Exception ex) { failure = ex; }
                 finally
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) f.Close();
-                    main.Close();
+                    MessageBoxes(() =>
+                    {
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != main).ToList()) f.Close();
+                        main.Close();
+                    });
                 }
             };
             timer.Start();
             typeof(MainForm).Assembly.GetType("DorlaLor.Program").GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null);
-            if (failure != null) throw failure;
+            // libgdiplus is not thread-safe: finalize the closed forms' drawing objects now, while nothing draws.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
         }
 
         /// <summary>Answers each message box that opens while <paramref name="action"/> runs; returns their texts.</summary>

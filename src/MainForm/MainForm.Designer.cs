@@ -18,6 +18,10 @@ namespace DorlaLor
             this.buttonConnect = new System.Windows.Forms.Button();
             this.buttonIpAddSearch = new System.Windows.Forms.Button();
             this.buttonOperate = new System.Windows.Forms.Button();
+            this.labelPassword = new System.Windows.Forms.Label();
+            this.textBoxPassword = new System.Windows.Forms.TextBox();
+            this.buttonLogin = new System.Windows.Forms.Button();
+            this.buttonLogout = new System.Windows.Forms.Button();
             this.labelMachine = new System.Windows.Forms.Label();
             this.labelMachineType = new System.Windows.Forms.Label();
             this.progressBar1 = new System.Windows.Forms.ProgressBar();
@@ -47,6 +51,36 @@ namespace DorlaLor
             this.buttonOperate.TabIndex = 2;
             this.buttonOperate.Click += new System.EventHandler(this.buttonOperate_Click);
             // 
+            // labelPassword
+            // 
+            this.labelPassword.AutoSize = true;
+            this.labelPassword.Location = new System.Drawing.Point(12, 116);
+            this.labelPassword.Name = "labelPassword";
+            // 
+            // textBoxPassword
+            // 
+            this.textBoxPassword.Location = new System.Drawing.Point(202, 112);
+            this.textBoxPassword.Name = "textBoxPassword";
+            this.textBoxPassword.Size = new System.Drawing.Size(180, 20);
+            this.textBoxPassword.TabIndex = 3;
+            this.textBoxPassword.UseSystemPasswordChar = true;
+            // 
+            // buttonLogin
+            // 
+            this.buttonLogin.Location = new System.Drawing.Point(392, 110);
+            this.buttonLogin.Name = "buttonLogin";
+            this.buttonLogin.Size = new System.Drawing.Size(85, 24);
+            this.buttonLogin.TabIndex = 4;
+            this.buttonLogin.Click += new System.EventHandler(this.buttonLogin_Click);
+            // 
+            // buttonLogout
+            // 
+            this.buttonLogout.Location = new System.Drawing.Point(487, 110);
+            this.buttonLogout.Name = "buttonLogout";
+            this.buttonLogout.Size = new System.Drawing.Size(85, 24);
+            this.buttonLogout.TabIndex = 5;
+            this.buttonLogout.Click += new System.EventHandler(this.buttonLogout_Click);
+            // 
             // labelMachine
             // 
             this.labelMachine.AutoSize = true;
@@ -72,6 +106,10 @@ namespace DorlaLor
             this.Controls.Add(this.buttonConnect);
             this.Controls.Add(this.buttonIpAddSearch);
             this.Controls.Add(this.buttonOperate);
+            this.Controls.Add(this.labelPassword);
+            this.Controls.Add(this.textBoxPassword);
+            this.Controls.Add(this.buttonLogin);
+            this.Controls.Add(this.buttonLogout);
             this.Controls.Add(this.labelMachine);
             this.Controls.Add(this.labelMachineType);
             this.Controls.Add(this.progressBar1);
@@ -88,6 +126,10 @@ namespace DorlaLor
         private System.Windows.Forms.Button buttonConnect;
         private System.Windows.Forms.Button buttonIpAddSearch;
         private System.Windows.Forms.Button buttonOperate;
+        private System.Windows.Forms.Label labelPassword;
+        private System.Windows.Forms.TextBox textBoxPassword;
+        private System.Windows.Forms.Button buttonLogin;
+        private System.Windows.Forms.Button buttonLogout;
         private System.Windows.Forms.Label labelMachine;
         private System.Windows.Forms.Label labelMachineType;
         private System.Windows.Forms.ProgressBar progressBar1;

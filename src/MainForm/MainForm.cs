@@ -23,6 +23,7 @@ namespace DorlaLor
         {
             InitializeComponent();
             languageSet();
+            loginStateSet();
         }
 
         /// <summary>
@@ -50,6 +51,9 @@ namespace DorlaLor
             buttonConnect.Text = language.Button[0];
             buttonIpAddSearch.Text = language.Button[1];
             buttonOperate.Text = language.Button[2];
+            buttonLogin.Text = language.Button[3];
+            buttonLogout.Text = language.Button[4];
+            labelPassword.Text = language.Label[2];
             this.Text = language.Label[0];
             labelMachine.Text = language.Label[1];
         }
@@ -90,6 +94,35 @@ namespace DorlaLor
         private void buttonIpAddSearch_Click(object sender, EventArgs e)
         {
             new IpAddSearcForm(this) { Owner = this }.Show();
+        }
+
+        /// <summary>
+        /// 管理者ログイン（パラメータの書込みなど）
+        /// </summary>
+        private void buttonLogin_Click(object sender, EventArgs e)
+        {
+            if (textBoxPassword.Text != define.password)
+            {
+                MessageBox.Show(language.Msg[0], language.Msg[90]);
+                return;
+            }
+            GlobalClass1.m_LoginLevel = 1;
+            GlobalClass1.m_LoginPass = textBoxPassword.Text;
+            textBoxPassword.Text = "";
+            loginStateSet();
+        }
+
+        private void buttonLogout_Click(object sender, EventArgs e)
+        {
+            GlobalClass1.m_LoginLevel = 0;
+            GlobalClass1.m_LoginPass = "";
+            loginStateSet();
+        }
+
+        private void loginStateSet()
+        {
+            buttonLogin.Enabled = GlobalClass1.m_LoginLevel == 0;
+            buttonLogout.Enabled = GlobalClass1.m_LoginLevel != 0;
         }
 
         private void buttonOperate_Click(object sender, EventArgs e)
