@@ -103,8 +103,8 @@ namespace DorlaLor
         {
             try
             {
-                udpSocket.Close();
                 rcvThread.Abort();
+                udpSocket.Close();
             }
             catch
             {

@@ -78,8 +78,8 @@ namespace DorlaLor {
         }
         public void TcpEnd(){
             try{
-                tcpSocket.Close();
                 rcvThread.Abort();
+                tcpSocket.Close();
             }catch{}
         }
         public byte[] MsgPlusCheckSum(string msg){
@@ -165,8 +165,8 @@ namespace DorlaLor {
         }
         public void TcpEnd(){
             try{
-                tcpSocket.Close();
                 rcvThread.Abort();
+                tcpSocket.Close();
             }catch{}
         }
         public byte[] MsgPlusCheckSum(string msg){
