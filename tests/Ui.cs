@@ -86,6 +86,25 @@ namespace DorlaLor.Tests
             return texts;
         }
 
+        /// <summary>Runs <paramref name="user"/> on the modal dialog of type T that <paramref name="action"/> opens.</summary>
+        public static void Modal<T>(Action action, Action<T> user) where T : Form
+        {
+            Exception failure = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                try { user(dialog); }
+                catch (Exception ex) { failure = ex; dialog.Close(); }
+            };
+            timer.Start();
+            try { action(); }
+            finally { timer.Stop(); }
+            if (failure != null) System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(failure).Throw();
+        }
+
         /// <summary>Lets the message loop run until <paramref name="done"/> holds (at most 10 s).</summary>
         public static void WaitFor(Func<bool> done)
         {

@@ -105,8 +105,8 @@ namespace DorlaLor
             {
                 XElement prohibitedArea = new XElement("prohibitedArea");
 
-                Point smallXSmallY = area.SmallXSmallY;
-                Point largeXLargeY = area.LargeXLargeY;
+                PointF smallXSmallY = area.SmallXSmallY;
+                PointF largeXLargeY = area.LargeXLargeY;
 
                 prohibitedArea.SetElementValue("smallX", smallXSmallY.X);
                 prohibitedArea.SetElementValue("smallY", smallXSmallY.Y);

@@ -18,6 +18,7 @@ namespace DorlaLor
             this.buttonConnect = new System.Windows.Forms.Button();
             this.buttonIpAddSearch = new System.Windows.Forms.Button();
             this.buttonOperate = new System.Windows.Forms.Button();
+            this.buttonEditor = new System.Windows.Forms.Button();
             this.labelPassword = new System.Windows.Forms.Label();
             this.textBoxPassword = new System.Windows.Forms.TextBox();
             this.buttonLogin = new System.Windows.Forms.Button();
@@ -50,6 +51,14 @@ namespace DorlaLor
             this.buttonOperate.Size = new System.Drawing.Size(180, 40);
             this.buttonOperate.TabIndex = 2;
             this.buttonOperate.Click += new System.EventHandler(this.buttonOperate_Click);
+            // 
+            // buttonEditor
+            // 
+            this.buttonEditor.Location = new System.Drawing.Point(202, 62);
+            this.buttonEditor.Name = "buttonEditor";
+            this.buttonEditor.Size = new System.Drawing.Size(180, 40);
+            this.buttonEditor.TabIndex = 6;
+            this.buttonEditor.Click += new System.EventHandler(this.buttonEditor_Click);
             // 
             // labelPassword
             // 
@@ -106,6 +115,7 @@ namespace DorlaLor
             this.Controls.Add(this.buttonConnect);
             this.Controls.Add(this.buttonIpAddSearch);
             this.Controls.Add(this.buttonOperate);
+            this.Controls.Add(this.buttonEditor);
             this.Controls.Add(this.labelPassword);
             this.Controls.Add(this.textBoxPassword);
             this.Controls.Add(this.buttonLogin);
@@ -126,6 +136,7 @@ namespace DorlaLor
         private System.Windows.Forms.Button buttonConnect;
         private System.Windows.Forms.Button buttonIpAddSearch;
         private System.Windows.Forms.Button buttonOperate;
+        private System.Windows.Forms.Button buttonEditor;
         private System.Windows.Forms.Label labelPassword;
         private System.Windows.Forms.TextBox textBoxPassword;
         private System.Windows.Forms.Button buttonLogin;

@@ -51,6 +51,7 @@ namespace DorlaLor
             buttonConnect.Text = language.Button[0];
             buttonIpAddSearch.Text = language.Button[1];
             buttonOperate.Text = language.Button[2];
+            buttonEditor.Text = language.Button[5];
             buttonLogin.Text = language.Button[3];
             buttonLogout.Text = language.Button[4];
             labelPassword.Text = language.Label[2];
@@ -133,6 +134,11 @@ namespace DorlaLor
                 operateForm.Owner = this;
                 operateForm.Show();
             }
+        }
+
+        private void buttonEditor_Click(object sender, EventArgs e)
+        {
+            new EditMainForm { Owner = this }.Show();
         }
 
         /// <summary>

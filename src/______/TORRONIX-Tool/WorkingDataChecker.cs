@@ -99,7 +99,7 @@ namespace DorlaLor
             double sy = double.Parse(correctData[_sYColNum]);
             double ex = double.Parse(correctData[_eXColNum]);
             double ey = double.Parse(correctData[_eYColNum]);
-            double speed = double.Parse(correctData[_speedColNum]);
+            double speed = double.Parse(correctData[_speedColNum]) / 60;  // mm/min → mm/sec, as Saver passes it
 
             double x = CoatingCondition.CalcSCADistance(speed) * WorkingDataForm.CalcAngle(WorkingDataForm.Function.cos, ex - sx, ey - sy);
             double y = CoatingCondition.CalcSCADistance(speed) * WorkingDataForm.CalcAngle(WorkingDataForm.Function.sin, ex - sx, ey - sy);
