@@ -52,6 +52,8 @@ namespace DorlaLor
             workingDataForm?.Dispose();
             workingDataForm = new WorkingDataForm();
             workingDataForm.Owner = this;
+            workingDataForm.StartPosition = FormStartPosition.Manual;
+            workingDataForm.Location = new System.Drawing.Point(Left, Bottom);
             workingDataForm.ZAxisEvacuationModeSupport(ZAxisEvacuationModeForm.ZAxisEvacuationModeON);
             ZAxisEvacuationModeSupport(ZAxisEvacuationModeForm.ZAxisEvacuationModeON);
             workingDataForm.Show();

@@ -44,6 +44,7 @@ namespace DorlaLor
             // dataGridViewWorkingData: No, Code（指令一覧）, 数値列
             // 
             this.dataGridViewWorkingData.AllowUserToAddRows = false;
+            this.dataGridViewWorkingData.EditMode = DataGridViewEditMode.EditOnEnter;
             this.dataGridViewWorkingData.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.dataGridViewWorkingData.Location = new Point(12, 40);
             this.dataGridViewWorkingData.Name = "dataGridViewWorkingData";
