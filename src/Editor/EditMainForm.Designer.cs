@@ -33,12 +33,14 @@ namespace DorlaLor
             this.buttonCoatingCondition = NewButton("buttonCoatingCondition", 12, 50, this.buttonCoatingCondition_Click);
             this.buttonImport = NewButton("buttonImport", 324, 50, this.buttonImport_Click);
             this.buttonZAxisEvacuationMode = NewButton("buttonZAxisEvacuationMode", 168, 50, this.buttonZAxisEvacuationMode_Click);
-            this.labelPassword = new Label { Name = "labelPassword", AutoSize = true, Location = new Point(12, 96) };
-            this.textBoxPassword = new TextBox { Name = "textBoxPassword", Location = new Point(168, 92), Size = new Size(150, 20), UseSystemPasswordChar = true };
-            this.buttonLogin = NewButton("buttonLogin", 324, 88, this.buttonLogin_Click);
-            this.buttonLogout = NewButton("buttonLogout", 324, 124, this.buttonLogout_Click);
-            this.labelUser = new Label { Name = "labelUser", AutoSize = true, Location = new Point(12, 132) };
-            this.labelMode = new Label { Name = "labelMode", AutoSize = true, Location = new Point(12, 164), ForeColor = Color.Blue };
+            this.buttonMovementPreview = NewButton("buttonMovementPreview", 12, 88, this.buttonMovementPreview_Click);
+            this.buttonDrawingOption = NewButton("buttonDrawingOption", 168, 88, this.buttonDrawingOption_Click);
+            this.labelPassword = new Label { Name = "labelPassword", AutoSize = true, Location = new Point(12, 134) };
+            this.textBoxPassword = new TextBox { Name = "textBoxPassword", Location = new Point(168, 130), Size = new Size(150, 20), UseSystemPasswordChar = true };
+            this.buttonLogin = NewButton("buttonLogin", 324, 126, this.buttonLogin_Click);
+            this.buttonLogout = NewButton("buttonLogout", 324, 162, this.buttonLogout_Click);
+            this.labelUser = new Label { Name = "labelUser", AutoSize = true, Location = new Point(12, 170) };
+            this.labelMode = new Label { Name = "labelMode", AutoSize = true, Location = new Point(12, 200), ForeColor = Color.Blue };
             this.Controls.AddRange(new Control[] { labelPassword, textBoxPassword, labelUser, labelMode });
             this.openFileDialog1 = new OpenFileDialog { Filter = "XML|*.xml|*.*|*.*" };
             this.saveFileDialog1 = new SaveFileDialog { Filter = "XML|*.xml|*.*|*.*" };
@@ -46,7 +48,7 @@ namespace DorlaLor
             // 
             // EditMainForm
             // 
-            this.ClientSize = new Size(490, 190);
+            this.ClientSize = new Size(490, 226);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "EditMainForm";
@@ -63,6 +65,8 @@ namespace DorlaLor
         private Button buttonCoatingCondition;
         private Button buttonZAxisEvacuationMode;
         private Button buttonImport;
+        private Button buttonMovementPreview;
+        private Button buttonDrawingOption;
         private Label labelPassword;
         private TextBox textBoxPassword;
         private Button buttonLogin;

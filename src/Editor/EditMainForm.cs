@@ -42,6 +42,8 @@ namespace DorlaLor
             buttonLogin.Text = language.Button[5];
             buttonLogout.Text = language.Button[6];
             buttonImport.Text = language.Button[7];
+            buttonMovementPreview.Text = language.Button[8];
+            buttonDrawingOption.Text = language.Button[9];
         }
 
         /// <summary>
@@ -116,6 +118,19 @@ namespace DorlaLor
         private void buttonImport_Click(object sender, EventArgs e)
         {
             using (ImportDataForm form = new ImportDataForm(workingDataForm))
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        private void buttonMovementPreview_Click(object sender, EventArgs e)
+        {
+            new MovementPreviewForm(workingDataForm) { Owner = this }.Show();
+        }
+
+        private void buttonDrawingOption_Click(object sender, EventArgs e)
+        {
+            using (DrawingOptionForm form = new DrawingOptionForm())
             {
                 form.ShowDialog(this);
             }
