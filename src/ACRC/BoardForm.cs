@@ -252,7 +252,7 @@ namespace DorlaLor
             // 画像セットによる新規画像作成があったら
             if (_image != _board.BoardImage)
             {
-                _image.Dispose();
+                _image?.Dispose();
             }
         }
 

@@ -42,13 +42,34 @@ namespace DorlaLor
             this.labelUser = new Label { Name = "labelUser", AutoSize = true, Location = new Point(12, 170) };
             this.labelMode = new Label { Name = "labelMode", AutoSize = true, Location = new Point(12, 200), ForeColor = Color.Blue };
             this.Controls.AddRange(new Control[] { labelPassword, textBoxPassword, labelUser, labelMode });
+            // 
+            // 基板と禁止領域
+            // 
+            this.labelBoards = new Label { Name = "labelBoards", AutoSize = true, Location = new Point(490, 12) };
+            this.listBoxBoards = new ListBox { Name = "listBoxBoards", Location = new Point(490, 30), Size = new Size(190, 110) };
+            this.buttonNewBoard = NewButton("buttonNewBoard", 490, 144, this.buttonNewBoard_Click);
+            this.buttonEditBoard = NewButton("buttonEditBoard", 490, 180, this.buttonEditBoard_Click);
+            this.buttonNewBoard.Width = this.buttonEditBoard.Width = 190;
+            this.labelAreas = new Label { Name = "labelAreas", AutoSize = true, Location = new Point(690, 12) };
+            this.listBoxAreas = new ListBox { Name = "listBoxAreas", Location = new Point(690, 30), Size = new Size(300, 110), SelectionMode = SelectionMode.MultiExtended };
+            this.listBoxAreas.SelectedIndexChanged += new System.EventHandler(this.listBoxAreas_SelectedIndexChanged);
+            this.labelCorners = new Label { Name = "labelCorners", AutoSize = true, Location = new Point(690, 148) };
+            this.textBoxAreaX1 = new TextBox { Name = "textBoxAreaX1", Location = new Point(690, 166), Size = new Size(70, 20) };
+            this.textBoxAreaY1 = new TextBox { Name = "textBoxAreaY1", Location = new Point(765, 166), Size = new Size(70, 20) };
+            this.textBoxAreaX2 = new TextBox { Name = "textBoxAreaX2", Location = new Point(840, 166), Size = new Size(70, 20) };
+            this.textBoxAreaY2 = new TextBox { Name = "textBoxAreaY2", Location = new Point(915, 166), Size = new Size(70, 20) };
+            this.buttonAddArea = NewButton("buttonAddArea", 690, 192, this.buttonAddArea_Click);
+            this.buttonChangeArea = NewButton("buttonChangeArea", 840, 192, this.buttonChangeArea_Click);
+            this.buttonDeleteArea = NewButton("buttonDeleteArea", 690, 228, this.buttonDeleteArea_Click);
+            this.buttonCopyArea = NewButton("buttonCopyArea", 840, 228, this.buttonCopyArea_Click);
+            this.Controls.AddRange(new Control[] { labelBoards, listBoxBoards, labelAreas, listBoxAreas, labelCorners, textBoxAreaX1, textBoxAreaY1, textBoxAreaX2, textBoxAreaY2 });
             this.openFileDialog1 = new OpenFileDialog { Filter = "XML|*.xml|*.*|*.*" };
             this.saveFileDialog1 = new SaveFileDialog { Filter = "XML|*.xml|*.*|*.*" };
             this.folderBrowserDialog1 = new FolderBrowserDialog();
             // 
             // EditMainForm
             // 
-            this.ClientSize = new Size(490, 226);
+            this.ClientSize = new Size(1000, 266);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "EditMainForm";
@@ -67,6 +88,21 @@ namespace DorlaLor
         private Button buttonImport;
         private Button buttonMovementPreview;
         private Button buttonDrawingOption;
+        private Label labelBoards;
+        private ListBox listBoxBoards;
+        private Button buttonNewBoard;
+        private Button buttonEditBoard;
+        private Label labelAreas;
+        private ListBox listBoxAreas;
+        private Label labelCorners;
+        private TextBox textBoxAreaX1;
+        private TextBox textBoxAreaY1;
+        private TextBox textBoxAreaX2;
+        private TextBox textBoxAreaY2;
+        private Button buttonAddArea;
+        private Button buttonChangeArea;
+        private Button buttonDeleteArea;
+        private Button buttonCopyArea;
         private Label labelPassword;
         private TextBox textBoxPassword;
         private Button buttonLogin;

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DorlaLor
@@ -44,6 +46,15 @@ namespace DorlaLor
             buttonImport.Text = language.Button[7];
             buttonMovementPreview.Text = language.Button[8];
             buttonDrawingOption.Text = language.Button[9];
+            labelBoards.Text = language.Label[4];
+            labelAreas.Text = language.Label[5];
+            labelCorners.Text = language.Label[6];
+            buttonNewBoard.Text = language.Button[10];
+            buttonEditBoard.Text = language.Button[11];
+            buttonAddArea.Text = language.Button[12];
+            buttonChangeArea.Text = language.Button[13];
+            buttonDeleteArea.Text = language.Button[14];
+            buttonCopyArea.Text = language.Button[15];
         }
 
         /// <summary>
@@ -59,6 +70,113 @@ namespace DorlaLor
             workingDataForm.ZAxisEvacuationModeSupport(ZAxisEvacuationModeForm.ZAxisEvacuationModeON);
             ZAxisEvacuationModeSupport(ZAxisEvacuationModeForm.ZAxisEvacuationModeON);
             workingDataForm.Show();
+            RefreshLists();
+        }
+
+        /// <summary>
+        /// 基板と禁止領域の一覧を表示し直す
+        /// </summary>
+        private void RefreshLists()
+        {
+            listBoxBoards.Items.Clear();
+            listBoxBoards.Items.AddRange(workingDataForm.Boards.Select(board => (object)board.Name).ToArray());
+            listBoxAreas.Items.Clear();
+            listBoxAreas.Items.AddRange(workingDataForm.ProhibitedAreas.Select(area => (object)area.Name).ToArray());
+        }
+
+        private void buttonNewBoard_Click(object sender, EventArgs e)
+        {
+            Board board = new Board(language.Label[7] + (workingDataForm.Boards.Count + 1));
+            using (BoardForm form = new BoardForm(board, workingDataForm.Boards))
+            {
+                if (form.ShowDialog(this) == DialogResult.OK)
+                {
+                    workingDataForm.Boards.Add(board);
+                }
+            }
+            RefreshLists();
+        }
+
+        private void buttonEditBoard_Click(object sender, EventArgs e)
+        {
+            if (listBoxBoards.SelectedIndex < 0) return;
+            using (BoardForm form = new BoardForm(workingDataForm.Boards[listBoxBoards.SelectedIndex], workingDataForm.Boards))
+            {
+                form.ShowDialog(this);
+            }
+            RefreshLists();
+        }
+
+        private List<ProhibitedArea> SelectedAreas()
+        {
+            return listBoxAreas.SelectedIndices.Cast<int>().Select(i => workingDataForm.ProhibitedAreas[i]).ToList();
+        }
+
+        private void listBoxAreas_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            List<ProhibitedArea> areas = SelectedAreas();
+            if (areas.Count != 1) return;
+            textBoxAreaX1.Text = areas[0].SmallXSmallY.X.ToString();
+            textBoxAreaY1.Text = areas[0].SmallXSmallY.Y.ToString();
+            textBoxAreaX2.Text = areas[0].LargeXLargeY.X.ToString();
+            textBoxAreaY2.Text = areas[0].LargeXLargeY.Y.ToString();
+        }
+
+        /// <summary>
+        /// 2つの角の座標を読む（数値でない、または辺が最小長さより短いときはメッセージを出して false）
+        /// </summary>
+        private bool ReadCorners(out double x1, out double y1, out double x2, out double y2)
+        {
+            y1 = x2 = y2 = 0;
+            if (!double.TryParse(textBoxAreaX1.Text, out x1) || !double.TryParse(textBoxAreaY1.Text, out y1)
+                || !double.TryParse(textBoxAreaX2.Text, out x2) || !double.TryParse(textBoxAreaY2.Text, out y2))
+            {
+                MessageBox.Show(language.Msg[3], language.Msg[90]);
+                return false;
+            }
+            if (Math.Abs(x2 - x1) < ProhibitedArea.AreaSideLengthMin || Math.Abs(y2 - y1) < ProhibitedArea.AreaSideLengthMin)
+            {
+                MessageBox.Show(language.Msg[4] + ProhibitedArea.AreaSideLengthMin, language.Msg[90]);
+                return false;
+            }
+            return true;
+        }
+
+        private void buttonAddArea_Click(object sender, EventArgs e)
+        {
+            double x1, y1, x2, y2;
+            if (!ReadCorners(out x1, out y1, out x2, out y2)) return;
+            workingDataForm.ProhibitedAreas.Add(new ProhibitedArea((float)x1, (float)x2, (float)y1, (float)y2));
+            RefreshLists();
+        }
+
+        private void buttonChangeArea_Click(object sender, EventArgs e)
+        {
+            double x1, y1, x2, y2;
+            List<ProhibitedArea> areas = SelectedAreas();
+            if (areas.Count != 1 || !ReadCorners(out x1, out y1, out x2, out y2)) return;
+            areas[0].AlterAreaAndName(x1, x2, y1, y2);
+            RefreshLists();
+        }
+
+        private void buttonDeleteArea_Click(object sender, EventArgs e)
+        {
+            foreach (ProhibitedArea area in SelectedAreas())
+            {
+                workingDataForm.ProhibitedAreas.Remove(area);
+            }
+            RefreshLists();
+        }
+
+        private void buttonCopyArea_Click(object sender, EventArgs e)
+        {
+            List<ProhibitedArea> areas = SelectedAreas();
+            if (areas.Count == 0) return;
+            using (ProhibitedAreaCopyForm form = new ProhibitedAreaCopyForm(workingDataForm, areas))
+            {
+                form.ShowDialog(this);
+            }
+            RefreshLists();
         }
 
         public void ZAxisEvacuationModeSupport(bool on)

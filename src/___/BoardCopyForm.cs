@@ -260,7 +260,7 @@ namespace DorlaLor
             }
             else
             {
-                if (double.Parse(OffsetAndGapXTextBox.Text) < _board.BoardX && double.Parse(OffsetAndGapYTextBox.Text) < _board.BoardY)
+                if (Math.Abs(double.Parse(OffsetAndGapXTextBox.Text)) < _board.BoardX && Math.Abs(double.Parse(OffsetAndGapYTextBox.Text)) < _board.BoardY)
                 {
                     MessageBox.Show(_language.Msg[8], _language.Msg[90], MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;

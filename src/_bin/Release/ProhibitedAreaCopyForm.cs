@@ -342,10 +342,10 @@ namespace DorlaLor
 
             foreach (ProhibitedArea ProArea in baseAreas)
             {
-                float smallXSmallY_X = (float)((Math.Truncate((ProArea.SmallXSmallY.X + offsetX) * 10)) / 10);
-                float largeXLargeY_X = (float)((Math.Truncate((ProArea.LargeXLargeY.X + offsetX) * 10)) / 10);
-                float smallXSmallY_Y = (float)((Math.Truncate((ProArea.SmallXSmallY.Y + offsetY) * 10)) / 10);
-                float largeXLargeY_Y = (float)((Math.Truncate((ProArea.LargeXLargeY.Y + offsetY) * 10)) / 10);
+                float smallXSmallY_X = (float)Math.Round((ProArea.SmallXSmallY.X + offsetX), 1);
+                float largeXLargeY_X = (float)Math.Round((ProArea.LargeXLargeY.X + offsetX), 1);
+                float smallXSmallY_Y = (float)Math.Round((ProArea.SmallXSmallY.Y + offsetY), 1);
+                float largeXLargeY_Y = (float)Math.Round((ProArea.LargeXLargeY.Y + offsetY), 1);
                 newAreaList.Add(new ProhibitedArea(smallXSmallY_X, largeXLargeY_X, smallXSmallY_Y, largeXLargeY_Y));
             }
             return newAreaList;
@@ -369,13 +369,13 @@ namespace DorlaLor
                 {
                     double r2 = Math.Sqrt(Math.Pow(proArea.SmallXLargeY.X - centerX, 2.0) + Math.Pow(proArea.SmallXLargeY.Y - centerY, 2.0));
                     double theta2 = Math.Atan2(proArea.SmallXLargeY.Y - centerY, proArea.SmallXLargeY.X - centerX) * 180 / Math.PI - angle;
-                    float posX1 = (float)((Math.Truncate(((r2 * Math.Cos(theta2 * Math.PI / 180.0)) + centerX) * 10)) / 10);
-                    float posY1 = (float)((Math.Truncate(((r2 * Math.Sin(theta2 * Math.PI / 180.0)) + centerY) * 10)) / 10);
+                    float posX1 = (float)Math.Round(((r2 * Math.Cos(theta2 * Math.PI / 180.0)) + centerX), 1);
+                    float posY1 = (float)Math.Round(((r2 * Math.Sin(theta2 * Math.PI / 180.0)) + centerY), 1);
 
                     double r4 = Math.Sqrt(Math.Pow(proArea.LargeXSmallY.X - centerX, 2.0) + Math.Pow(proArea.LargeXSmallY.Y - centerY, 2.0));
                     double theta4 = Math.Atan2(proArea.LargeXSmallY.Y - centerY, proArea.LargeXSmallY.X - centerX) * 180 / Math.PI - angle;
-                    float posX2 = (float)((Math.Truncate(((r4 * Math.Cos(theta4 * Math.PI / 180.0)) + centerX) * 10)) / 10);
-                    float posY2 = (float)((Math.Truncate(((r4 * Math.Sin(theta4 * Math.PI / 180.0)) + centerY) * 10)) / 10);
+                    float posX2 = (float)Math.Round(((r4 * Math.Cos(theta4 * Math.PI / 180.0)) + centerX), 1);
+                    float posY2 = (float)Math.Round(((r4 * Math.Sin(theta4 * Math.PI / 180.0)) + centerY), 1);
 
                     newAreaList.Add(new ProhibitedArea(posX1, posX2, posY1, posY2));
                 }
@@ -383,13 +383,13 @@ namespace DorlaLor
                 {
                     double r1 = Math.Sqrt(Math.Pow(proArea.LargeXLargeY.X - centerX, 2.0) + Math.Pow(proArea.LargeXLargeY.Y - centerY, 2.0));
                     double theta1 = Math.Atan2(proArea.LargeXLargeY.Y - centerY, proArea.LargeXLargeY.X - centerX) * 180 / Math.PI - angle;
-                    float posX1 = (float)((Math.Truncate(((r1 * Math.Cos(theta1 * Math.PI / 180.0)) + centerX) * 10)) / 10);
-                    float posY1 = (float)((Math.Truncate(((r1 * Math.Sin(theta1 * Math.PI / 180.0)) + centerY) * 10)) / 10);
+                    float posX1 = (float)Math.Round(((r1 * Math.Cos(theta1 * Math.PI / 180.0)) + centerX), 1);
+                    float posY1 = (float)Math.Round(((r1 * Math.Sin(theta1 * Math.PI / 180.0)) + centerY), 1);
 
                     double r3 = Math.Sqrt(Math.Pow(proArea.SmallXSmallY.X - centerX, 2.0) + Math.Pow(proArea.SmallXSmallY.Y - centerY, 2.0));
                     double theta3 = Math.Atan2(proArea.SmallXSmallY.Y - centerY, proArea.SmallXSmallY.X - centerX) * 180 / Math.PI - angle;
-                    float posX2 = (float)((Math.Truncate(((r3 * Math.Cos(theta3 * Math.PI / 180.0)) + centerX) * 10)) / 10);
-                    float posY2 = (float)((Math.Truncate(((r3 * Math.Sin(theta3 * Math.PI / 180.0)) + centerY) * 10)) / 10);
+                    float posX2 = (float)Math.Round(((r3 * Math.Cos(theta3 * Math.PI / 180.0)) + centerX), 1);
+                    float posY2 = (float)Math.Round(((r3 * Math.Sin(theta3 * Math.PI / 180.0)) + centerY), 1);
 
                     newAreaList.Add(new ProhibitedArea(posX1, posX2, posY1, posY2));
                 }
@@ -397,13 +397,13 @@ namespace DorlaLor
                 {
                     double r1 = Math.Sqrt(Math.Pow(proArea.LargeXSmallY.X - centerX, 2.0) + Math.Pow(proArea.LargeXSmallY.Y - centerY, 2.0));
                     double theta1 = Math.Atan2(proArea.LargeXSmallY.Y - centerY, proArea.LargeXSmallY.X - centerX) * 180 / Math.PI - angle;
-                    float posX1 = (float)((Math.Truncate(((r1 * Math.Cos(theta1 * Math.PI / 180.0)) + centerX) * 10)) / 10);
-                    float posY1 = (float)((Math.Truncate(((r1 * Math.Sin(theta1 * Math.PI / 180.0)) + centerY) * 10)) / 10);
+                    float posX1 = (float)Math.Round(((r1 * Math.Cos(theta1 * Math.PI / 180.0)) + centerX), 1);
+                    float posY1 = (float)Math.Round(((r1 * Math.Sin(theta1 * Math.PI / 180.0)) + centerY), 1);
 
                     double r3 = Math.Sqrt(Math.Pow(proArea.SmallXLargeY.X - centerX, 2.0) + Math.Pow(proArea.SmallXLargeY.Y - centerY, 2.0));
                     double theta3 = Math.Atan2(proArea.SmallXLargeY.Y - centerY, proArea.SmallXLargeY.X - centerX) * 180 / Math.PI - angle;
-                    float posX2 = (float)((Math.Truncate(((r3 * Math.Cos(theta3 * Math.PI / 180.0)) + centerX) * 10)) / 10);
-                    float posY2 = (float)((Math.Truncate(((r3 * Math.Sin(theta3 * Math.PI / 180.0)) + centerY) * 10)) / 10);
+                    float posX2 = (float)Math.Round(((r3 * Math.Cos(theta3 * Math.PI / 180.0)) + centerX), 1);
+                    float posY2 = (float)Math.Round(((r3 * Math.Sin(theta3 * Math.PI / 180.0)) + centerY), 1);
 
                     newAreaList.Add(new ProhibitedArea(posX1, posX2, posY1, posY2));
                 }
