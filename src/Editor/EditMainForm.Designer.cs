@@ -35,6 +35,10 @@ namespace DorlaLor
             this.buttonZAxisEvacuationMode = NewButton("buttonZAxisEvacuationMode", 168, 50, this.buttonZAxisEvacuationMode_Click);
             this.buttonMovementPreview = NewButton("buttonMovementPreview", 12, 88, this.buttonMovementPreview_Click);
             this.buttonDrawingOption = NewButton("buttonDrawingOption", 168, 88, this.buttonDrawingOption_Click);
+            this.buttonAutoBoard = NewButton("buttonAutoBoard", 12, 266, this.buttonAutoBoard_Click);
+            this.buttonAutoAllBoards = NewButton("buttonAutoAllBoards", 168, 266, this.buttonAutoAllBoards_Click);
+            this.buttonAutoArea = NewButton("buttonAutoArea", 324, 266, this.buttonAutoArea_Click);
+            this.buttonCopyRows = NewButton("buttonCopyRows", 490, 266, this.buttonCopyRows_Click);
             this.labelPassword = new Label { Name = "labelPassword", AutoSize = true, Location = new Point(12, 134) };
             this.textBoxPassword = new TextBox { Name = "textBoxPassword", Location = new Point(168, 130), Size = new Size(150, 20), UseSystemPasswordChar = true };
             this.buttonLogin = NewButton("buttonLogin", 324, 126, this.buttonLogin_Click);
@@ -69,7 +73,7 @@ namespace DorlaLor
             // 
             // EditMainForm
             // 
-            this.ClientSize = new Size(1000, 266);
+            this.ClientSize = new Size(1000, 306);
             this.FormBorderStyle = FormBorderStyle.FixedSingle;
             this.MaximizeBox = false;
             this.Name = "EditMainForm";
@@ -88,6 +92,10 @@ namespace DorlaLor
         private Button buttonImport;
         private Button buttonMovementPreview;
         private Button buttonDrawingOption;
+        private Button buttonAutoBoard;
+        private Button buttonAutoAllBoards;
+        private Button buttonAutoArea;
+        private Button buttonCopyRows;
         private Label labelBoards;
         private ListBox listBoxBoards;
         private Button buttonNewBoard;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace DorlaLor
@@ -55,6 +56,10 @@ namespace DorlaLor
             buttonChangeArea.Text = language.Button[13];
             buttonDeleteArea.Text = language.Button[14];
             buttonCopyArea.Text = language.Button[15];
+            buttonAutoBoard.Text = language.Button[16];
+            buttonAutoAllBoards.Text = language.Button[17];
+            buttonAutoArea.Text = language.Button[18];
+            buttonCopyRows.Text = language.Button[19];
         }
 
         /// <summary>
@@ -249,6 +254,68 @@ namespace DorlaLor
         private void buttonDrawingOption_Click(object sender, EventArgs e)
         {
             using (DrawingOptionForm form = new DrawingOptionForm())
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        /// <summary>現在の行（0始まり。なければ表の末尾）</summary>
+        private int CurrentRowIndex()
+        {
+            DataGridView table = workingDataForm.WorkingDataTableRef();
+            return table.CurrentCell?.RowIndex ?? table.RowCount;
+        }
+
+        private void ShowAutoCreate(AutoCreateOptionForm form)
+        {
+            using (form)
+            {
+                form.ShowDialog(this);
+            }
+        }
+
+        private void buttonAutoBoard_Click(object sender, EventArgs e)
+        {
+            if (listBoxBoards.SelectedIndex < 0) return;
+            Board board = workingDataForm.Boards[listBoxBoards.SelectedIndex];
+            ShowAutoCreate(new AutoCreateOptionForm(workingDataForm, CurrentRowIndex(),
+                new AutoWorkingDataCreater(board, workingDataForm.ProhibitedAreas), AutoCreateOptionForm.Target.Board));
+        }
+
+        private void buttonAutoAllBoards_Click(object sender, EventArgs e)
+        {
+            if (workingDataForm.Boards.Count == 0) return;
+            ShowAutoCreate(new AutoCreateOptionForm(workingDataForm, CurrentRowIndex(),
+                workingDataForm.Boards.Select(board => new AutoWorkingDataCreater(board, workingDataForm.ProhibitedAreas)).ToList()));
+        }
+
+        /// <summary>
+        /// ワークの絵で選んだ2つの角の領域を自動作成する
+        /// </summary>
+        private void buttonAutoArea_Click(object sender, EventArgs e)
+        {
+            PointF[] corners = new PointF[2];
+            for (int i = 0; i < 2; i++)
+            {
+                using (WorkInImageForm picker = new WorkInImageForm(workingDataForm, language.Label[8 + i]))
+                {
+                    picker.ShowDialog(this);
+                    if (!picker.IsSelected) return;
+                    corners[i] = picker.SelectedPoint;
+                }
+            }
+            RectangleF area = RectangleF.FromLTRB(Math.Min(corners[0].X, corners[1].X), Math.Min(corners[0].Y, corners[1].Y),
+                Math.Max(corners[0].X, corners[1].X), Math.Max(corners[0].Y, corners[1].Y));
+            ShowAutoCreate(new AutoCreateOptionForm(workingDataForm, CurrentRowIndex(),
+                new AutoWorkingDataCreater(area, workingDataForm.ProhibitedAreas), AutoCreateOptionForm.Target.SelectedArea));
+        }
+
+        private void buttonCopyRows_Click(object sender, EventArgs e)
+        {
+            DataGridView table = workingDataForm.WorkingDataTableRef();
+            List<int> numbers = table.SelectedCells.Cast<DataGridViewCell>().Select(cell => cell.RowIndex + 1).Distinct().OrderBy(no => no).ToList();
+            if (numbers.Count == 0) return;
+            using (DataCopyForm form = new DataCopyForm(workingDataForm, numbers, CurrentRowIndex()))
             {
                 form.ShowDialog(this);
             }

@@ -367,8 +367,8 @@ namespace DorlaLor {
                     if (baseData.ElementAt(i)[j] != null)
                     {
                         if (j == WorkingDataForm.SXColNum || j == WorkingDataForm.SYColNum) {                            
-                            double x = double.Parse(baseData.ElementAt(i)[WorkingDataForm.SXColNum]);
-                            double y = double.Parse(baseData.ElementAt(i)[WorkingDataForm.SYColNum]);
+                            double x = double.Parse(baseData.ElementAt(i)[WorkingDataForm.SXColNum] ?? _workingDataForm.GetLastInstruction(WorkingDataForm.SXColNum, int.Parse(baseData.ElementAt(i)[WorkingDataForm.NoColNum])-1));
+                            double y = double.Parse(baseData.ElementAt(i)[WorkingDataForm.SYColNum] ?? _workingDataForm.GetLastInstruction(WorkingDataForm.SYColNum, int.Parse(baseData.ElementAt(i)[WorkingDataForm.NoColNum])-1));
                             double distance = Math.Sqrt(Math.Pow(x-centerX, 2) + Math.Pow(y-centerY, 2));
                             double angle2 = Math.Atan2(y-centerY, x-centerX) * 180 / Math.PI - angle;                                                        
 
@@ -400,8 +400,8 @@ namespace DorlaLor {
                         }
                         else if (j == WorkingDataForm.CXColNum || j == WorkingDataForm.CYColNum)
                         {
-                            double x = double.Parse(baseData.ElementAt(i)[WorkingDataForm.CXColNum]);
-                            double y = double.Parse(baseData.ElementAt(i)[WorkingDataForm.CYColNum]);
+                            double x = double.Parse(baseData.ElementAt(i)[WorkingDataForm.CXColNum] ?? baseData.ElementAt(i)[WorkingDataForm.SXColNum] ?? _workingDataForm.GetLastInstruction(WorkingDataForm.SXColNum, int.Parse(baseData.ElementAt(i)[WorkingDataForm.NoColNum])-1));
+                            double y = double.Parse(baseData.ElementAt(i)[WorkingDataForm.CYColNum] ?? baseData.ElementAt(i)[WorkingDataForm.SYColNum] ?? _workingDataForm.GetLastInstruction(WorkingDataForm.SYColNum, int.Parse(baseData.ElementAt(i)[WorkingDataForm.NoColNum])-1));
                             double distance = Math.Sqrt(Math.Pow(x - centerX, 2) + Math.Pow(y - centerY, 2));
                             double angle2 = Math.Atan2(y - centerY, x - centerX) * 180 / Math.PI - angle;
 

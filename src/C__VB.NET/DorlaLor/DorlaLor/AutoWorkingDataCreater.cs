@@ -10,7 +10,8 @@ namespace DorlaLor
         public enum Direction
         {
             Forward,
-            Reverse
+            Reverse,
+            Default = Forward
         }
 
         public enum AdditionalProcessing
@@ -188,7 +189,7 @@ namespace DorlaLor
                     completeData.AddRange(creater.GetXCoatData(x, y));
                     break;
                 case AdditionalProcessing.GetYCoatData:
-                    completeData.AddRange(creater.GetYCoatData(x, y));
+                    completeData.AddRange(creater.GetYCoatData(y, x));
                     break;
             }
             return completeData;

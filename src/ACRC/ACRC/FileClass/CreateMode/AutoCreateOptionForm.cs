@@ -761,7 +761,7 @@ namespace DorlaLor
             {
                 if (_devideAreaIndex == 0)
                 {
-                    allNonPictureData.AddRange(creater.GetYCoatDataByDividingWay(startY, startX));
+                    allNonPictureData.AddRange(creater.GetYCoatDataByDividingWay(startX, startY));
                 }
                 else
                 {
