@@ -70,7 +70,7 @@ namespace DorlaLor.Tests
 
                 Ui.Call(form, "buttonStart_MouseDown", form, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Ui.Click(form, "buttonStart");
-                Assert.Contains("G01 X1.0 Y1.0 Z1.0 F600", machine.DataLines);
+                Ui.WaitFor(() => machine.Lines().Contains("G01 X1.0 Y1.0 Z1.0 F600"));
                 Assert.True(GlobalClass1.m_Coating);
                 Assert.Equal("", operate.openGcodeFileName);
                 var barcode = Ui.Field<TextBox>(form, "textBoxBarcode");

@@ -108,7 +108,7 @@ namespace DorlaLor.Tests
                     Ui.Click(form, "buttonTcpConnect");
                     Ui.Field<TextBox>(form, "textBoxTestData").Text = "HELLO MACHINE";
                     Ui.Click(form, "buttonTcpDataFreeSend");
-                    Ui.WaitFor(() => machine.DataLines.Contains("HELLO MACHINE"));
+                    Ui.WaitFor(() => machine.Lines().Contains("HELLO MACHINE"));
 
                     Ui.Field<OpenFileDialog>(form, "openFileDialogConnectGfile").FileName = file;
                     Ui.Call(form, "openFileDialogConnectGfile_FileOk", form, new System.ComponentModel.CancelEventArgs());
@@ -125,8 +125,7 @@ namespace DorlaLor.Tests
                     watch.Join();
                     GlobalClass1.m_TcpDataSendDelay = "0";
                     Assert.Equal(3, highest);
-                    Ui.WaitFor(() => machine.DataLines.Count == 4);
-                    Assert.Equal(new[] { "HELLO MACHINE", "G90", "G01 X10 Y20", "M30" }, machine.DataLines);
+                    Assert.Equal(new[] { "HELLO MACHINE", "G90", "G01 X10 Y20", "M30" }, machine.WaitForLines(4));
                 });
             }
             File.Delete(file);

@@ -14,3 +14,26 @@ namespace DorlaLor.Tests
         public void Dispose() { Machine.Stop(); }
     }
 }
+
+namespace DorlaLor.Tests
+{
+    /// <summary>What the stand-in received on its data port; it arrives on the stand-in's own threads.</summary>
+    static class MachineLines
+    {
+        public static string[] Lines(this MachineStandIn.Machine machine)
+        {
+            lock (machine.DataLines) return machine.DataLines.ToArray();
+        }
+
+        public static string[] WaitForLines(this MachineStandIn.Machine machine, int count)
+        {
+            Ui.WaitFor(() => machine.Lines().Length >= count);
+            return machine.Lines();
+        }
+
+        public static void ClearLines(this MachineStandIn.Machine machine)
+        {
+            lock (machine.DataLines) machine.DataLines.Clear();
+        }
+    }
+}

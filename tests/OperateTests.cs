@@ -89,23 +89,23 @@ namespace DorlaLor.Tests
                 ChooseFile(form, "openFileDialogPurge", Purge);
                 WaitUntilReady(form);
                 Ui.Click(form, "buttonSendStart");
-                Assert.Equal(new[] { "%", "T1", "G00 Z50.0", "G01 X0.0 Y0.0 F18000.0", "G01 X10.0 Y10.0 Z1.0 F600", "M30", "%" }, machine.DataLines);
+                Assert.Equal(new[] { "%", "T1", "G00 Z50.0", "G01 X0.0 Y0.0 F18000.0", "G01 X10.0 Y10.0 Z1.0 F600", "M30", "%" }, machine.WaitForLines(7));
 
                 // The screen follows the machine: running, then ready again.
                 Ui.WaitFor(() => Text(form, "textBoxMessage") == "The machine is running.");
 
-                machine.DataLines.Clear();
+                machine.ClearLines();
                 Ui.Field<CheckBox>(form, "checkBoxTraceMode").Checked = true;
                 Ui.Field<CheckBox>(form, "checkBoxPurge").Checked = true;
                 WaitUntilReady(form);
                 Ui.Click(form, "buttonSendStart");
-                Assert.Equal(new[] { "%", "T0", "G04 P1", "G00 Z50.0", "G01 X0.0 Y0.0 F18000.0", "G01 X10.0 Y10.0 Z1.0 F600", "M30", "%" }, machine.DataLines);
+                Assert.Equal(new[] { "%", "T0", "G04 P1", "G00 Z50.0", "G01 X0.0 Y0.0 F18000.0", "G01 X10.0 Y10.0 Z1.0 F600", "M30", "%" }, machine.WaitForLines(8));
 
-                machine.DataLines.Clear();
+                machine.ClearLines();
                 Ui.Field<CheckBox>(form, "checkBoxLazerMode").Checked = true;
                 WaitUntilReady(form);
                 Ui.Click(form, "buttonPurgeStart");
-                Assert.Equal(new[] { "%", "T2", "G04 P1", "M30", "%" }, machine.DataLines);
+                Assert.Equal(new[] { "%", "T2", "G04 P1", "M30", "%" }, machine.WaitForLines(5));
             });
         }
 
@@ -150,7 +150,7 @@ namespace DorlaLor.Tests
                     "G00 X50.0 Y60.0 Z50.0", "G01 X50.0 Y60.0 Z2.0 F1200", "G04 P500", "G01 X80.0 Y60.0 F1200 P0.020 Q0.030", "G00 X80.0 Y60.0 Z50.0",
                     "G00 X50.0 Y65.0 Z50.0", "G01 X50.0 Y65.0 Z2.0 F1200", "G04 P500", "G01 X50.0 Y95.0 F1200 P0.020 Q0.030", "G00 X50.0 Y95.0 Z50.0",
                     "M30", "%",
-                }, machine.DataLines);
+                }, machine.WaitForLines(15));
             });
         }
 
@@ -163,12 +163,12 @@ namespace DorlaLor.Tests
                 ChooseFile(form, "openFileDialogGfile", Gcode);
                 Ui.WaitFor(() => Text(form, "textBoxMessage").StartsWith("Ready to start."));
                 Ui.Click(form, "buttonDemoStart");
-                Ui.WaitFor(() => machine.DataLines.Count(l => l == "M30") == 2);
+                Ui.WaitFor(() => machine.Lines().Count(l => l == "M30") == 2);
                 Ui.Click(form, "buttonDemoStop");
-                int sent = machine.DataLines.Count;
+                int sent = machine.Lines().Length;
                 var end = DateTime.Now.AddSeconds(6);
                 while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
-                Assert.Equal(sent, machine.DataLines.Count);
+                Assert.Equal(sent, machine.Lines().Length);
             }, demo: true);
         }
 
@@ -183,7 +183,7 @@ namespace DorlaLor.Tests
                 machine.AirPressureLow = true;
                 Ui.WaitFor(() => Text(form, "textBoxMessage") == "The air pressure is not OK." && Text(form, "textBoxAirPress") == "NG");
                 Assert.Equal(new[] { "Coating cannot start now." }, Ui.MessageBoxes(() => Ui.Click(form, "buttonSendStart")));
-                Assert.Empty(machine.DataLines);
+                Assert.Empty(machine.Lines());
             });
         }
     }
