@@ -63,12 +63,12 @@ namespace DorlaLor
         }
 
         /// <summary>
-        /// 空の作業データを開く（以前のものは閉じる）
+        /// 新しい作業データ（省略時は空）に替える（以前のものは閉じる）
         /// </summary>
-        private void NewWorkingData()
+        private void NewWorkingData(WorkingDataForm next = null)
         {
             workingDataForm?.Dispose();
-            workingDataForm = new WorkingDataForm();
+            workingDataForm = next ?? new WorkingDataForm();
             workingDataForm.Owner = this;
             workingDataForm.StartPosition = FormStartPosition.Manual;
             workingDataForm.Location = new System.Drawing.Point(Left, Bottom);
@@ -228,14 +228,16 @@ namespace DorlaLor
         /// </summary>
         private void OpenFile(string path)
         {
-            Loader loader = new Loader(workingDataForm, path);
+            WorkingDataForm next = new WorkingDataForm();
+            Loader loader = new Loader(next, path);
             if (!loader.HasAuthorityToLoad())
             {
+                next.Dispose();
                 MessageBox.Show(language.Msg[1], language.Msg[90]);
                 return;
             }
-            NewWorkingData();
-            new Loader(workingDataForm, path).LoadXML();
+            NewWorkingData(next);
+            loader.LoadXML();
         }
 
         private void buttonImport_Click(object sender, EventArgs e)

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
-using System.Threading;
 using System.Windows.Forms;
 
 namespace DorlaLor
@@ -198,15 +197,9 @@ namespace DorlaLor
             mainForm.progressBarInit(program.Count);
             foreach (string line in program)
             {
-                if (!mainForm.comTCP.Send(line + lineEnd))
+                if (!operateForm.SendLine(line + lineEnd, delay))
                 {
-                    MessageBox.Show(language.Msg[2], language.Msg[90]);
                     break;
-                }
-                mainForm.progressBarInc();
-                if (delay > 0)
-                {
-                    Thread.Sleep(delay);
                 }
             }
             operateForm.TcpPortClose();

@@ -1018,7 +1018,7 @@ namespace DorlaLor
             return "T1";
         }
 
-        private bool SendLine(string text, int delay)
+        internal bool SendLine(string text, int delay)
         {
             if (!mainForm.comTCP.Send(text))
             {
