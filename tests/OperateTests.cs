@@ -110,6 +110,20 @@ namespace DorlaLor.Tests
         }
 
         [Fact]
+        public void EachLineOfAFileWithoutALeadingPercentArrivesOnItsOwn()
+        {
+            WithOperateForm((main, form, machine) =>
+            {
+                Connect(form);
+                ChooseFile(form, "openFileDialogGfile", Gcode);
+                ChooseFile(form, "openFileDialogPurge", new[] { "G04 P0.2", "G01 X8.0 Y8.0 Z3.0 F600" });
+                WaitUntilReady(form);
+                Ui.Click(form, "buttonPurgeStart");
+                Assert.Equal(new[] { "%", "T1", "G04 P0.2", "G01 X8.0 Y8.0 Z3.0 F600" }, machine.WaitForLines(4));
+            });
+        }
+
+        [Fact]
         public void TheWasteLiquidCounterIsResetAfterItsConfirmation()
         {
             WithOperateForm((main, form, machine) =>
@@ -180,6 +194,8 @@ namespace DorlaLor.Tests
                 Connect(form);
                 Assert.Equal(new[] { "Coating cannot start now." }, Ui.MessageBoxes(() => Ui.Click(form, "buttonSendStart")));
                 ChooseFile(form, "openFileDialogGfile", Gcode);
+                WaitUntilReady(form);
+                Assert.Equal(new[] { "Select the purge data." }, Ui.MessageBoxes(() => Ui.Click(form, "buttonPurgeStart")));
                 machine.AirPressureLow = true;
                 Ui.WaitFor(() => Text(form, "textBoxMessage") == "The air pressure is not OK." && Text(form, "textBoxAirPress") == "NG");
                 Assert.Equal(new[] { "Coating cannot start now." }, Ui.MessageBoxes(() => Ui.Click(form, "buttonSendStart")));

@@ -176,15 +176,17 @@ namespace DorlaLor.Tests
         }
 
         [Fact]
-        public void AValueOutOfItsRangeNotANumberOrNotFourHexDigitsIsRefused()
+        public void ARefusedValueGoesBackToItsStoredValueWhichWriteAllSends()
         {
             WithParameterForm((form, machine) =>
             {
                 Assert.Equal(new[] { "The value is out of range." }, Edit(form, "Temp", 4, "200"));
-                Assert.Equal(new[] { "The PC value is not valid: it cannot be written." },
-                    Ui.MessageBoxes(() => Ui.Call(form, "dataGridViewTemp_CellContentClick", Grid(form, "Temp"), new DataGridViewCellEventArgs(6, 4))));
                 Assert.Equal(new[] { "The value is not a number." }, Edit(form, "Mac", 3, "abc"));
                 Assert.Equal(new[] { "Enter the value as 0x followed by 4 hex digits." }, Edit(form, "Servo", 3, "0x12"));
+                Assert.Equal(new object[] { "25", "0", "0x0000" }, new[] { Grid(form, "Temp")[2, 4].Value, Grid(form, "Mac")[2, 3].Value, Grid(form, "Servo")[2, 3].Value });
+                machine.Areas[0x16][4] = machine.Areas[0x17][3] = machine.Areas[0x02][3] = 7;
+                Button(form, "buttonAllParamWrite");
+                Assert.Equal(new[] { 25, 0, 0 }, new int[] { machine.Areas[0x16][4], machine.Areas[0x17][3], machine.Areas[0x02][3] });
                 Assert.Empty(Edit(form, "Temp", 4, "30"));
                 Assert.Equal("30", Grid(form, "Temp")[2, 4].Value);
             });

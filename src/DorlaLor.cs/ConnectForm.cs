@@ -53,8 +53,6 @@ namespace DorlaLor
 
             InitializeComponent();
 
-            // フォームサイズを指定する
-            this.Size = new System.Drawing.Size(896, 640);
             // フォームの表示位置を設定する
             this.StartPosition = FormStartPosition.CenterScreen;
 

@@ -22,7 +22,6 @@ namespace DorlaLor
         {
             mainForm = fm;
             InitializeComponent();
-            this.Size = new Size(604, 408);
             this.StartPosition = FormStartPosition.CenterScreen;
             languageSet();
 			initGrid();

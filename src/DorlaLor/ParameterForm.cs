@@ -30,7 +30,6 @@ namespace DorlaLor
 
             InitializeComponent();
 
-            Size = new System.Drawing.Size(976, 640);
             StartPosition = FormStartPosition.CenterScreen;
 
             GlobalClass1.m_ParamFromOpen = true;
@@ -67,6 +66,7 @@ namespace DorlaLor
                 if (e.FormattedValue.ToString() != GlobalClass1.m_ParamTempData[e.RowIndex])
                 {
                     dataGridView1.CancelEdit();
+                    e.Cancel = true;
                     message = language.Msg[0];
                     caption = language.Msg[91];
                     MessageBox.Show(message, caption);
@@ -99,6 +99,7 @@ namespace DorlaLor
                         if (int.Parse(rangeLow) > data || data > int.Parse(rangeHigh))
                         {
                             dataGridView1.CancelEdit();
+                            e.Cancel = true;
                             message = language.Msg[1];
                             caption = language.Msg[91];
                             MessageBox.Show(message, caption);
@@ -108,6 +109,7 @@ namespace DorlaLor
                     else
                     {
                         dataGridView1.CancelEdit();
+                        e.Cancel = true;
                         message = language.Msg[1];
                         caption = language.Msg[91];
                         MessageBox.Show(message, caption);
@@ -117,6 +119,7 @@ namespace DorlaLor
                 else
                 {
                     dataGridView1.CancelEdit();
+                    e.Cancel = true;
                     message = language.Msg[2];
                     caption = language.Msg[91];
                     MessageBox.Show(message, caption);
@@ -140,6 +143,7 @@ namespace DorlaLor
                         catch
                         {
                             dataGridView1.CancelEdit();
+                            e.Cancel = true;
                             message = language.Msg[2];
                             caption = language.Msg[91];
                             MessageBox.Show(message, caption);
@@ -155,6 +159,7 @@ namespace DorlaLor
                             catch
                             {
                                 dataGridView1.CancelEdit();
+                                e.Cancel = true;
                                 message = language.Msg[2];
                                 caption = language.Msg[91];
                                 MessageBox.Show(message, caption);
@@ -182,6 +187,7 @@ namespace DorlaLor
                                     if (rangeHighIndex > data3 || data3 > rangeLength)
                                     {
                                         dataGridView1.CancelEdit();
+                                        e.Cancel = true;
                                         message = language.Msg[1];
                                         caption = language.Msg[91];
                                         MessageBox.Show(message, caption);
@@ -191,6 +197,7 @@ namespace DorlaLor
                                 else
                                 {
                                     dataGridView1.CancelEdit();
+                                    e.Cancel = true;
                                     message = language.Msg[1];
                                     caption = language.Msg[91];
                                     MessageBox.Show(message, caption);
@@ -200,6 +207,7 @@ namespace DorlaLor
                             else
                             {
                                 dataGridView1.CancelEdit();
+                                e.Cancel = true;
                                 message = language.Msg[2];
                                 caption = language.Msg[91];
                                 MessageBox.Show(message, caption);
@@ -209,6 +217,7 @@ namespace DorlaLor
                         else
                         {
                             dataGridView1.CancelEdit();
+                            e.Cancel = true;
                             message = language.Msg[2];
                             caption = language.Msg[91];
                             MessageBox.Show(message, caption);
@@ -218,6 +227,7 @@ namespace DorlaLor
                     else
                     {
                         dataGridView1.CancelEdit();
+                        e.Cancel = true;
                         message = language.Msg[3];
                         caption = language.Msg[91];
                         MessageBox.Show(message, caption);
@@ -227,6 +237,7 @@ namespace DorlaLor
                 else
                 {
                     dataGridView1.CancelEdit();
+                    e.Cancel = true;
                     message = language.Msg[3];
                     caption = language.Msg[91];
                     MessageBox.Show(message, caption);
@@ -246,6 +257,7 @@ namespace DorlaLor
                 if (e.FormattedValue.ToString() != GlobalClass1.m_ParamMachineData[e.RowIndex])
                 {
                     dataGridView1.CancelEdit();
+                    e.Cancel = true;
                     message = language.Msg[71];
                     caption = language.Msg[91];
                     MessageBox.Show(message, caption);
@@ -258,6 +270,7 @@ namespace DorlaLor
                 if (e.FormattedValue.ToString() != GlobalClass1.m_ParamMachineData[e.RowIndex])
                 {
                     dataGridView1.CancelEdit();
+                    e.Cancel = true;
                     message = language.Msg[0];
                     caption = language.Msg[91];
                     MessageBox.Show(message, caption);
@@ -290,6 +303,7 @@ namespace DorlaLor
                         if (int.Parse(rangeLow) > data || data > int.Parse(rangeHigh))
                         {
                             dataGridView1.CancelEdit();
+                            e.Cancel = true;
                             message = language.Msg[1];
                             caption = language.Msg[91];
                             MessageBox.Show(message, caption);
@@ -299,6 +313,7 @@ namespace DorlaLor
                     else
                     {
                         dataGridView1.CancelEdit();
+                        e.Cancel = true;
                         message = language.Msg[1];
                         caption = language.Msg[91];
                         MessageBox.Show(message, caption);
@@ -308,6 +323,7 @@ namespace DorlaLor
                 else
                 {
                     dataGridView1.CancelEdit();
+                    e.Cancel = true;
                     message = language.Msg[2];
                     caption = language.Msg[91];
                     MessageBox.Show(message, caption);
@@ -331,6 +347,7 @@ namespace DorlaLor
                         catch
                         {
                             dataGridView1.CancelEdit();
+                            e.Cancel = true;
                             message = language.Msg[2];
                             caption = language.Msg[91];
                             MessageBox.Show(message, caption);
@@ -346,6 +363,7 @@ namespace DorlaLor
                             catch
                             {
                                 dataGridView1.CancelEdit();
+                                e.Cancel = true;
                                 message = language.Msg[2];
                                 caption = language.Msg[91];
                                 MessageBox.Show(message, caption);
@@ -373,6 +391,7 @@ namespace DorlaLor
                                     if (rangeHighIndex > data3 || data3 > rangeLength)
                                     {
                                         dataGridView1.CancelEdit();
+                                        e.Cancel = true;
                                         message = language.Msg[1];
                                         caption = language.Msg[91];
                                         MessageBox.Show(message, caption);
@@ -382,6 +401,7 @@ namespace DorlaLor
                                 else
                                 {
                                     dataGridView1.CancelEdit();
+                                    e.Cancel = true;
                                     message = language.Msg[1];
                                     caption = language.Msg[91];
                                     MessageBox.Show(message, caption);
@@ -391,6 +411,7 @@ namespace DorlaLor
                             else
                             {
                                 dataGridView1.CancelEdit();
+                                e.Cancel = true;
                                 message = language.Msg[2];
                                 caption = language.Msg[91];
                                 MessageBox.Show(message, caption);
@@ -400,6 +421,7 @@ namespace DorlaLor
                         else
                         {
                             dataGridView1.CancelEdit();
+                            e.Cancel = true;
                             message = language.Msg[2];
                             caption = language.Msg[91];
                             MessageBox.Show(message, caption);
@@ -409,6 +431,7 @@ namespace DorlaLor
                     else
                     {
                         dataGridView1.CancelEdit();
+                        e.Cancel = true;
                         message = language.Msg[3];
                         caption = language.Msg[91];
                         MessageBox.Show(message, caption);
@@ -418,6 +441,7 @@ namespace DorlaLor
                 else
                 {
                     dataGridView1.CancelEdit();
+                    e.Cancel = true;
                     message = language.Msg[3];
                     caption = language.Msg[91];
                     MessageBox.Show(message, caption);
@@ -437,6 +461,7 @@ namespace DorlaLor
                 if (e.FormattedValue.ToString() != GlobalClass1.m_ParamServoData[e.RowIndex])
                 {
                     dataGridView1.CancelEdit();
+                    e.Cancel = true;
                     message = language.Msg[71];
                     caption = language.Msg[91];
                     MessageBox.Show(message, caption);
@@ -449,6 +474,7 @@ namespace DorlaLor
                 if (e.FormattedValue.ToString() != GlobalClass1.m_ParamServoData[e.RowIndex])
                 {
                     dataGridView1.CancelEdit();
+                    e.Cancel = true;
                     message = language.Msg[0];
                     caption = language.Msg[91];
                     MessageBox.Show(message, caption);
@@ -481,6 +507,7 @@ namespace DorlaLor
                         if (int.Parse(rangeLow) > data || data > int.Parse(rangeHigh))
                         {
                             dataGridView1.CancelEdit();
+                            e.Cancel = true;
                             message = language.Msg[1];
                             caption = language.Msg[91];
                             MessageBox.Show(message, caption);
@@ -490,6 +517,7 @@ namespace DorlaLor
                     else
                     {
                         dataGridView1.CancelEdit();
+                        e.Cancel = true;
                         message = language.Msg[1];
                         caption = language.Msg[91];
                         MessageBox.Show(message, caption);
@@ -499,6 +527,7 @@ namespace DorlaLor
                 else
                 {
                     dataGridView1.CancelEdit();
+                    e.Cancel = true;
                     message = language.Msg[2];
                     caption = language.Msg[91];
                     MessageBox.Show(message, caption);
@@ -522,6 +551,7 @@ namespace DorlaLor
                         catch
                         {
                             dataGridView1.CancelEdit();
+                            e.Cancel = true;
                             message = language.Msg[2];
                             caption = language.Msg[91];
                             MessageBox.Show(message, caption);
@@ -537,6 +567,7 @@ namespace DorlaLor
                             catch
                             {
                                 dataGridView1.CancelEdit();
+                                e.Cancel = true;
                                 message = language.Msg[2];
                                 caption = language.Msg[91];
                                 MessageBox.Show(message, caption);
@@ -564,6 +595,7 @@ namespace DorlaLor
                                     if (rangeHighIndex > data3 || data3 > rangeLength)
                                     {
                                         dataGridView1.CancelEdit();
+                                        e.Cancel = true;
                                         message = language.Msg[1];
                                         caption = language.Msg[91];
                                         MessageBox.Show(message, caption);
@@ -573,6 +605,7 @@ namespace DorlaLor
                                 else
                                 {
                                     dataGridView1.CancelEdit();
+                                    e.Cancel = true;
                                     message = language.Msg[1];
                                     caption = language.Msg[91];
                                     MessageBox.Show(message, caption);
@@ -582,6 +615,7 @@ namespace DorlaLor
                             else
                             {
                                 dataGridView1.CancelEdit();
+                                e.Cancel = true;
                                 message = language.Msg[2];
                                 caption = language.Msg[91];
                                 MessageBox.Show(message, caption);
@@ -591,6 +625,7 @@ namespace DorlaLor
                         else
                         {
                             dataGridView1.CancelEdit();
+                            e.Cancel = true;
                             message = language.Msg[2];
                             caption = language.Msg[91];
                             MessageBox.Show(message, caption);
@@ -600,6 +635,7 @@ namespace DorlaLor
                     else
                     {
                         dataGridView1.CancelEdit();
+                        e.Cancel = true;
                         message = language.Msg[3];
                         caption = language.Msg[91];
                         MessageBox.Show(message, caption);
@@ -609,6 +645,7 @@ namespace DorlaLor
                 else
                 {
                     dataGridView1.CancelEdit();
+                    e.Cancel = true;
                     message = language.Msg[3];
                     caption = language.Msg[91];
                     MessageBox.Show(message, caption);

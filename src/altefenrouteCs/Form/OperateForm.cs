@@ -42,7 +42,6 @@ namespace DorlaLor
             mainForm = fm;
             SystemEvents.PowerModeChanged += new PowerModeChangedEventHandler(SystemEvents_PowerModeChanged);
             InitializeComponent();
-            Size = new Size(672, 532);
             StartPosition = FormStartPosition.CenterScreen;
 
             buttonDemoStart.Visible = GlobalClass1.m_DemoModeView;
@@ -871,7 +870,7 @@ namespace DorlaLor
                 ShowMessage(20, 90);
                 return;
             }
-            if (checkBoxPurge.Checked && openPurgeFileName == "")
+            if (openPurgeFileName == "")
             {
                 ShowMessage(21, 90);
                 return;
@@ -1053,9 +1052,8 @@ namespace DorlaLor
                     {
                         break;
                     }
-                    text += lineEnd;
                 }
-                if (!SendLine(text, delay))
+                if (!SendLine(text + lineEnd, delay))
                 {
                     return false;
                 }
