@@ -43,10 +43,21 @@ namespace DorlaLor.Tests
             table.Boards.Add(new Board("B" + (table.Boards.Count + 1)) { BoardSetX = x, BoardSetY = y, BoardX = 30, BoardY = 30, BoardZ = 2, BlankX = 5, BlankY = 5 });
         }
 
-        static void OpenBoard(EditMainForm editor, WorkingDataForm table)
+        /// <summary>Saves the job and opens it again, as a user opens a job with boards; returns the opened table.</summary>
+        static WorkingDataForm Reopen(EditMainForm editor)
         {
-            Ui.Call(editor, "RefreshLists");
+            string file = System.IO.Path.GetTempFileName();
+            Ui.Call(editor, "SaveFile", file);
+            Ui.Call(editor, "OpenFile", file);
+            System.IO.File.Delete(file);
+            return Ui.Open<WorkingDataForm>();
+        }
+
+        static WorkingDataForm OpenBoard(EditMainForm editor)
+        {
+            var table = Reopen(editor);
             Ui.Field<ListBox>(editor, "listBoxBoards").SelectedIndex = 0;
+            return table;
         }
 
         static string[] TableRows(WorkingDataForm table)
@@ -64,7 +75,7 @@ namespace DorlaLor.Tests
                 EditorTests.Row(table, "M30");
                 AddBoard(table, 100, 100);
                 table.ProhibitedAreas.Add(new ProhibitedArea(112f, 118f, 100f, 112f));
-                OpenBoard(editor, table);
+                table = OpenBoard(editor);
                 table.WorkingDataTableRef().CurrentCell = table.WorkingDataTableRef()[0, 0];
                 string[] expected =
                 {
@@ -92,7 +103,9 @@ namespace DorlaLor.Tests
             EditorTests.WithEditor((editor, table) =>
             {
                 AddBoard(table, 100, 100);
-                OpenBoard(editor, table);
+                table.ProhibitedAreas.Add(new ProhibitedArea(300.7f, 340f, 40f, 90f));
+                table = OpenBoard(editor);
+                Assert.Equal(new object[] { "SetPoint(300.7, 40) Area(39.3 * 50)" }, Ui.Field<ListBox>(editor, "listBoxAreas").Items.Cast<object>());
                 Ui.Modal<AutoCreateOptionForm>(() => Ui.Click(editor, "buttonAutoBoard"), form =>
                 {
                     Defaults(form, startX: 1, startY: 0);
@@ -115,7 +128,7 @@ namespace DorlaLor.Tests
             {
                 AddBoard(table, 100, 100);
                 AddBoard(table, 200, 100);
-                Ui.Call(editor, "RefreshLists");
+                table = Reopen(editor);
                 Ui.Modal<AutoCreateOptionForm>(() => Ui.Click(editor, "buttonAutoAllBoards"), form =>
                 {
                     Defaults(form);
@@ -170,15 +183,14 @@ namespace DorlaLor.Tests
         }
 
         [Fact]
-        public void RowsAreCopiedWithAnOffsetAndRotatedAboutACentreAndOutsideTheMachineIsRefused()
+        public void RowsAreCopiedWithAnOffsetOutsideTheMachineIsRefusedAndMovedRowsAreNumberedAgain()
         {
-            const int SX = WorkingDataForm.SXColNum, SY = WorkingDataForm.SYColNum, SZ = WorkingDataForm.SZColNum, EX = WorkingDataForm.EXColNum,
-                EY = WorkingDataForm.EYColNum, CX = WorkingDataForm.CXColNum, CZ = WorkingDataForm.CZColNum, CAngle = WorkingDataForm.CAngleColNum,
-                Speed = WorkingDataForm.SpeedColNum;
+            const int SX = WorkingDataForm.SXColNum, SY = WorkingDataForm.SYColNum, EX = WorkingDataForm.EXColNum,
+                EY = WorkingDataForm.EYColNum, EZ = WorkingDataForm.EZColNum, Speed = WorkingDataForm.SpeedColNum;
             EditorTests.WithEditor((editor, table) =>
             {
                 Assert.Equal("", EditorTests.Row(table, "G100", SX, "20.0", SY, "20.0", EX, "80.0", EY, "20.0", Speed, "3000.0"));
-                Assert.Equal("", EditorTests.Row(table, "G18 G02", SX, "40.0", SZ, "10.0", CX, "50.0", CZ, "10.0", CAngle, "90.0"));
+                Assert.Equal("", EditorTests.Row(table, "G01", EZ, "15.0"));
                 Assert.Equal(new[] { "The rows were copied." }, CopyRows(editor, table, new[] { 0, 1 }, form =>
                 {
                     Ui.Field<TextBox>(form, "CopyNumTextBox").Text = "2";
@@ -192,19 +204,55 @@ namespace DorlaLor.Tests
 
                 Assert.Equal(new[] { "The rows were copied." }, CopyRows(editor, table, new[] { 0, 1 }, form =>
                 {
-                    Ui.Field<CheckBox>(form, "NotRotateCheckBox").Checked = false;
-                    Ui.Field<TextBox>(form, "RotateCenterXTextBox").Text = "100.0";
-                    Ui.Field<TextBox>(form, "RotateCenterYTextBox").Text = "100.0";
-                    Ui.Field<ComboBox>(form, "RotateAngleComboBox").SelectedIndex = 0;
+                    Ui.Field<TextBox>(form, "OffsetXTextBox").Text = "10.0";
                     Ui.Field<CheckBox>(form, "CutCheckBox").Checked = true;
                 }));
-                // The G18 row has no SY/CY: the Y in effect is rotated, and only its X cells are written.
-                string[] rotated = TableRows(table);
-                Assert.Equal(6, rotated.Length);
-                Assert.DoesNotContain("1=G100 2=20.0 3=120.0 5=80.0 6=120.0 8=3000.0", rotated);
-                Assert.Contains("1=G100 2=120.0 3=180.0 5=120.0 6=120.0 8=3000.0", rotated);
-                Assert.Contains("1=G18 G02 2=120.0 4=10.0 5=120.0 7=20.0 10=120.0 12=10.0 13=90.0", rotated);
+                string[] moved = TableRows(table);
+                Assert.Equal(6, moved.Length);
+                Assert.DoesNotContain("1=G100 2=20.0 3=120.0 5=80.0 6=120.0 8=3000.0", moved);
+                Assert.Contains("1=G100 2=30.0 3=120.0 5=90.0 6=120.0 8=3000.0", moved);
+                var grid = table.WorkingDataTableRef();
+                Assert.Equal(new[] { "1", "2", "3", "4", "5", "6" }, Enumerable.Range(0, grid.RowCount).Select(r => grid[WorkingDataForm.NoColNum, r].Value));
             });
+        }
+
+        static string Rotate(EditMainForm editor, WorkingDataForm table, int row, int angleIndex)
+        {
+            CopyRows(editor, table, new[] { row }, form =>
+            {
+                Ui.Field<CheckBox>(form, "NotRotateCheckBox").Checked = false;
+                Ui.Field<TextBox>(form, "RotateCenterXTextBox").Text = "100.0";
+                Ui.Field<TextBox>(form, "RotateCenterYTextBox").Text = "100.0";
+                Ui.Field<ComboBox>(form, "RotateAngleComboBox").SelectedIndex = angleIndex;
+                Ui.Field<TextBox>(form, "InsertPosTextBox").Text = (table.WorkingDataTableRef().RowCount + 1).ToString();
+            });
+            int last = table.WorkingDataTableRef().RowCount - 1;
+            Assert.Equal("", table.CheckRow(last));
+            return TableRows(table)[last];
+        }
+
+        [Fact]
+        public void AnXZArcTurnedAQuarterIsTheSameArcInTheYZPlaneAndTurnedAHalfStaysInXZ()
+        {
+            const int SX = WorkingDataForm.SXColNum, SY = WorkingDataForm.SYColNum, SZ = WorkingDataForm.SZColNum, EX = WorkingDataForm.EXColNum,
+                EY = WorkingDataForm.EYColNum, CX = WorkingDataForm.CXColNum, CZ = WorkingDataForm.CZColNum, CAngle = WorkingDataForm.CAngleColNum,
+                Speed = WorkingDataForm.SpeedColNum;
+            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            EditorTests.WithEditor((editor, table) =>
+            {
+                Assert.Equal("", EditorTests.Row(table, "G100", SX, "20.0", SY, "60.0", EX, "80.0", EY, "60.0", Speed, "3000.0"));
+                // At Y 60 (in effect): from (80, Z20) about (90, Z20) a quarter turn to (90, Z10).
+                Assert.Equal("", EditorTests.Row(table, "G18 G03", SX, "80.0", SZ, "20.0", CX, "90.0", CZ, "20.0", CAngle, "90.0", Speed, "1200.0"));
+                Assert.Equal("1=G18 G03 2=80.0 4=20.0 5=90.0 7=10.0 8=1200.0 10=90.0 12=20.0 13=90.0", TableRows(table)[1]);
+
+                Assert.Equal("1=G19 G02 3=120.0 4=20.0 6=110.0 7=10.0 8=1200.0 11=110.0 12=20.0 13=90.0", Rotate(editor, table, 1, 0));
+                Assert.Equal("1=G18 G02 2=120.0 4=20.0 5=110.0 7=10.0 8=1200.0 10=110.0 12=20.0 13=90.0", Rotate(editor, table, 1, 1));
+                Assert.Equal("1=G19 G03 3=80.0 4=20.0 6=90.0 7=10.0 8=1200.0 11=90.0 12=20.0 13=90.0", Rotate(editor, table, 1, 2));
+                EditorTests.Export(editor, folder, null);
+            });
+            string[] gcode = System.IO.File.ReadAllLines(System.IO.Path.Combine(folder, "workData.gcd"));
+            Assert.Contains(gcode, line => line.StartsWith("G19 G02 Y110.0 Z10.0 J-10.0 K0.0"));
+            System.IO.Directory.Delete(folder, true);
         }
     }
 }

@@ -164,7 +164,7 @@ namespace DorlaLor.Tests
         }
     
         /// <summary>Exports the G-code folder, answering the barcode question as given (null: don't register).</summary>
-        static void Export(EditMainForm editor, string folder, string barcode)
+        internal static void Export(EditMainForm editor, string folder, string barcode)
         {
             Ui.Modal<BarcodeRegisterForm>(() => Ui.Call(editor, "ExportGcode", folder), form =>
             {
@@ -199,6 +199,28 @@ namespace DorlaLor.Tests
             Assert.True(File.Exists(Path.Combine(normal, "editData.xml")));
         }
     
+        [Fact]
+        public void AValueStillBeingTypedIsSavedAndExported()
+        {
+            string file = TempPath("typed.xml"), folder = TempPath("typed");
+            WithEditor((editor, table) =>
+            {
+                EnterJob(table);
+                var grid = table.WorkingDataTableRef();
+                grid.CurrentCell = grid[Speed, 2];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "2400.0";
+                Ui.Call(editor, "SaveFile", file);
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "1800.0";
+                Export(editor, folder, null);
+            });
+            Assert.Contains("2400.0", File.ReadAllText(file));
+            Assert.Contains("G100 X20.0 Y20.0 U80.0 V20.0 F1800.0", File.ReadAllLines(Path.Combine(folder, "workData.gcd")));
+            File.Delete(file);
+            Directory.Delete(folder, true);
+        }
+
         [Fact]
         public void AnExportWithABarcodeIsFoundBySearchingThatBarcodeOnTheOperationScreen()
         {

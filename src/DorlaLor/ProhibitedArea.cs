@@ -21,7 +21,7 @@ namespace DorlaLor
             SmallXLargeY = new PointF(left, bottom);
             LargeXSmallY = new PointF(right, top);
             LargeXLargeY = new PointF(right, bottom);
-            Name = $"SetPoint({left}, {top}) Area({(Math.Truncate((right - left) * 10)) / 10} * {(Math.Truncate((bottom - top) * 10)) / 10})";
+            Name = $"SetPoint({left}, {top}) Area({(Math.Round((right - left) * 10)) / 10} * {(Math.Round((bottom - top) * 10)) / 10})";
         }
 
 
@@ -68,7 +68,7 @@ namespace DorlaLor
             SmallXLargeY = new PointF { X = (float)left, Y = (float)bottom };
             LargeXSmallY = new PointF { X = (float)right, Y = (float)top };
             LargeXLargeY = new PointF { X = (float)right, Y = (float)bottom };
-            Name = $"SetPoint({SmallXSmallY.X},{SmallXSmallY.Y}) Area({(Math.Truncate((LargeXLargeY.X - SmallXSmallY.X) * 10)) / 10}*{(Math.Truncate((LargeXLargeY.Y - SmallXSmallY.Y) * 10)) / 10})";
+            Name = $"SetPoint({SmallXSmallY.X},{SmallXSmallY.Y}) Area({(Math.Round((LargeXLargeY.X - SmallXSmallY.X) * 10)) / 10}*{(Math.Round((LargeXLargeY.Y - SmallXSmallY.Y) * 10)) / 10})";
         }
 
         public static IEnumerable<IEnumerable<ProhibitedArea>> GroupingByContacting(IReadOnlyList<ProhibitedArea> prohibitedAreas)

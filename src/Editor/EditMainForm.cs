@@ -89,12 +89,26 @@ namespace DorlaLor
             listBoxAreas.Items.AddRange(workingDataForm.ProhibitedAreas.Select(area => (object)area.Name).ToArray());
         }
 
+        /// <summary>
+        /// 開いた画面が画面からはみ出していれば画面の中に入れる（Mono は親の中央に置いた画面を画面の外に出す）
+        /// </summary>
+        private T KeepOnScreen<T>(T form) where T : Form
+        {
+            form.Shown += (sender, e) =>
+            {
+                Rectangle screen = Screen.FromControl(form).WorkingArea;
+                form.Location = new Point(Math.Max(screen.Left, Math.Min(form.Left, screen.Right - form.Width)),
+                    Math.Max(screen.Top, Math.Min(form.Top, screen.Bottom - form.Height)));
+            };
+            return form;
+        }
+
         private void buttonNewBoard_Click(object sender, EventArgs e)
         {
             Board board = new Board(language.Label[7] + (workingDataForm.Boards.Count + 1));
             using (BoardForm form = new BoardForm(board, workingDataForm.Boards))
             {
-                if (form.ShowDialog(this) == DialogResult.OK)
+                if (KeepOnScreen(form).ShowDialog(this) == DialogResult.OK)
                 {
                     workingDataForm.Boards.Add(board);
                 }
@@ -107,7 +121,7 @@ namespace DorlaLor
             if (listBoxBoards.SelectedIndex < 0) return;
             using (BoardForm form = new BoardForm(workingDataForm.Boards[listBoxBoards.SelectedIndex], workingDataForm.Boards))
             {
-                form.ShowDialog(this);
+                KeepOnScreen(form).ShowDialog(this);
             }
             RefreshLists();
         }
@@ -179,7 +193,7 @@ namespace DorlaLor
             if (areas.Count == 0) return;
             using (ProhibitedAreaCopyForm form = new ProhibitedAreaCopyForm(workingDataForm, areas))
             {
-                form.ShowDialog(this);
+                KeepOnScreen(form).ShowDialog(this);
             }
             RefreshLists();
         }
@@ -238,27 +252,37 @@ namespace DorlaLor
             }
             NewWorkingData(next);
             loader.LoadXML();
+            RefreshLists();
         }
 
         private void buttonImport_Click(object sender, EventArgs e)
         {
+            EndTableEdit();
             using (ImportDataForm form = new ImportDataForm(workingDataForm))
             {
-                form.ShowDialog(this);
+                KeepOnScreen(form).ShowDialog(this);
             }
         }
 
         private void buttonMovementPreview_Click(object sender, EventArgs e)
         {
-            new MovementPreviewForm(workingDataForm) { Owner = this }.Show();
+            KeepOnScreen(new MovementPreviewForm(workingDataForm) { Owner = this }).Show();
         }
 
         private void buttonDrawingOption_Click(object sender, EventArgs e)
         {
             using (DrawingOptionForm form = new DrawingOptionForm())
             {
-                form.ShowDialog(this);
+                KeepOnScreen(form).ShowDialog(this);
             }
+        }
+
+        /// <summary>
+        /// 表で入力中の値を確定し、その行をチェックする（ボタンは別の画面にあるので、押しても表の入力は終わらない）
+        /// </summary>
+        private void EndTableEdit()
+        {
+            workingDataForm.WorkingDataTableRef().EndEdit();
         }
 
         /// <summary>現在の行（0始まり。なければ表の末尾）</summary>
@@ -272,7 +296,7 @@ namespace DorlaLor
         {
             using (form)
             {
-                form.ShowDialog(this);
+                KeepOnScreen(form).ShowDialog(this);
             }
         }
 
@@ -301,7 +325,7 @@ namespace DorlaLor
             {
                 using (WorkInImageForm picker = new WorkInImageForm(workingDataForm, language.Label[8 + i]))
                 {
-                    picker.ShowDialog(this);
+                    KeepOnScreen(picker).ShowDialog(this);
                     if (!picker.IsSelected) return;
                     corners[i] = picker.SelectedPoint;
                 }
@@ -314,12 +338,13 @@ namespace DorlaLor
 
         private void buttonCopyRows_Click(object sender, EventArgs e)
         {
+            EndTableEdit();
             DataGridView table = workingDataForm.WorkingDataTableRef();
             List<int> numbers = table.SelectedCells.Cast<DataGridViewCell>().Select(cell => cell.RowIndex + 1).Distinct().OrderBy(no => no).ToList();
             if (numbers.Count == 0) return;
             using (DataCopyForm form = new DataCopyForm(workingDataForm, numbers, CurrentRowIndex()))
             {
-                form.ShowDialog(this);
+                KeepOnScreen(form).ShowDialog(this);
             }
         }
 
@@ -333,6 +358,7 @@ namespace DorlaLor
 
         private void SaveFile(string path)
         {
+            EndTableEdit();
             new Saver(workingDataForm, path).SaveXML();
         }
 
@@ -349,9 +375,10 @@ namespace DorlaLor
         /// </summary>
         private void ExportGcode(string folder)
         {
+            EndTableEdit();
             using (BarcodeRegisterForm barcodeForm = new BarcodeRegisterForm())
             {
-                switch (barcodeForm.ShowDialog(this))
+                switch (KeepOnScreen(barcodeForm).ShowDialog(this))
                 {
                     case DialogResult.Yes: new Saver(workingDataForm, folder).SaveGcode(barcodeForm.Barcode); break;
                     case DialogResult.No: new Saver(workingDataForm, folder).SaveGcode(); break;
@@ -363,7 +390,7 @@ namespace DorlaLor
         {
             using (CoatingConditionForm form = new CoatingConditionForm())
             {
-                form.ShowDialog(this);
+                KeepOnScreen(form).ShowDialog(this);
             }
         }
 
@@ -371,7 +398,7 @@ namespace DorlaLor
         {
             using (ZAxisEvacuationModeForm form = new ZAxisEvacuationModeForm())
             {
-                if (form.ShowDialog(this) == DialogResult.OK)
+                if (KeepOnScreen(form).ShowDialog(this) == DialogResult.OK)
                 {
                     workingDataForm.ZAxisEvacuationModeSupport(ZAxisEvacuationModeForm.ZAxisEvacuationModeON);
                     ZAxisEvacuationModeSupport(ZAxisEvacuationModeForm.ZAxisEvacuationModeON);

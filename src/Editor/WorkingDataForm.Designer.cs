@@ -64,6 +64,7 @@ namespace DorlaLor
             }
             this.dataGridViewWorkingData.CellValidating += new DataGridViewCellValidatingEventHandler(this.dataGridViewWorkingData_CellValidating);
             this.dataGridViewWorkingData.CellEndEdit += new DataGridViewCellEventHandler(this.dataGridViewWorkingData_CellEndEdit);
+            this.dataGridViewWorkingData.RowsRemoved += new DataGridViewRowsRemovedEventHandler(this.dataGridViewWorkingData_RowsRemoved);
             // 
             // textBoxCheck: チェック結果
             // 

@@ -233,6 +233,12 @@ namespace DorlaLor
             CheckRow(e.RowIndex);
         }
 
+        // 行が消えたら（削除ボタン、行の移動）No を振り直す
+        private void dataGridViewWorkingData_RowsRemoved(object sender, DataGridViewRowsRemovedEventArgs e)
+        {
+            Renumber();
+        }
+
         private void buttonAddRow_Click(object sender, EventArgs e)
         {
             dataGridViewWorkingData.Rows.Add();
@@ -252,7 +258,6 @@ namespace DorlaLor
             {
                 dataGridViewWorkingData.Rows.Remove(row);
             }
-            Renumber();
         }
     }
 }

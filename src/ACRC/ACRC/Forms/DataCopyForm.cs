@@ -427,9 +427,48 @@ namespace DorlaLor {
                         else { row[j] = baseData.ElementAt(i)[j]; }
                     }
                 }
+                //XZ平面・YZ平面の円弧は平面ごと回転させる
+                string code = row[WorkingDataForm.CodeColNum];
+                if (code != null && (code.StartsWith("G18") || code.StartsWith("G19")))
+                {
+                    RotateArcPlane(baseData.ElementAt(i), row, centerX, centerY, angle);
+                }
                 rotateData.Add(row);
             }            
             return rotateData;
+        }
+
+        /// <summary>
+        /// G18/G19 の円弧を回転する: 始点・終点・中心を回し（平面外の座標が空なら有効な値で回す）、
+        /// 90°/270°では XZ 平面と YZ 平面が入れ替わるので座標を相手の平面の列に移し、
+        /// 回した始点・中心・角度から回した終点に届く回転方向（G02/G03）にする
+        /// </summary>
+        private void RotateArcPlane(string[] data, string[] row, double centerX, double centerY, double angle)
+        {
+            int rowIndex = int.Parse(data[WorkingDataForm.NoColNum]) - 1;
+            bool g18 = data[WorkingDataForm.CodeColNum].StartsWith("G18");
+            //RotateCopy と同じく時計回り
+            double cos = Math.Round(Math.Cos(-angle * Math.PI / 180));
+            double sin = Math.Round(Math.Sin(-angle * Math.PI / 180));
+            bool swap = sin != 0;
+            int[,] points = {
+                { WorkingDataForm.SXColNum, WorkingDataForm.SYColNum },
+                { WorkingDataForm.EXColNum, WorkingDataForm.EYColNum },
+                { WorkingDataForm.CXColNum, WorkingDataForm.CYColNum } };
+            for (int p = 0; p < points.GetLength(0); p++)
+            {
+                int xCol = points[p, 0];
+                int yCol = points[p, 1];
+                double x = double.Parse(data[xCol] ?? data[WorkingDataForm.SXColNum] ?? _workingDataForm.GetLastInstruction(WorkingDataForm.SXColNum, rowIndex));
+                double y = double.Parse(data[yCol] ?? data[WorkingDataForm.SYColNum] ?? _workingDataForm.GetLastInstruction(WorkingDataForm.SYColNum, rowIndex));
+                row[xCol] = data[swap ? yCol : xCol] == null ? null : (centerX + (x - centerX) * cos - (y - centerY) * sin).ToString("f1");
+                row[yCol] = data[swap ? xCol : yCol] == null ? null : (centerY + (x - centerX) * sin + (y - centerY) * cos).ToString("f1");
+            }
+
+            //円弧の平面の第1軸（G18はX、G19はY）が逆向きになったら回転方向も逆
+            double firstAxis = g18 ? cos + sin : cos - sin;
+            string direction = data[WorkingDataForm.CodeColNum].Contains("G02") == (firstAxis > 0) ? "G02" : "G03";
+            row[WorkingDataForm.CodeColNum] = (g18 != swap ? "G18 " : "G19 ") + direction;
         }
         //-----------
 
