@@ -29,10 +29,20 @@ namespace DorlaLor
         {
             language = MainForm.LanguageRead(formNo);
             this.Text = language.Label[0];
-            for (int i = 0; i < labels.Count; i++)
-            {
-                labels[i].Text = language.Label[i + 1];
-            }
+            labelMoveMode.Text = language.Label[1];
+            labelDirection.Text = language.Label[2];
+            labelAngle.Text = language.Label[3];
+            labelLength.Text = language.Label[4];
+            labelStartX.Text = language.Label[5];
+            labelStartY.Text = language.Label[6];
+            labelPitch.Text = language.Label[7];
+            labelBoardThick.Text = language.Label[8];
+            labelHeight.Text = language.Label[9];
+            labelSpeed.Text = language.Label[10];
+            labelOffset.Text = language.Label[11];
+            labelWaitTime.Text = language.Label[12];
+            labelValveOnDelay.Text = language.Label[13];
+            labelValveOffDelay.Text = language.Label[14];
             comboBoxMoveMode.Items.AddRange(new object[] { language.Label[20], language.Label[21] });
             comboBoxDirection.Items.AddRange(new object[] { language.Label[22], language.Label[23] });
             checkBoxOffsetUse.Text = language.Label[24];
@@ -73,6 +83,8 @@ namespace DorlaLor
         {
             int angle;
             double number;
+            TextBox[] numberBoxes = { textBoxLength, textBoxStartX, textBoxStartY, textBoxPitch, textBoxBoardThick, textBoxHeight, textBoxSpeed,
+                textBoxOffset, textBoxWaitTime, textBoxValveOnDelay, textBoxValveOffDelay };
             foreach (TextBox box in numberBoxes)
             {
                 if (!double.TryParse(box.Text, out number))
