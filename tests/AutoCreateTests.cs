@@ -237,7 +237,7 @@ namespace DorlaLor.Tests
             const int SX = WorkingDataForm.SXColNum, SY = WorkingDataForm.SYColNum, SZ = WorkingDataForm.SZColNum, EX = WorkingDataForm.EXColNum,
                 EY = WorkingDataForm.EYColNum, CX = WorkingDataForm.CXColNum, CZ = WorkingDataForm.CZColNum, CAngle = WorkingDataForm.CAngleColNum,
                 Speed = WorkingDataForm.SpeedColNum;
-            string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+            string folder = EditorTests.TempPath("turned");
             EditorTests.WithEditor((editor, table) =>
             {
                 Assert.Equal("", EditorTests.Row(table, "G100", SX, "20.0", SY, "60.0", EX, "80.0", EY, "60.0", Speed, "3000.0"));

@@ -96,7 +96,7 @@ namespace DorlaLor.Tests
             });
         }
     
-        static string TempPath(string name)
+        internal static string TempPath(string name)
         {
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "-" + name);
         }
