@@ -99,10 +99,8 @@ namespace DorlaLor
     
     public static Image DeserializeImage(string base64String)
     {
-      using (var ms = new MemoryStream(System.Convert.FromBase64String(base64String)))
-      {
-        return Image.FromStream(ms);
-      }
+      // The stream stays open for the image's lifetime, as Image.FromStream requires
+      return Image.FromStream(new MemoryStream(System.Convert.FromBase64String(base64String)));
     }
   }
 

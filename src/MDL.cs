@@ -146,6 +146,11 @@ namespace DorlaLor
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
                                 }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）
+                                    GlobalClass1.m_ParamFromRdWrError = true;
+                                }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqNo = -1;
                                 seqEnd = true;
@@ -193,6 +198,11 @@ namespace DorlaLor
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
                                 }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）
+                                    GlobalClass1.m_ParamFromRdWrError = true;
+                                }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqNo = -1;
                                 seqEnd = true;
@@ -239,6 +249,11 @@ namespace DorlaLor
                                     {
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
+                                }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）
+                                    GlobalClass1.m_ParamFromRdWrError = true;
                                 }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqNo = -1;
@@ -289,6 +304,12 @@ namespace DorlaLor
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
                                 }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）、シーケンスを抜ける
+                                    seqNo = -1;
+                                    GlobalClass1.m_ParamFromRdWrError = true;
+                                }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqEnd = true;
                                 break;
@@ -336,6 +357,12 @@ namespace DorlaLor
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
                                 }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）、シーケンスを抜ける
+                                    seqNo = -1;
+                                    GlobalClass1.m_ParamFromRdWrError = true;
+                                }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqEnd = true;
                                 break;
@@ -381,6 +408,11 @@ namespace DorlaLor
                                     {
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
+                                }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）
+                                    GlobalClass1.m_ParamFromRdWrError = true;
                                 }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqNo = -1;
@@ -435,6 +467,12 @@ namespace DorlaLor
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
                                 }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）、シーケンスを抜ける
+                                    seqNo = -1;
+                                    GlobalClass1.m_ParamFromRdWrError = true;
+                                }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqEnd = true;
                                 break;
@@ -486,6 +524,12 @@ namespace DorlaLor
                                         seqNo = -1; // シーケンスを抜ける
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
+                                }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）、シーケンスを抜ける
+                                    seqNo = -1;
+                                    GlobalClass1.m_ParamFromRdWrError = true;
                                 }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqEnd = true;
@@ -539,6 +583,12 @@ namespace DorlaLor
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
                                 }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）、シーケンスを抜ける
+                                    seqNo = -1;
+                                    GlobalClass1.m_ParamFromRdWrError = true;
+                                }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqEnd = true;
                                 break;
@@ -590,6 +640,12 @@ namespace DorlaLor
                                         seqNo = -1; // シーケンスを抜ける
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
+                                }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）、シーケンスを抜ける
+                                    seqNo = -1;
+                                    GlobalClass1.m_ParamFromRdWrError = true;
                                 }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqEnd = true;
@@ -643,6 +699,12 @@ namespace DorlaLor
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
                                 }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）、シーケンスを抜ける
+                                    seqNo = -1;
+                                    GlobalClass1.m_ParamFromRdWrError = true;
+                                }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqEnd = true;
                                 break;
@@ -695,6 +757,12 @@ namespace DorlaLor
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
                                 }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）、シーケンスを抜ける
+                                    seqNo = -1;
+                                    GlobalClass1.m_ParamFromRdWrError = true;
+                                }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqEnd = true;
                                 break;
@@ -737,6 +805,11 @@ namespace DorlaLor
                                     {
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
+                                }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）
+                                    GlobalClass1.m_ParamFromRdWrError = true;
                                 }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqNo = -1;
@@ -782,6 +855,11 @@ namespace DorlaLor
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
                                 }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）
+                                    GlobalClass1.m_ParamFromRdWrError = true;
+                                }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqNo = -1;
                                 seqEnd = true;
@@ -825,6 +903,11 @@ namespace DorlaLor
                                     {
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
+                                }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）
+                                    GlobalClass1.m_ParamFromRdWrError = true;
                                 }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqNo = -1;
@@ -871,6 +954,12 @@ namespace DorlaLor
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
                                 }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）、シーケンスを抜ける
+                                    seqNo = -1;
+                                    GlobalClass1.m_ParamFromRdWrError = true;
+                                }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqEnd = true;
                                 break;
@@ -915,6 +1004,12 @@ namespace DorlaLor
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
                                 }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）、シーケンスを抜ける
+                                    seqNo = -1;
+                                    GlobalClass1.m_ParamFromRdWrError = true;
+                                }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqEnd = true;
                                 break;
@@ -958,6 +1053,12 @@ namespace DorlaLor
                                         seqNo = -1; // シーケンスを抜ける
                                         GlobalClass1.m_ParamFromRdWrError = true;
                                     }
+                                }
+                                else
+                                {
+                                    // 応答がなかったら（タイムアウト）、シーケンスを抜ける
+                                    seqNo = -1;
+                                    GlobalClass1.m_ParamFromRdWrError = true;
                                 }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqEnd = true;
@@ -1122,7 +1223,7 @@ namespace DorlaLor
                                     rcvTimeOut++;
                                     if (rcvTimeOut > 15)
                                     {
-                                        GlobalClass1.m_Tcp2Receive = null;
+                                        Array.Clear(GlobalClass1.m_Tcp2Receive, 0, GlobalClass1.m_Tcp2Receive.Length);
                                         GlobalClass1.m_Tcp2ReceiveLen = 0;
                                         mdlRecvData = "";
                                         rcvTimeOut = 0;
@@ -1527,7 +1628,10 @@ namespace DorlaLor
                                         GlobalClass1.m_MdlData.WasteLiquidCurrent = "0";
                                     }
                                 }
-                                GlobalClass1.m_MachineData[17]=double.Parse(GlobalClass1.m_MdlData.WasteLiquidCurrent);
+                                if (GlobalClass1.m_MdlData.WasteLiquidCurrent != "")    // まだ一度も値を受け取っていなければそのまま
+                                {
+                                    GlobalClass1.m_MachineData[17] = GlobalClass1.m_MdlData.WasteLiquidCurrent.StartsWith("0x") ? Convert.ToInt32(GlobalClass1.m_MdlData.WasteLiquidCurrent, 16) : double.Parse(GlobalClass1.m_MdlData.WasteLiquidCurrent);
+                                }
                                 GlobalClass1.m_Tcp2ReceiveLen = 0;
                                 seqNo = 8;
                                 seqEnd = true;
@@ -1681,7 +1785,7 @@ namespace DorlaLor
                                         else
                                         {
                                             mdlRecvData = "0x" + (data[1].ToString("X2")) + (data[0].ToString("X2"));
-                                            GlobalClass1.m_MachinePurgeTime = int.Parse(mdlRecvData);
+                                            GlobalClass1.m_MachinePurgeTime = Convert.ToInt32(mdlRecvData, 16);
                                         }
                                     }
                                     else
@@ -1732,7 +1836,7 @@ namespace DorlaLor
                                         }
                                         else
                                         {
-                                            mdlRecvData = "00" + GlobalClass1.m_MachineData[21].ToString("X2");
+                                            mdlRecvData = "00" + ((int)GlobalClass1.m_MachineData[21]).ToString("X2");
                                         }
                                     }
                                     mdlSendData += " " + mdlRecvData.Substring(2, 2) + " " + mdlRecvData.Substring(0, 2);
@@ -1778,7 +1882,7 @@ namespace DorlaLor
                                     rcvTimeOut++;
                                     if (rcvTimeOut > 15)
                                     {
-                                        GlobalClass1.m_Tcp2Receive = null;
+                                        Array.Clear(GlobalClass1.m_Tcp2Receive, 0, GlobalClass1.m_Tcp2Receive.Length);
                                         GlobalClass1.m_Tcp2ReceiveLen = 0;
                                         mdlRecvData = "";
                                         rcvTimeOut = 0;

@@ -72,6 +72,10 @@ namespace DorlaLor
                         rcvArrayCnt++;
                     }
                 }
+                catch (ObjectDisposedException)
+                {
+                    return;     // ソケットが閉じられた
+                }
                 catch
                 {
                 }

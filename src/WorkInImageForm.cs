@@ -88,10 +88,13 @@ namespace DorlaLor
 
         private void DrawTargetSite(Point point)
         {
-            Graphics g = pictureBox1.CreateGraphics();
-            g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighSpeed;
-            g.DrawLine(new Pen(Color.Red, 2), new Point(point.X, 0), new Point(point.X, pictureBox1.Image.Height));
-            g.DrawLine(new Pen(Color.Red, 2), new Point(0, point.Y), new Point(pictureBox1.Image.Width, point.Y));
+            using (Graphics g = pictureBox1.CreateGraphics())
+            using (Pen pen = new Pen(Color.Red, 2))
+            {
+                g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.HighSpeed;
+                g.DrawLine(pen, new Point(point.X, 0), new Point(point.X, pictureBox1.Image.Height));
+                g.DrawLine(pen, new Point(0, point.Y), new Point(pictureBox1.Image.Width, point.Y));
+            }
         }
     }
 }

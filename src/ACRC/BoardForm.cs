@@ -332,6 +332,8 @@ namespace DorlaLor
             {
                 if (form.TargetImage != null) { form.TargetImage.RotateFlip(RotateFlipType.Rotate180FlipX); }
 
+                // 前回の画像セットで作った画像は使われないので破棄する
+                if (_image != _board.BoardImage) { _image?.Dispose(); }
                 _image = form.TargetImage;
                 _isChanged = true;// 画像に変更を加えたので、変更フラグをOnにする
             }
@@ -639,7 +641,7 @@ namespace DorlaLor
             this.CloseButton.TabIndex = 6;
             this.CloseButton.Text = "Cancel";
             this.CloseButton.UseVisualStyleBackColor = true;
-            this.CloseButton.Click += new System.EventHandler(this.CloseButton_Click);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.CloseButton_Click);
             // 
             // BoardNameTextBox
             // 

@@ -165,7 +165,7 @@ namespace DorlaLor
             }
 
             //0.2mmピッチにそろえる（0.1mm単位で奇数の端数が出たら0.1mm切り下げてから小数点第一位以下を切り捨てる）
-            double value = Math.Truncate((tryvalue * 10) % 2 > 0.01 ? tryvalue * 10 - 1 : tryvalue * 10) / 10;
+            double value = Math.Truncate(Math.Truncate(tryvalue * 10) % 2 > 0.01 ? tryvalue * 10 - 1 : tryvalue * 10) / 10;
 
             //値チェック
             if (value > CoatingCondition.CoatingWidthMax || CoatingCondition.CoatingWidthMin > value)

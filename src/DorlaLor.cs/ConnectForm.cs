@@ -1155,7 +1155,8 @@ namespace DorlaLor
                 
 				for(int i = 0; i < mainForm.comUDP.rcvArrayCnt; i++){
 					iPos = udpRcv[i].IndexOf("\0");
-					if (iPos > 19)
+					// 型式/シリアル / IP の形（"/" が2つ）の応答だけを読む
+					if (iPos > 19 && udpRcv[i].Split('/').Length > 2)
 						{
 							temp3 = udpRcv[i].Substring(0, iPos + 1);
 							temp3 = temp3.Substring(19, iPos - 19); // '19文字目からNULLまでを取得
@@ -1235,7 +1236,7 @@ namespace DorlaLor
 								{
 									if (iRtnCode_Cnt == -1)
 									{
-										iRtnCode_Pcip = 0;
+										iRtnCode_Pcip = i;
 										iRtnCode_Cnt = 0;
 									}
 
@@ -1245,6 +1246,8 @@ namespace DorlaLor
 
 								if (bLP == false)
 								{
+									// 自IP自動選択時は次のアダプタを調べる
+									if (GlobalClass1.m_MyIpAutoSelect) continue;
 									break;
 								}
 								else
@@ -1303,7 +1306,7 @@ namespace DorlaLor
 								{
 									if (iRtnCode_Cnt == -1)
 									{
-										iRtnCode_Pcip = 0;
+										iRtnCode_Pcip = i;
 										iRtnCode_Cnt = 0;
 									}
 
@@ -1313,6 +1316,8 @@ namespace DorlaLor
 
 								if (bLP == false)
 								{
+									// 自IP自動選択時は次のアダプタを調べる
+									if (GlobalClass1.m_MyIpAutoSelect) continue;
 									break;
 								}
 
@@ -1545,6 +1550,8 @@ namespace DorlaLor
                     message = language.Msg[1];
 					caption = language.Msg[90];
 					MessageBox.Show(message, caption);
+					udpErr = 1;
+					return;
 				}
 			}
 			else

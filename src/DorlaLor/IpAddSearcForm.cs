@@ -184,7 +184,8 @@ namespace DorlaLor
             for (int r = 0; r < mainForm.comUDP.rcvArrayCnt; r++)
             {
                 index = recvAll[r].IndexOf("\0");
-                if (index > 19)
+                // 型式/シリアル / IP の形（"/" が2つ）の応答だけを読む
+                if (index > 19 && recvAll[r].Split('/').Length > 2)
                 {
                     str2 = recvAll[r].Substring(0, index + 1);
                     //$netconfig:inf:whoareyou,function=MotorController_v4,device=VTL2,address=10.1.133.94/255.0.0.0\0
@@ -536,10 +537,10 @@ namespace DorlaLor
                     if (crlfindex > -1)
                     {
                         // 最初の "<LF>" までををコントロールのプロパティに設定
-                        language.Msg[i] += buffer.Substring(0, crlfindex-1);
+                        language.Msg[i] += buffer.Substring(0, crlfindex);
                         language.Msg[i] += "\r\n";
                         // 文字列から "<LF>" までを削除
-                        buffer = buffer.Remove(0, crlfindex + 2);
+                        buffer = buffer.Remove(0, crlfindex + 4);//endline 改行文字列長さ 4
                     }
                     else
                     {

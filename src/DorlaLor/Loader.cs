@@ -158,8 +158,8 @@ namespace DorlaLor
         }
         bool CheckSaveVersionMatching()
         {
-            string currentVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString().Split('.').Last();
-            string saveVersion = ((string)_xDocument.Root.Element("Version")).Split('.').Last();
+            string currentVersion = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
+            string saveVersion = (string)_xDocument.Root.Element("Version");
 
             if (currentVersion == saveVersion) return true;
             else return false;

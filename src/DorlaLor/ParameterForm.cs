@@ -656,6 +656,11 @@ namespace DorlaLor
         private void dataGridViewTemp_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView dataGridView1 = (DataGridView)sender;
+            // 見出しのクリック（行 -1）は何もしない
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
 
             if (dataGridView1.Columns[e.ColumnIndex].Name == language.Msg[80])
             {
@@ -870,6 +875,11 @@ namespace DorlaLor
         private void dataGridViewMac_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView dataGridView1 = (DataGridView)sender;
+            // 見出しのクリック（行 -1）は何もしない
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
 
             if (dataGridView1.Columns[e.ColumnIndex].Name == language.Msg[80])
             {
@@ -1092,6 +1102,11 @@ namespace DorlaLor
         private void dataGridViewServo_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             DataGridView dataGridView1 = (DataGridView)sender;
+            // 見出しのクリック（行 -1）は何もしない
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
 
             if (dataGridView1.Columns[e.ColumnIndex].Name == language.Msg[80])
             {

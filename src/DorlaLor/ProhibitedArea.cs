@@ -91,7 +91,7 @@ namespace DorlaLor
                             }
                         }
                         if (contactAreasOfGroupedAreas.Count() == 0) { break; }
-                        groupedAreas.AddRange(contactAreasOfGroupedAreas);
+                        groupedAreas.AddRange(contactAreasOfGroupedAreas.Distinct());
                     }
                     contactGroups.Add(groupedAreas);
                 }

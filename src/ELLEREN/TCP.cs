@@ -42,10 +42,14 @@ namespace DorlaLor {
             }
         }
         public void Receive(){
+            int frameLen = 0;   // 途中まで届いたフレームの長さ
             while (true){
                 try{
                     NetworkStream ns = tcpSocket.GetStream();
-                    int readLen = ns.Read(rcvBytes, 0, rcvBytes.Length);
+                    int readLen = ns.Read(rcvBytes, frameLen, rcvBytes.Length - frameLen);
+                    if (readLen == 0) return;   // 相手が接続を閉じた
+                    readLen += frameLen;
+                    frameLen = 0;
                     if (onTestConnect == true){
                         if(readLen != 0 && ns.DataAvailable == false){
                             nowTime = DateTime.Now;
@@ -64,10 +68,16 @@ namespace DorlaLor {
                                 rcvMsgLen = readLen;
                                 onReceived = true;
                                 onTestConnect = false;
+                            }else if (readLen < proLen && proLen <= rcvBytes.Length){
+                                frameLen = readLen;     // 残りは次の読み込みで続ける
                             }
+                        }else{
+                            frameLen = readLen;
                         }
                     }
-                }catch{}
+                }catch{
+                    return;     // 接続が閉じられたか、読み込みに失敗した
+                }
             }
         }
         public void TcpStartReceive(){
@@ -141,20 +151,26 @@ namespace DorlaLor {
             }
         }
         public void Receive(){
+            string line = "";   // 改行まで届いていない受信データ
             while (true){
                 try{
                     NetworkStream ns = tcpSocket.GetStream();
                     byte[] bytes = new Byte[256];
                     int value = ns.Read(bytes, 0, bytes.Length);
-                    if(value != 0 && ns.DataAvailable == false){
+                    if (value == 0) return;     // 相手が接続を閉じた
+                    line += Encoding.ASCII.GetString(bytes, 0, value);
+                    if(ns.DataAvailable == false){
                         if (bytes[value-1] == 0x0a || bytes[value-1] == 0x0d){
-                            Interlocked.Exchange(ref rcvMsg, Encoding.ASCII.GetString(bytes));
+                            Interlocked.Exchange(ref rcvMsg, line);
                             nowTime = DateTime.Now;
-                            rcvMsgLen = value;
+                            rcvMsgLen = line.Length;
                             onReceived = true;
+                            line = "";
                         }
                     }
-                }catch{}
+                }catch{
+                    return;     // 接続が閉じられたか、読み込みに失敗した
+                }
             }
         }
         public void TcpStartReceive(){

@@ -39,17 +39,30 @@ namespace DorlaLor
 
         private void SetImageFile(string path)
         {
-            using (Image file = Image.FromFile(path))
+            Image image;
+            try
             {
-                TargetImage = new Bitmap(file);
+                using (Image file = Image.FromFile(path))
+                {
+                    image = new Bitmap(file);
+                }
             }
-            pictureBoxImage.Image = TargetImage;
+            catch (Exception)
+            {
+                // 画像として読めないファイル
+                MessageBox.Show(language.Msg[0], language.Msg[90], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+            pictureBoxImage.Image = image;
+            TargetImage?.Dispose();
+            TargetImage = image;
         }
 
         private void buttonNoImage_Click(object sender, EventArgs e)
         {
-            TargetImage = null;
             pictureBoxImage.Image = null;
+            TargetImage?.Dispose();
+            TargetImage = null;
         }
 
         private void InitializeComponent()

@@ -123,7 +123,7 @@ namespace DorlaLor
             List<string[]> data = rows.ToList();
             if (insertRowIndex < 0 || insertRowIndex > dataGridViewWorkingData.RowCount) return false;
             if (data.Any(row => row.Length > ColCount
-                || (!string.IsNullOrEmpty(row[CodeColNum]) && !Codes.Contains(row[CodeColNum])))) return false;
+                || (row.Length > CodeColNum && !string.IsNullOrEmpty(row[CodeColNum]) && !Codes.Contains(row[CodeColNum])))) return false;
 
             for (int i = 0; i < data.Count; i++)
             {

@@ -39,7 +39,7 @@ namespace DorlaLor
             for (int i = 0; i < 100; i++)
             {
                 result.Button[i] = (source.Button[i] ?? "").Replace("<LF>", "\r\n");
-                result.Label[i] = source.Label[i] ?? "";
+                result.Label[i] = (source.Label[i] ?? "").Replace("<LF>", "\r\n");
                 result.Msg[i] = (source.Msg[i] ?? "").Replace("<LF>", "\r\n");
             }
             return result;

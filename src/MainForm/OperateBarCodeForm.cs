@@ -138,7 +138,7 @@ namespace DorlaLor
             int iTotal = 0;
             string foundPass = "";
             string barcodeSearchFolder = GlobalClass1.m_BarcodeSearchFolder;
-            GlobalClass1.m_Barcode = ((TextBox)sender).Text;
+            GlobalClass1.m_Barcode = textBoxBarcode.Text;
             string barcode = GlobalClass1.m_Barcode;
             coatStartOk = false;
             buttonStart.Enabled = false;
@@ -149,7 +149,7 @@ namespace DorlaLor
                     System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
                     try
                     {
-                        foreach (string sFind in FileSystem.FindInFiles(barcodeSearchFolder, barcode, false, Microsoft.VisualBasic.FileIO.SearchOption.SearchAllSubDirectories, "*.csv"))
+                        foreach (string sFind in FileSystem.FindInFiles(barcodeSearchFolder, barcode, false, Microsoft.VisualBasic.FileIO.SearchOption.SearchAllSubDirectories, "barcode.csv"))
                         {
                             var reader = new System.IO.StreamReader(sFind);
                             var readDataRow = reader.ReadLine();
@@ -454,6 +454,7 @@ namespace DorlaLor
                         if (defaultGridRow <= row) dataGridViewFindList.Rows.Add();
                         var reader = new System.IO.StreamReader(sFind);
                         var readDataRow = reader.ReadLine();
+                        reader.Dispose();
                         string subPass = sFind.Replace(barcodeSearchFolder + "\\", "");
                         //SearchOption.AllDirectoriesの結果は検索フォルダごと取得するのでフォルダを削除し表示を短くする\
                         dataGridViewFindList[0, row].Value = (row + 1);
@@ -500,6 +501,7 @@ namespace DorlaLor
                     {
                         var reader = new System.IO.StreamReader(sFind);
                         var readDataRow = reader.ReadLine();
+                        reader.Dispose();
                         if (readDataRow == barcode)
                         {
                             if (defaultGridRow <= row) dataGridViewFindList.Rows.Add();

@@ -527,6 +527,7 @@ namespace DorlaLor
                         }
                     }
                 }
+                workbook.Dispose();
             }
             else
             {

@@ -393,7 +393,7 @@ namespace DorlaLor
                 }
             }
             if (errorMessage != "") return errorMessage;
-            if(data[_sXColNum] == data[_cXColNum] && data[_sZColNum] == data[_cZColNum])
+            if(double.Parse(data[_sXColNum]) == double.Parse(data[_cXColNum]) && double.Parse(data[_sZColNum]) == double.Parse(data[_cZColNum]))
                 errorMessage = _language.Msg[16] + data[_noColNum] + _language.Msg[17];
 
             return errorMessage;
@@ -464,7 +464,7 @@ namespace DorlaLor
                 }
             }
             if (errorMessage != "") return errorMessage;
-            if (data[_sYColNum] == data[_cYColNum] && data[_sZColNum] == data[_cZColNum])
+            if (double.Parse(data[_sYColNum]) == double.Parse(data[_cYColNum]) && double.Parse(data[_sZColNum]) == double.Parse(data[_cZColNum]))
                 errorMessage = _language.Msg[16] + data[_noColNum] + _language.Msg[17];
 
             return errorMessage;

@@ -279,6 +279,7 @@ namespace DorlaLor
         {
             WorkInImageForm workInImageForm = new WorkInImageForm(_workingDataForm, _language.Msg[12]);
             workInImageForm.ShowDialog();
+            workInImageForm.Dispose();
             if (!workInImageForm.IsSelected)
             {
                 return;
@@ -301,7 +302,6 @@ namespace DorlaLor
             //TextBoxに表示する
             RotateCenterXTextBox.Text = workInImageForm.SelectedPoint.X.ToString("f1");
             RotateCenterYTextBox.Text = workInImageForm.SelectedPoint.Y.ToString("f1");
-            workInImageForm.Dispose();
         }
 
         /// <summary>

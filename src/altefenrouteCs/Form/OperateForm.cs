@@ -468,7 +468,8 @@ namespace DorlaLor
                 for (int i = 0; i < mainForm.comUDP.rcvArrayCnt; i++)
                 {
                     int pos = receiveLines[i].IndexOf("\0");
-                    if (pos > 19)
+                    // 型式/シリアル / IP の形（"/" が2つ）の応答だけを読む
+                    if (pos > 19 && receiveLines[i].Split('/').Length > 2)
                     {
                         string body = receiveLines[i].Substring(19, pos - 19);
                         pos = body.IndexOf("/");
@@ -538,7 +539,7 @@ namespace DorlaLor
                         {
                             if (macIndex == -1)
                             {
-                                pcIndex = 0;
+                                pcIndex = pc;
                                 macIndex = 0;
                             }
                             found = true;
@@ -547,6 +548,11 @@ namespace DorlaLor
                         if (found)
                         {
                             matchPcCount++;
+                        }
+                        // PC の IP 自動選択では、一致するまで次のアダプタを調べる
+                        if (!found && GlobalClass1.m_MyIpAutoSelect)
+                        {
+                            continue;
                         }
                         break;
                     }
@@ -886,6 +892,7 @@ namespace DorlaLor
             if (!OnPcIpSet())
             {
                 ShowMessage(7, 91);
+                SendCancel();
                 return;
             }
             if (!GlobalClass1.m_TcpPortOpen)
@@ -894,6 +901,7 @@ namespace DorlaLor
             }
             if (!GlobalClass1.m_TcpPortOpen)
             {
+                SendCancel();
                 return;
             }
 
@@ -905,6 +913,15 @@ namespace DorlaLor
             }
             sendWait = false;
             timer5SendWait.Enabled = true;
+            dataSending = false;
+            Cursor.Current = Cursors.Default;
+            ButtonEnabledTrue();
+            timer2.Enabled = true;
+        }
+
+        // 送信できなかったとき: 送信前の状態に戻す
+        private void SendCancel()
+        {
             dataSending = false;
             Cursor.Current = Cursors.Default;
             ButtonEnabledTrue();
@@ -953,6 +970,7 @@ namespace DorlaLor
             if (!OnPcIpSet())
             {
                 ShowMessage(7, 91);
+                SendCancel();
                 return;
             }
             if (!GlobalClass1.m_TcpPortOpen)
@@ -961,6 +979,7 @@ namespace DorlaLor
             }
             if (!GlobalClass1.m_TcpPortOpen)
             {
+                SendCancel();
                 return;
             }
 
@@ -1586,7 +1605,7 @@ namespace DorlaLor
                 textBoxMessage.Refresh();
                 Cursor.Current = Cursors.WaitCursor;
                 TcpPortOpen();
-                if (checkBoxPurge.Checked && GlobalClass1.m_MachineData[16] != 0d)
+                if (checkBoxPurge.Checked && GlobalClass1.m_MachineData[14] != 0d)
                 {
                     SendPurgeDataWithGcodeData();
                 }

@@ -292,6 +292,7 @@ namespace DorlaLor {
         {            
             WorkInImageForm form = new WorkInImageForm(_workingDataForm, _language.Msg[12]);
             form.ShowDialog();
+            form.Dispose();
 
             if (!form.IsSelected) { return; }
             if (form.SelectedPoint.X > MachineCondition.DXUpperLim || MachineCondition.DXLowerLim > form.SelectedPoint.X)
@@ -307,8 +308,6 @@ namespace DorlaLor {
 
             RotateCenterXTextBox.Text = form.SelectedPoint.X.ToString("f1");
             RotateCenterYTextBox.Text = form.SelectedPoint.Y.ToString("f1");
-
-            form.Dispose();
         }
 
         private void NotRotateCheckBox_CheckedChanged(object sender, EventArgs e)

@@ -257,7 +257,7 @@ namespace DorlaLor
             IEnumerable<string[]> limitY = GetCoatAreasData(orderedAreas, startX, startY);
 
             devidedAreas = availableArea.GetDevidedAreasYX();
-            orderedAreas = GetOrderedXYAreas(devidedAreas, startX, startY);
+            orderedAreas = GetOrderedYXAreas(devidedAreas, startX, startY);
 
             IEnumerable<string[]> limitX = GetCoatAreasData(orderedAreas, startX, startY);
 
@@ -293,7 +293,7 @@ namespace DorlaLor
             IEnumerable<string[]> onlyX = GetCoatAreasData_X(orderedAreas, startX, startY);
 
             devidedAreas = availableArea.GetDevidedAreasYX();
-            orderedAreas = GetOrderedXYAreas(devidedAreas, startX, startY);
+            orderedAreas = GetOrderedYXAreas(devidedAreas, startX, startY);
 
             IEnumerable<string[]> onlyXX = GetCoatAreasData_X(orderedAreas, startX, startY);
 
@@ -329,7 +329,7 @@ namespace DorlaLor
             IEnumerable<string[]> onlyY = GetCoatAreasData_Y(orderedAreas, startX, startY);
 
             devidedAreas = availableArea.GetDevidedAreasYX();
-            orderedAreas = GetOrderedXYAreas(devidedAreas, startX, startY);
+            orderedAreas = GetOrderedYXAreas(devidedAreas, startX, startY);
 
             IEnumerable<string[]> onlyYY = GetCoatAreasData_Y(orderedAreas, startX, startY);
 
@@ -1187,7 +1187,7 @@ namespace DorlaLor
                         {
                             //左辺
 
-                            if (_specificArea.X + _specificArea.Width - sides[0].X + CoatingCondition.CoatingWidth < -_calculationError || sides[0].Y - (_specificArea.Y + _specificArea.Height) > _calculationError || sides[1].Y - _specificArea.Y < _calculationError || Math.Abs(sides[1].Y - sides[0].Y) - CoatingCondition.CoatingLengthMin < -_calculationError)
+                            if (_specificArea.X + _specificArea.Width - sides[0].X - CoatingCondition.CoatingWidth < -_calculationError || sides[0].Y - (_specificArea.Y + _specificArea.Height) > _calculationError || sides[1].Y - _specificArea.Y < _calculationError || Math.Abs(sides[1].Y - sides[0].Y) - CoatingCondition.CoatingLengthMin < -_calculationError)
                             {
                                 continue;
                             }
@@ -1237,7 +1237,7 @@ namespace DorlaLor
                         if (sides[0].X < sides[1].X)
                         {
                             //上辺
-                            if (_specificArea.Y - sides[0].Y - CoatingCondition.CoatingWidth > _calculationError || sides[0].X - (_specificArea.X + _specificArea.Width) > _calculationError || sides[1].X - _specificArea.X < _calculationError || Math.Abs(sides[1].X - sides[0].X) - CoatingCondition.CoatingLengthMin < -_calculationError)
+                            if (_specificArea.Y - sides[0].Y + CoatingCondition.CoatingWidth > _calculationError || sides[0].X - (_specificArea.X + _specificArea.Width) > _calculationError || sides[1].X - _specificArea.X < _calculationError || Math.Abs(sides[1].X - sides[0].X) - CoatingCondition.CoatingLengthMin < -_calculationError)
                             {
                                 continue;
                             }
