@@ -167,6 +167,18 @@ namespace DorlaLor.Tests
             });
         }
 
+        [Fact]
+        public void AnAreaTouchingTwoAreasOfAGroupIsInTheGroupOnce()
+        {
+            // The right-hand area touches both the lower and the upper area, which touch the left-hand one.
+            ProhibitedArea[] areas =
+            {
+                new ProhibitedArea(0f, 10f, 0f, 10f), new ProhibitedArea(10f, 20f, 0f, 5f),
+                new ProhibitedArea(10f, 20f, 5f, 10f), new ProhibitedArea(20f, 30f, 0f, 10f),
+            };
+            Assert.Equal(areas.OrderBy(a => a.Name), ProhibitedArea.GroupingByContacting(areas).Single().OrderBy(a => a.Name));
+        }
+
         static string[] CopyRows(EditMainForm editor, WorkingDataForm table, int[] rows, Action<DataCopyForm> fill)
         {
             var grid = table.WorkingDataTableRef();

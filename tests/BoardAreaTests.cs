@@ -101,6 +101,11 @@ namespace DorlaLor.Tests
                 {
                     Ui.Modal<BoardImageCreaterForm>(() => Ui.Click(form, "ImageSetButton"), image =>
                     {
+                        // A file that is no picture is refused; the dialog stays open.
+                        string text = Path.GetTempFileName();
+                        File.WriteAllText(text, "no picture");
+                        Assert.Equal(new[] { "This file cannot be read as an image." }, Ui.MessageBoxes(() => Ui.Call(image, "SetImageFile", text)));
+                        File.Delete(text);
                         Ui.Call(image, "SetImageFile", png);
                         Ui.Click(image, "buttonOK");
                     });

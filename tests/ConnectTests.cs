@@ -147,6 +147,45 @@ namespace DorlaLor.Tests
             }
         }
 
+        static void Ip(string arguments)
+        {
+            using (var ip = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("ip", arguments) { UseShellExecute = false }))
+            {
+                ip.WaitForExit();
+                Assert.Equal(0, ip.ExitCode);
+            }
+        }
+
+        [Fact]
+        public void AnAutomaticPcAddressIsTheAdapterOnTheFixedMachineAddressesNetworkThoughItIsNotTheFirst()
+        {
+            // A second adapter, at 127.5.0.1; the first (loopback, 127.0.0.1) is on another network than the machine's 127.5.0.2.
+            Ip("link add v0 type veth peer name v1");
+            try
+            {
+                Ip("addr add 127.5.0.1/32 dev v0");
+                Ip("link set v0 up");
+                Ip("link set v1 up");
+                WithConnectForm((main, form) =>
+                {
+                    GlobalClass1.m_MyIpAutoSelect = true;
+                    GlobalClass1.m_MacIpAddress = "127.5.0.2";
+                    Ui.Click(form, "buttonUdpConnect");
+                    Assert.Empty(Ui.MessageBoxes(() => Ui.Click(form, "buttonUdpPrintSearch")));
+                    Assert.Equal("127.5.0.1", Box(form, "textBoxPcIpAdd"));
+                    Ui.Click(form, "buttonUdpDisconnect");
+                    form.Close();
+
+                    // The operation screen's connect picks the same adapter (the machine itself is not there).
+                    Ui.Click(main, "buttonOperate");
+                    Ui.MessageBoxes(() => Ui.Click(Ui.Open<OperateForm>(), "buttonConnect"));
+                    Assert.Equal("127.5.0.1", GlobalClass1.m_MyAutoIpAddress);
+                    GlobalClass1.m_MyIpAutoSelect = false;
+                });
+            }
+            finally { Ip("link del v0"); }
+        }
+
         [Fact]
         public void APortThatCannotBeOpenedOrAWrongReplyShowsItsError()
         {

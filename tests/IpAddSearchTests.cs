@@ -1,3 +1,6 @@
+using System.Net.Sockets;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
@@ -51,15 +54,26 @@ namespace DorlaLor.Tests
         }
 
         [Fact]
-        public void ASearchWithNoMachineListsNoneAndConfirmWithNothingChosenIsRefused()
+        public void ASearchWithNoMachineOrAReplyWithoutTypeAndSerialListsNoneAndConfirmWithNothingChosenIsRefused()
         {
             Ui.RunProgram(main =>
             {
+                // A text with a line break in the language table.
+                GlobalClass1.m_Language.Form[3, GlobalClass1.m_Language.SelectLanguage].Msg[2] = "Please select<LF>IP addresses.";
                 var search = OpenSearch(main);
+                // A reply in the form "...address=<ip>/<mask>" (one "/") arrives while the search waits.
+                var reply = new Thread(() =>
+                {
+                    Thread.Sleep(1000);
+                    byte[] bytes = Encoding.ASCII.GetBytes("$netconfig:inf:whoareyou,function=MotorController_v4,device=VTL2,address=127.0.0.2/255.0.0.0\0");
+                    using (var udp = new UdpClient()) udp.Send(bytes, bytes.Length, "127.0.0.1", int.Parse(GlobalClass1.m_PortNo[2]));
+                });
+                reply.Start();
                 // The search's own broadcast comes back to it, so "no answer" is an empty list, not Msg[1].
                 Assert.Empty(Ui.MessageBoxes(() => Ui.Click(search, "buttonSearch")));
+                reply.Join();
                 Assert.Null(Ui.Field<DataGridView>(search, "dataGridViewMacIpAdd")[1, 0].Value);
-                Assert.Equal(new[] { "Please select IP addresses." }, Ui.MessageBoxes(() => Ui.Click(search, "buttonIpAddSet")));
+                Assert.Equal(new[] { "Please select\r\nIP addresses." }, Ui.MessageBoxes(() => Ui.Click(search, "buttonIpAddSet")));
             });
         }
     }

@@ -187,6 +187,29 @@ namespace DorlaLor.Tests
         }
 
         [Fact]
+        public void WhenTheDataPortCannotBeOpenedCoatingAndPurgeStartShowItAndTheScreenCanStartAgain()
+        {
+            WithOperateForm((main, form, machine) =>
+            {
+                Connect(form);
+                ChooseFile(form, "openFileDialogGfile", Gcode);
+                ChooseFile(form, "openFileDialogPurge", Purge);
+                WaitUntilReady(form);
+                string dataPort = GlobalClass1.m_PortNo[0];
+                GlobalClass1.m_PortNo[0] = GlobalClass1.m_PortNo[1];   // no one listens there
+                foreach (string start in new[] { "buttonSendStart", "buttonPurgeStart" })
+                {
+                    Assert.Single(Ui.MessageBoxes(() => Ui.Click(form, start)));
+                    Assert.True(Ui.Field<Button>(form, "buttonFormClose").Enabled);
+                    WaitUntilReady(form);
+                }
+                GlobalClass1.m_PortNo[0] = dataPort;
+                Ui.Click(form, "buttonSendStart");
+                Assert.Contains("G01 X10.0 Y10.0 Z1.0 F600", machine.WaitForLines(7));
+            });
+        }
+
+        [Fact]
         public void AStartIsRefusedWithoutAFileOrWithTheAirPressureLow()
         {
             WithOperateForm((main, form, machine) =>

@@ -121,6 +121,10 @@ namespace DorlaLor.Tests
                 machine.Areas[0x16][10] = 123;
                 machine.Areas[0x17][20] = 456;
                 machine.Areas[0x02][30] = 0x1234;
+                // A click on the header of a Read or Write column does nothing.
+                foreach (string table in new[] { "Temp", "Mac", "Servo" })
+                    foreach (int column in new[] { 5, 6 })
+                        Assert.Empty(Ui.MessageBoxes(() => Ui.Call(form, "dataGridView" + table + "_CellContentClick", Grid(form, table), new DataGridViewCellEventArgs(column, -1))));
                 RowButton(form, "Temp", 5, 10);
                 Assert.Equal("123", Grid(form, "Temp")[3, 10].Value);
                 Assert.Equal("*", Grid(form, "Mac")[3, 20].Value);
@@ -152,6 +156,24 @@ namespace DorlaLor.Tests
                 Assert.Equal(99, machine.Areas[0x17][21]);
                 Assert.Equal(0xAB, machine.Areas[0x02][31]);
                 Assert.Equal("0x00AB", Grid(form, "Servo")[3, 31].Value);
+            });
+        }
+
+        [Fact]
+        public void AWriteTheMachineDoesNotAnswerEndsInAnErrorAndAReplyInTwoPiecesIsStillRead()
+        {
+            WithParameterForm((form, machine) =>
+            {
+                machine.Silent = true;
+                Grid(form, "Temp")[2, 10].Value = "77";
+                var messages = Ui.MessageBoxes(() => RowButton(form, "Temp", 6, 10));
+                Assert.Equal("Read / write error.", messages.Last());
+
+                machine.Silent = false;
+                machine.SplitReplies = true;
+                machine.Areas[0x16][10] = 55;
+                RowButton(form, "Temp", 5, 10);
+                Assert.Equal("55", Grid(form, "Temp")[3, 10].Value);
             });
         }
 
@@ -216,6 +238,9 @@ namespace DorlaLor.Tests
                 purgeTime.Text = "5";
                 purgeTime.Modified = true;
                 Ui.Call(form, "textBoxPurgeTime_Leave", purgeTime, EventArgs.Empty);
+                // From here the machine's purge time (72) and waste (76) are kept in hex.
+                var types = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].MachineDataType;
+                types[72] = types[76] = "1";
                 Ui.Click(form, "buttonClose");
 
                 Assert.False(Ui.Field<TextBox>(operate, "textBoxTankTempCurrent").Visible);

@@ -37,6 +37,8 @@ namespace MachineStandIn
         public readonly List<string> DataLines = new List<string>();
         public ushort TankRemain = 3000, Tank2Remain = 0;
         public bool AirPressureLow;
+        /// <summary>Commands get no reply while set; replies are sent in two pieces while <see cref="SplitReplies"/> is set.</summary>
+        public bool Silent, SplitReplies;
 
         readonly List<IDisposable> sockets = new List<IDisposable>();
         int openPrograms;
@@ -208,8 +210,13 @@ namespace MachineStandIn
                     else request = buffer.Take(end).ToArray();         // not a frame: answered as not understood
                     buffer.RemoveRange(0, request.Length);
                     byte[] reply = Reply(request);
+                    if (Silent) continue;
                     Log("cmd< " + BitConverter.ToString(request) + "   cmd> " + BitConverter.ToString(reply));
-                    stream.Write(reply, 0, reply.Length);
+                    int first = SplitReplies ? reply.Length / 2 : reply.Length;
+                    stream.Write(reply, 0, first);
+                    if (first == reply.Length) continue;
+                    Thread.Sleep(50);
+                    stream.Write(reply, first, reply.Length - first);
                 }
             }
         }
