@@ -830,11 +830,11 @@ namespace DorlaLor
             int Language = 0;
 
             Language = GlobalClass1.m_Language.SelectLanguage;
-            _language.Button = new string[100];
-            _language.Label = new string[100];
-            _language.Msg = new string[100];
+            _language.Button = new string[define.languageElementMax];
+            _language.Label = new string[define.languageElementMax];
+            _language.Msg = new string[define.languageElementMax];
 
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 _language.Button[i] = "";
                 _language.Label[i] = "";
@@ -843,7 +843,7 @@ namespace DorlaLor
             }
 
             /*ボタンテキスト設定*/
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 sTemp = GlobalClass1.m_Language.Form[Message, Language].Button[i];
                 while (true)
@@ -876,7 +876,7 @@ namespace DorlaLor
             this.Cancel_Button.Text = _language.Button[6];
 
             /*ラベルテキスト設定*/
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 _language.Label[i] = GlobalClass1.m_Language.Form[Message, Language].Label[i];
             }
@@ -913,7 +913,7 @@ namespace DorlaLor
             this.ProhibitedAreaBorderCoatComboBox.Items.Add(_language.Label[26]);
 
             /*メッセージテキスト設定*/
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 sTemp = GlobalClass1.m_Language.Form[Message, Language].Msg[i];
                 while (true)

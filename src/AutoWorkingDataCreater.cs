@@ -894,14 +894,14 @@ namespace DorlaLor
         #region 分割エリアごとの2種類の塗り方から使用率のいいほうを決める処理に関連したメソッド
         private IEnumerable<string[]> GetBetterData(IEnumerable<string[]> data1, IEnumerable<string[]> data2)
         {
-            double using1 = CalcNotCoatedRatio(data1);
-            double using2 = CalcNotCoatedRatio(data2);
+            double notCoatedRatio1 = CalcNotCoatedRatio(data1);
+            double notCoatedRatio2 = CalcNotCoatedRatio(data2);
 
-            if (using1 > using2)
+            if (notCoatedRatio1 > notCoatedRatio2)
             {
                 return data2;
             }
-            else if (using1 < using2)
+            else if (notCoatedRatio1 < notCoatedRatio2)
             {
                 return data1;
             }

@@ -17,13 +17,13 @@ namespace  DorlaLor
       var tmp = new List< RectangleF >( );
       foreach ( var area in unavailableAreas.OrderByDescending( area => area.Width * area.Height ) ) 
       {
-        var isAdd = false;
+        var isContained = false;
         foreach ( var t in tmp ) 
         {
           if ( t.Contains( area ) ) 
-            isAdd = true;
+            isContained = true;
         }
-        if ( !isAdd ) 
+        if ( !isContained ) 
           tmp.Add( area );
       }
       _unavailableAreas = tmp;
@@ -126,8 +126,7 @@ namespace  DorlaLor
       var firstPoint = area.Left;
       foreach ( var x in  devidePointsX.OrderBy( ( x ) =>  x ) ) 
       {
-        var tmp1 = new RectangleF( firstPoint,  area.Top,  RoundOff( x - firstPoint ),  area.Height );
-        tmp.Add( tmp1 );
+        tmp.Add( new RectangleF( firstPoint,  area.Top,  RoundOff( x - firstPoint ),  area.Height ) );
         firstPoint = x;
       }
       tmp.Add( new RectangleF( firstPoint,  area.Top,  RoundOff(  area.Right - firstPoint ),  area.Height ) );
@@ -140,8 +139,7 @@ namespace  DorlaLor
       var firstPoint =  area.Top;
       foreach (  var y in  devidePointsY.OrderBy( ( y ) =>  y ) ) 
       {
-        var tmp2 =  new RectangleF( area.Left,  firstPoint,  area.Width,  RoundOff( y - firstPoint ) );
-        tmp.Add( tmp2 );
+        tmp.Add( new RectangleF( area.Left,  firstPoint,  area.Width,  RoundOff( y - firstPoint ) ) );
         firstPoint = y;
       }
       tmp.Add( new RectangleF( area.Left,  firstPoint,  area.Width,  RoundOff( area.Bottom - firstPoint ) ) );
@@ -153,21 +151,21 @@ namespace  DorlaLor
       var ret =  new List< RectangleF >( );
       foreach ( var area in  availableAreas.OrderBy( ( area ) =>  area.Left ) ) 
       {
-        var pare =  new  RectangleF[ 2 ];
-        foreach ( var ret1 in ret ) 
+        var pair =  new  RectangleF[ 2 ];
+        foreach ( var existing in ret ) 
         {
-          if ( ret1.Top == area.Top &&  ret1.Height == area.Height &&  RoundOff( ret1.Right ) == area.Left ) 
+          if ( existing.Top == area.Top &&  existing.Height == area.Height &&  RoundOff( existing.Right ) == area.Left ) 
           {
-            pare[ 0 ] = ret1;
-            pare[ 1 ] = area;
+            pair[ 0 ] = existing;
+            pair[ 1 ] = area;
             break;
           }
         }
-        if (  pare[ 0 ] != pare[ 1 ] ) 
+        if (  pair[ 0 ] != pair[ 1 ] ) 
         {
-          ret.Remove( ret.Find( ( x ) =>  x == pare[ 0 ] ) );
-          pare[ 0 ].Width = RoundOff(  pare[ 0 ].Width +  pare[ 1 ].Width );
-          ret.Add( pare[ 0 ] );
+          ret.Remove( ret.Find( ( x ) =>  x == pair[ 0 ] ) );
+          pair[ 0 ].Width = RoundOff(  pair[ 0 ].Width +  pair[ 1 ].Width );
+          ret.Add( pair[ 0 ] );
         }
         else 
           ret.Add( area );
@@ -180,21 +178,21 @@ namespace  DorlaLor
       var ret =  new List< RectangleF >( );
       foreach ( var area in  availableAreas.OrderBy ( ( area ) =>  area.Top ) ) 
       {
-        var pare =  new RectangleF[ 2 ];
-        foreach ( var ret1 in  ret ) 
+        var pair =  new RectangleF[ 2 ];
+        foreach ( var existing in  ret ) 
         {
-          if (  ret1.Left == area.Left &&  ret1.Width == area.Width &&  RoundOff( ret1.Bottom ) == area.Top ) 
+          if (  existing.Left == area.Left &&  existing.Width == area.Width &&  RoundOff( existing.Bottom ) == area.Top ) 
           {
-            pare[ 0 ] = ret1;
-            pare[ 1 ] = area;
+            pair[ 0 ] = existing;
+            pair[ 1 ] = area;
             break;
           }
         }
-        if ( pare[ 0 ] != pare[ 1 ] ) 
+        if ( pair[ 0 ] != pair[ 1 ] ) 
         {
-          ret.Remove( ret.Find( ( area1 ) =>  area1 == pare[ 0 ] ) );
-          pare[ 0 ].Height = RoundOff( pare[ 0 ].Height +  pare[ 1 ].Height );
-          ret.Add( pare[ 0 ] );
+          ret.Remove( ret.Find( ( area1 ) =>  area1 == pair[ 0 ] ) );
+          pair[ 0 ].Height = RoundOff( pair[ 0 ].Height +  pair[ 1 ].Height );
+          ret.Add( pair[ 0 ] );
         }
         else  
           ret.Add( area );

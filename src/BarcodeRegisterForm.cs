@@ -42,65 +42,65 @@ namespace  DorlaLor
 
     private void LanguageSet( )
     {
-      var s1 = "";
-      var int1 = 0;
-      var fom1 = 34;
+      var text = "";
+      var lfIndex = 0;
+      var formIndex = 34;
       var sel = GlobalClass1.m_Language.SelectLanguage;
-      _language.Button = new string[ 100 ];
-      _language.Label = new string[ 100 ];
-      _language.Msg = new string[ 100 ];
-      for (var j = 0; j < 100; j++ ) 
+      _language.Button = new string[ define.languageElementMax ];
+      _language.Label = new string[ define.languageElementMax ];
+      _language.Msg = new string[ define.languageElementMax ];
+      for (var i = 0; i < define.languageElementMax; i++ ) 
       {
-        _language.Button[ j ] = "";
-        _language.Label[ j ] = "";
-        _language.Msg[ j ] = "";
+        _language.Button[ i ] = "";
+        _language.Label[ i ] = "";
+        _language.Msg[ i ] = "";
       }
-      for ( var j1 = 0; j1 < 100; j1++ ) 
+      for ( var i = 0; i < define.languageElementMax; i++ ) 
       {
-        s1 = GlobalClass1.m_Language.Form[ fom1, sel ].Button[ j1 ];
+        text = GlobalClass1.m_Language.Form[ formIndex, sel ].Button[ i ];
         do 
         {
-          int1 = s1.IndexOf( "<LF>" );
-          if ( int1 > -1 ) 
+          lfIndex = text.IndexOf( "<LF>" );
+          if ( lfIndex > -1 ) 
           {
-            _language.Button[ j1 ] += s1.Substring( 0, int1 );
-            _language.Button[ j1 ] += "\r\n";
-            s1 = s1.Remove( 0, int1 + 4 );
+            _language.Button[ i ] += text.Substring( 0, lfIndex );
+            _language.Button[ i ] += "\r\n";
+            text = text.Remove( 0, lfIndex + 4 );
           }
           else 
           {
-            if ( s1.Length > 0 ) 
-              _language.Button[ j1 ] += s1;
+            if ( text.Length > 0 ) 
+              _language.Button[ i ] += text;
             break;
           }
-        } while ( s1.Length > 0 ); 
+        } while ( text.Length > 0 ); 
       }
       RegisterButton.Text = _language.Button[ 0 ];
       NonRegisterButton.Text = _language.Button[ 1 ];
       CancelButton.Text = _language.Button[ 2 ];
-      for ( var j2 = 0; j2 < 100; j2++ ) 
+      for ( var i = 0; i < define.languageElementMax; i++ ) 
       {
-        _language.Label[ j2 ] = GlobalClass1.m_Language.Form[ fom1, sel ].Label[ j2 ];
+        _language.Label[ i ] = GlobalClass1.m_Language.Form[ formIndex, sel ].Label[ i ];
       }
       Text = _language.Label[ 99 ];
       ExplanationLabel1.Text = _language.Label[ 0 ];
       ExplanationLabel2.Text = _language.Label[ 1 ];
-      for ( var j3 = 0; j3 < 100; j3++ ) 
+      for ( var i = 0; i < define.languageElementMax; i++ ) 
       {
-        s1 = GlobalClass1.m_Language.Form[ fom1, sel ].Msg[ j3 ];
+        text = GlobalClass1.m_Language.Form[ formIndex, sel ].Msg[ i ];
         for( ; ; )
         {
-          int1 = s1.IndexOf( "<LF>" );
-          if ( int1 > -1 ) 
+          lfIndex = text.IndexOf( "<LF>" );
+          if ( lfIndex > -1 ) 
           {
-            _language.Msg[ j3 ] += s1.Substring( 0, int1 );
-            _language.Msg[ j3 ] += "\r\n";
-            s1 = s1.Remove( 0,  int1 + 4 );
+            _language.Msg[ i ] += text.Substring( 0, lfIndex );
+            _language.Msg[ i ] += "\r\n";
+            text = text.Remove( 0,  lfIndex + 4 );
           }
           else 
           {
-            if ( s1.Length > 0 )
-              _language.Msg[ j3 ] += s1;
+            if ( text.Length > 0 )
+              _language.Msg[ i ] += text;
             break;
           }
         }

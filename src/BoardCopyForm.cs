@@ -386,17 +386,17 @@ namespace DorlaLor
             var i = 0;
             var formnum = 12;
             var languageNum = GlobalClass1.m_Language.SelectLanguage;
-            _language.Button = new string[100];
-            _language.Label = new string[100];
-            _language.Msg = new string[100];
-            for (var k = 0; k < 100; k++)
+            _language.Button = new string[define.languageElementMax];
+            _language.Label = new string[define.languageElementMax];
+            _language.Msg = new string[define.languageElementMax];
+            for (var k = 0; k < define.languageElementMax; k++)
             {
                 _language.Button[k] = string.Empty;
                 _language.Label[k] = string.Empty;
                 _language.Msg[k] = string.Empty;
             }
 
-            for (var k = 0; k < 100; k++)
+            for (var k = 0; k < define.languageElementMax; k++)
             {
                 tempString = GlobalClass1.m_Language.Form[formnum, languageNum].Button[k];
                 while ((i = tempString.IndexOf("<LF>")) > -1)
@@ -419,7 +419,7 @@ namespace DorlaLor
             OKButton.Text = _language.Button[0];
             Cancel_Button.Text = _language.Button[1];
 
-            for (var k = 0; k < 100; k++)
+            for (var k = 0; k < define.languageElementMax; k++)
             {
                 _language.Label[k] = GlobalClass1.m_Language.Form[formnum, languageNum].Label[k];
             }
@@ -431,7 +431,7 @@ namespace DorlaLor
             CopyDirectionLabel.Text = _language.Label[3];
             OffsetOrGapLabel.Text = _language.Label[4];
 
-            for (var k = 0; k < 100; k++)
+            for (var k = 0; k < define.languageElementMax; k++)
             {
                 tempString = GlobalClass1.m_Language.Form[formnum, languageNum].Msg[k];
                 while ((i = tempString.IndexOf("<LF>")) > -1)

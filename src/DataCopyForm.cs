@@ -482,16 +482,16 @@ namespace DorlaLor {
             int iSelectLanguage = GlobalClass1.m_Language.SelectLanguage;
 
             //ボタンに表示する文字列の配列をクリアする
-            _language.Button = new string[100];
-            _language.Label = new string[100];
-            _language.Msg = new string[100];
-            for (int i = 0; i < 100; i++)
+            _language.Button = new string[define.languageElementMax];
+            _language.Label = new string[define.languageElementMax];
+            _language.Msg = new string[define.languageElementMax];
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 _language.Button[i] = "";
                 _language.Label[i] = "";
                 _language.Msg[i] = "";
             }
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 str = GlobalClass1.m_Language.Form[FormNo, iSelectLanguage].Button[i];
                 do
@@ -522,7 +522,7 @@ namespace DorlaLor {
             Cancel_Button.Text = _language.Button[1];
             SelectInImageButton.Text = _language.Button[2];
 
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 _language.Label[i] = GlobalClass1.m_Language.Form[FormNo, iSelectLanguage].Label[i];
             }
@@ -537,7 +537,7 @@ namespace DorlaLor {
             RotateAngleLabel.Text = _language.Label[6];
             CutCheckBox.Text = _language.Label[7];
 
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 str = GlobalClass1.m_Language.Form[FormNo, iSelectLanguage].Msg[i];
                 do

@@ -293,18 +293,18 @@ namespace DorlaLor
             int iDL = GlobalClass1.m_Language.SelectLanguage;
 
             //ボタンの表示文読み込み
-            _language.Button = new string[100]; //表示文配列初期化
-            _language.Label = new string[100];
-            _language.Msg = new string[100];
+            _language.Button = new string[define.languageElementMax]; //表示文配列初期化
+            _language.Label = new string[define.languageElementMax];
+            _language.Msg = new string[define.languageElementMax];
 
-            for (int cnt = 0; cnt < 100; cnt++)
+            for (int cnt = 0; cnt < define.languageElementMax; cnt++)
             {
                 _language.Button[cnt] = "";
                 _language.Label[cnt] = "";
                 _language.Msg[cnt] = "";
             }
 
-            for (int cnt = 0; cnt < 100; cnt++)
+            for (int cnt = 0; cnt < define.languageElementMax; cnt++)
             {
                 sBuf = GlobalClass1.m_Language.Form[29, iDL].Button[cnt];
 
@@ -331,7 +331,7 @@ namespace DorlaLor
             this.CloseButton.Text = _language.Button[0];
 
             //ラベルの表示文読み込み
-            for (int cnt = 0; cnt < 100; cnt++)
+            for (int cnt = 0; cnt < define.languageElementMax; cnt++)
             {
                 _language.Label[cnt] = GlobalClass1.m_Language.Form[29, iDL].Label[cnt];
             }
@@ -345,7 +345,7 @@ namespace DorlaLor
             this.SpeedLabel.Text = _language.Label[10];
 
             //メッセージの表示文読み込み
-            for (int cnt = 0; cnt < 100; cnt++)
+            for (int cnt = 0; cnt < define.languageElementMax; cnt++)
             {
                 sBuf = GlobalClass1.m_Language.Form[29, iDL].Msg[cnt];
 

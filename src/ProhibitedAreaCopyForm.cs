@@ -422,18 +422,18 @@ namespace DorlaLor
             int nFormID = 31;                                                                   // 定義用フォームID = 31.ProhibitedAreaCopyForm
             int nLanguage = GlobalClass1.m_Language.SelectLanguage;                             // 言語選択 0:日本語 1:英語 2:中国語
 
-            _language.Button = new string[100];
-            _language.Label = new string[100];
-            _language.Msg = new string[100];
+            _language.Button = new string[define.languageElementMax];
+            _language.Label = new string[define.languageElementMax];
+            _language.Msg = new string[define.languageElementMax];
 
-            for(i = 0; i < 100; i++)
+            for(i = 0; i < define.languageElementMax; i++)
             {
                 _language.Button[i] = "";
                 _language.Label[i] = "";
                 _language.Msg[i] = "";
             }
 
-            for (i = 0; i < 100; i++)
+            for (i = 0; i < define.languageElementMax; i++)
             {
                 LangLine = GlobalClass1.m_Language.Form[nFormID, nLanguage].Button[i];
                 while (true)
@@ -460,7 +460,7 @@ namespace DorlaLor
             Cancel_Button.Text = _language.Button[1];
             SelectInImageButton.Text = _language.Button[2];
 
-            for (i = 0; i < 100; i++)
+            for (i = 0; i < define.languageElementMax; i++)
             {
                 _language.Label[i] = GlobalClass1.m_Language.Form[nFormID, nLanguage].Label[i];
             }
@@ -474,7 +474,7 @@ namespace DorlaLor
             RotateAngleLabel.Text = _language.Label[5];
             CutCheckBox.Text = _language.Label[6];
 
-            for (i = 0; i < 100; i++)
+            for (i = 0; i < define.languageElementMax; i++)
             {
                 LangLine = GlobalClass1.m_Language.Form[nFormID, nLanguage].Msg[i];
                 while (true)

@@ -670,9 +670,9 @@ namespace DorlaLor
         //2次元の2点の距離を計算
         private static double CalcDistance(double s1, double s2, double e1, double e2) 
         {
-            double ss1 = e1 - s1;
-            double ss2 = e2 - s2;
-            return Math.Sqrt(Math.Pow(ss1, 2) + Math.Pow(ss2, 2));
+            double d1 = e1 - s1;
+            double d2 = e2 - s2;
+            return Math.Sqrt(Math.Pow(d1, 2) + Math.Pow(d2, 2));
         }
 
         // 値を切り捨てる

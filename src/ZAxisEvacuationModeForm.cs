@@ -63,31 +63,31 @@ namespace DorlaLor
         private void LanguageSet()
         {
             string workStr;
-            int N;
-            int FOPE = 28;
-            int scn = GlobalClass1.m_Language.SelectLanguage;
+            int lfIndex;
+            int formIndex = 28;
+            int selectedLanguage = GlobalClass1.m_Language.SelectLanguage;
 
-            _language.Button = new string[100];
-            _language.Label = new string[100];
-            _language.Msg = new string[100];
-
-
-            for (int i = 0; i < 100; i++) { _language.Button[i] = ""; }
-            for (int i = 0; i < 100; i++) { _language.Label[i] = ""; }
-            for (int i = 0; i < 100; i++) { _language.Msg[i] = ""; }
+            _language.Button = new string[define.languageElementMax];
+            _language.Label = new string[define.languageElementMax];
+            _language.Msg = new string[define.languageElementMax];
 
 
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++) { _language.Button[i] = ""; }
+            for (int i = 0; i < define.languageElementMax; i++) { _language.Label[i] = ""; }
+            for (int i = 0; i < define.languageElementMax; i++) { _language.Msg[i] = ""; }
+
+
+            for (int i = 0; i < define.languageElementMax; i++)
             {
-                workStr = GlobalClass1.m_Language.Form[FOPE, scn].Button[i];
+                workStr = GlobalClass1.m_Language.Form[formIndex, selectedLanguage].Button[i];
                 do
                 {
-                    N = workStr.IndexOf("<LF>");
-                    if (N > -1)
+                    lfIndex = workStr.IndexOf("<LF>");
+                    if (lfIndex > -1)
                     {
-                        _language.Button[i] = _language.Button[i] + workStr.Substring(0, N);
+                        _language.Button[i] = _language.Button[i] + workStr.Substring(0, lfIndex);
                         _language.Button[i] = _language.Button[i] + "\r\n";
-                        workStr = workStr.Remove(0, N + 4);
+                        workStr = workStr.Remove(0, lfIndex + 4);
                     }
                     else
                     {
@@ -99,22 +99,22 @@ namespace DorlaLor
             }
             OKButton.Text = _language.Button[0];
 
-            for (int i = 0; i < 100; i++) { _language.Label[i] = GlobalClass1.m_Language.Form[FOPE, scn].Label[i]; }
+            for (int i = 0; i < define.languageElementMax; i++) { _language.Label[i] = GlobalClass1.m_Language.Form[formIndex, selectedLanguage].Label[i]; }
             this.Text = _language.Label[99];
             ZAxisEvacuationModeCheckBox.Text = _language.Label[0];
             ExplanationLabel.Text = _language.Label[1];
 
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
-                workStr = GlobalClass1.m_Language.Form[FOPE, scn].Msg[i];
+                workStr = GlobalClass1.m_Language.Form[formIndex, selectedLanguage].Msg[i];
                 do
                 {
-                    N = workStr.IndexOf("<LF>");
-                    if (N > -1)
+                    lfIndex = workStr.IndexOf("<LF>");
+                    if (lfIndex > -1)
                     {
-                        _language.Msg[i] = _language.Msg[i] + workStr.Substring(0, N);
+                        _language.Msg[i] = _language.Msg[i] + workStr.Substring(0, lfIndex);
                         _language.Msg[i] = _language.Msg[i] + "\r\n";
-                        workStr = workStr.Remove(0, N + 4);
+                        workStr = workStr.Remove(0, lfIndex + 4);
                     }
                     else
                     {

@@ -443,18 +443,18 @@ namespace DorlaLor
             int FormId = 13;
             int id = GlobalClass1.m_Language.SelectLanguage;
 
-            _language.Button = new string[100];
-            _language.Label = new string[100];
-            _language.Msg = new string[100];
+            _language.Button = new string[define.languageElementMax];
+            _language.Label = new string[define.languageElementMax];
+            _language.Msg = new string[define.languageElementMax];
 
             //------------ボタン文字列セット------------
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 _language.Button[i] = "";
                 _language.Label[i] = "";
                 _language.Msg[i] = "";
             }
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 str = GlobalClass1.m_Language.Form[FormId, id].Button[i];
                 do
@@ -488,7 +488,7 @@ namespace DorlaLor
             ImageSetButton.Text = _language.Button[4];
 
             //------------ラベル文字列セット------------
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 _language.Label[i] = GlobalClass1.m_Language.Form[FormId, id].Label[i];
             }
@@ -510,7 +510,7 @@ namespace DorlaLor
             YCoordLabel.Text = _language.Label[10];
 
             //------------メッセージ文字列セット------------
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 str = GlobalClass1.m_Language.Form[FormId, id].Msg[i];
                 do

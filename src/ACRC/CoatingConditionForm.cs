@@ -405,10 +405,10 @@ namespace DorlaLor
             LanguageNo = GlobalClass1.m_Language.SelectLanguage;
 
             //配列を初期化します。
-            _language.Button = new string[100];
-            _language.Label = new string[100];
-            _language.Msg = new string[100];
-            for (int i = 0; i < 100; i++)
+            _language.Button = new string[define.languageElementMax];
+            _language.Label = new string[define.languageElementMax];
+            _language.Msg = new string[define.languageElementMax];
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 _language.Button[i] = "";
                 _language.Label[i] = "";
@@ -417,7 +417,7 @@ namespace DorlaLor
 
             //フォームで使用する言語を取得する
             //ボタン
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 line = GlobalClass1.m_Language.Form[FormNo, LanguageNo].Button[i];
                 do
@@ -445,7 +445,7 @@ namespace DorlaLor
             Cancel_Button.Text = _language.Button[1];
 
             //ラベル
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 _language.Label[i] = GlobalClass1.m_Language.Form[FormNo, LanguageNo].Label[i];
             }
@@ -469,7 +469,7 @@ namespace DorlaLor
             NozuleTypeComboBox.Items.Add(_language.Label[21]);
 
             //メッセージ
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 line = GlobalClass1.m_Language.Form[FormNo, LanguageNo].Msg[i];
                 do

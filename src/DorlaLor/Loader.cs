@@ -191,24 +191,24 @@ namespace DorlaLor
             iFormIndex = 30;
             iLanguage = GlobalClass1.m_Language.SelectLanguage;
 
-            _language.Button = new string[100];
-            _language.Label = new string[100];
-            _language.Msg = new string[100];
+            _language.Button = new string[define.languageElementMax];
+            _language.Label = new string[define.languageElementMax];
+            _language.Msg = new string[define.languageElementMax];
 
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 _language.Button[i] = "";
             }
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 _language.Label[i] = "";
             }
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 _language.Msg[i] = "";
             }
 
-            for (int index = 0; index < 100; index++)
+            for (int index = 0; index < define.languageElementMax; index++)
             {
                 strMessage = GlobalClass1.m_Language.Form[iFormIndex, iLanguage].Msg[index];
                 do

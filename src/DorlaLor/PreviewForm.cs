@@ -17,7 +17,7 @@ namespace DorlaLor
 
         private ImageCreater _creater;
 
-        private bool _drawnMovementTruck;
+        private bool _drawnMovementTrack;
 
         private float _drawMag = 1;
 
@@ -37,7 +37,7 @@ namespace DorlaLor
         private void PreviewForm_Load(object sender, EventArgs e)
         {
             _creater.CanDrawCoatArea = true;
-            _creater.CanDrawMovementTrack = _drawnMovementTruck = true;
+            _creater.CanDrawMovementTrack = _drawnMovementTrack = true;
 
             _creater.PreviewDraw();
 
@@ -49,8 +49,8 @@ namespace DorlaLor
 
         private void ContextMenu_Opening(object sender, CancelEventArgs e)
         {
-            this.DrawMoveLinesContextMenu.Visible = !_drawnMovementTruck;
-            this.DeleteMoveLinesContextMenu.Visible = _drawnMovementTruck;
+            this.DrawMoveLinesContextMenu.Visible = !_drawnMovementTrack;
+            this.DeleteMoveLinesContextMenu.Visible = _drawnMovementTrack;
         }
 
         private void EnlargeContextMenu_Click(object sender, EventArgs e)
@@ -60,7 +60,7 @@ namespace DorlaLor
                 _drawMag += 0.5f;
             }
 
-            this.Draw(_drawnMovementTruck);
+            this.Draw(_drawnMovementTrack);
         }
 
         private void ReduceContextMenu_Click(object sender, EventArgs e)
@@ -70,12 +70,12 @@ namespace DorlaLor
                 _drawMag -= 0.5f;
             }
 
-            this.Draw(_drawnMovementTruck);
+            this.Draw(_drawnMovementTrack);
         }
 
         private void DrawMoveLinesContextMenu_Click(object sender, EventArgs e)
         {
-            if (!_drawnMovementTruck)
+            if (!_drawnMovementTrack)
             {
                 this.Draw(true);
             }
@@ -83,7 +83,7 @@ namespace DorlaLor
 
         private void DeleteMoveLinesContextMenu_Click(object sender, EventArgs e)
         {
-            if (_drawnMovementTruck)
+            if (_drawnMovementTrack)
             {
                 this.Draw(false);
             }
@@ -119,13 +119,13 @@ namespace DorlaLor
             _creater.PreviewDraw();
 
             this.pictureBox1.Image = _creater.DrawnImage;
-            _drawnMovementTruck = canDrawMoveLines;
+            _drawnMovementTrack = canDrawMoveLines;
         }
 
         //言語設定
         private void LanguageSet()
         {
-            string sTorg;
+            string sBuf;
             int i, j;
             int iFormIndex;
             int iLangIndex;
@@ -136,11 +136,11 @@ namespace DorlaLor
             //選択言語にインデックスを合わせて退避
             iLangIndex = m_Language.SelectLanguage;
 
-            _language.Button = new string[100];
-            _language.Label = new string[100];
-            _language.Msg = new string[100];
+            _language.Button = new string[define.languageElementMax];
+            _language.Label = new string[define.languageElementMax];
+            _language.Msg = new string[define.languageElementMax];
 
-            for (i = 0; i < 100; i++)
+            for (i = 0; i < define.languageElementMax; i++)
             {
                 _language.Button[i] = "";
                 _language.Label[i] = "";
@@ -149,23 +149,23 @@ namespace DorlaLor
 
             for (i = 0; i <= 99; i++)
             {
-                sTorg = m_Language.Form[iFormIndex, iLangIndex].Button[i];
+                sBuf = m_Language.Form[iFormIndex, iLangIndex].Button[i];
                 for (;;)
                 {
-                    j = sTorg.IndexOf("<LF>");
+                    j = sBuf.IndexOf("<LF>");
                     if (j > -1)
                     {
-                        _language.Button[i] = _language.Button[i] + sTorg.Substring(0, j);
+                        _language.Button[i] = _language.Button[i] + sBuf.Substring(0, j);
                         _language.Button[i] = _language.Button[i] + "\r\n";
-                        sTorg = sTorg.Remove(0, j + 4);
-                        if (sTorg.Length <= 0)
+                        sBuf = sBuf.Remove(0, j + 4);
+                        if (sBuf.Length <= 0)
                             break;
                     }
                     else
                     {
-                        if (sTorg.Length > 0)
+                        if (sBuf.Length > 0)
                         {
-                            _language.Button[i] = _language.Button[i] + sTorg;
+                            _language.Button[i] = _language.Button[i] + sBuf;
                         }
                         break;
                     }
@@ -175,7 +175,7 @@ namespace DorlaLor
             this.CloseButton.Text = _language.Button[0];
 
             //Label
-            for (i = 0; i < 100; i++)
+            for (i = 0; i < define.languageElementMax; i++)
             {
                 _language.Label[i] = m_Language.Form[iFormIndex, iLangIndex].Label[i];
             }
@@ -192,23 +192,23 @@ namespace DorlaLor
 
             for (i = 0; i <= 99; i++)
             {
-                sTorg = m_Language.Form[iFormIndex, iLangIndex].Msg[i];
+                sBuf = m_Language.Form[iFormIndex, iLangIndex].Msg[i];
                 for (;;)
                 {
-                    j = sTorg.IndexOf("<LF>");
+                    j = sBuf.IndexOf("<LF>");
                     if (j > -1)
                     {
-                        _language.Msg[i] = _language.Msg[i] + sTorg.Substring(0, j);
+                        _language.Msg[i] = _language.Msg[i] + sBuf.Substring(0, j);
                         _language.Msg[i] = _language.Msg[i] + "\r\n";
-                        sTorg = sTorg.Remove(0, j + 4);
-                        if (sTorg.Length <= 0)
+                        sBuf = sBuf.Remove(0, j + 4);
+                        if (sBuf.Length <= 0)
                             break;
                     }
                     else
                     {
-                        if (sTorg.Length > 0)
+                        if (sBuf.Length > 0)
                         {
-                            _language.Msg[i] = _language.Msg[i] + sTorg;
+                            _language.Msg[i] = _language.Msg[i] + sBuf;
                         }
                         break;
                     }

@@ -240,10 +240,10 @@ namespace DorlaLor
             int iSelLang = GlobalClass1.m_Language.SelectLanguage;
 
             //Form(i).***初期化
-            _language.Button = new string[100];
-            _language.Label = new string[100];
-            _language.Msg = new string[100];
-            for (int k = 0; k < 100; k++)
+            _language.Button = new string[define.languageElementMax];
+            _language.Label = new string[define.languageElementMax];
+            _language.Msg = new string[define.languageElementMax];
+            for (int k = 0; k < define.languageElementMax; k++)
             {
                 _language.Button[k] = "";
                 _language.Label[k] = "";
@@ -251,7 +251,7 @@ namespace DorlaLor
             }
 
             //Formの言語読み込み
-            for (int intLangLineCntr = 0; intLangLineCntr < 100; intLangLineCntr++)
+            for (int intLangLineCntr = 0; intLangLineCntr < define.languageElementMax; intLangLineCntr++)
             { //Button
                 sLangData = GlobalClass1.m_Language.Form[iFormIndex, iSelLang].Button[intLangLineCntr];
                 do
@@ -276,7 +276,7 @@ namespace DorlaLor
             //Buttonの言語設定
             OKButton.Text = _language.Button[0];
 
-            for (int intLangLineCntr = 0; intLangLineCntr < 100; intLangLineCntr++)
+            for (int intLangLineCntr = 0; intLangLineCntr < define.languageElementMax; intLangLineCntr++)
             { //Label
                 _language.Label[intLangLineCntr] = GlobalClass1.m_Language.Form[iFormIndex, iSelLang].Label[intLangLineCntr];
             }
@@ -294,7 +294,7 @@ namespace DorlaLor
             PreviewAndNonSupportedAreaLabel.Text = _language.Label[8];
 
 
-            for (int k = 0; k < 100; k++)
+            for (int k = 0; k < define.languageElementMax; k++)
             { //Msg
                 sLangData = GlobalClass1.m_Language.Form[iFormIndex, iSelLang].Msg[k];
                 do
