@@ -879,11 +879,11 @@ namespace DorlaLor
         private void openFileDialogConnectGfile_FileOk(object sender, CancelEventArgs e)
         {
             // 選択したファイル
-            string temp = openFileDialogConnectGfile.FileName;
+            string fileName = openFileDialogConnectGfile.FileName;
             // ファイル名表示
-            textBoxConnectTestFileName.Text = temp;
+            textBoxConnectTestFileName.Text = fileName;
             // 表示
-            fileView(temp);
+            fileView(fileName);
         }
 
         /// <summary>
@@ -914,7 +914,7 @@ namespace DorlaLor
             // ファイル行数
             int maxline = textBoxConnectFileContent.Lines.Length;
             // 送信データ行間
-            int linedata = int.Parse(GlobalClass1.m_TcpDataSendDelay);
+            int lineDelay = int.Parse(GlobalClass1.m_TcpDataSendDelay);
             // 送信データ内容
             string MSG = "";
             // 送信データ終端
@@ -956,9 +956,9 @@ namespace DorlaLor
                 // 実行バー表示＋
                 mainForm.progressBarInc();
                 // 送信データ行間 > 0　ms
-                if (linedata > 0)
+                if (lineDelay > 0)
                 {
-                    Thread.Sleep(linedata);
+                    Thread.Sleep(lineDelay);
                 }
             }
             // 実行バーの初期化
@@ -1023,24 +1023,24 @@ namespace DorlaLor
                 byte[] byteMSG = mainForm.comTCP2.MsgPlusCheckSum(MSG);
 
                 byte[] sendBytes;
-                int letter = byteMSG.Length + senddatatail.Length;
-                sendBytes = new byte[letter];    // コマンド数
+                int sendLength = byteMSG.Length + senddatatail.Length;
+                sendBytes = new byte[sendLength];    // コマンド数
                 byteMSG.CopyTo(sendBytes, 0);
 
                 if (senddatatail.Length ==1)
                 {
-                    sendBytes[letter - 1]+=senddatatail[0];
+                    sendBytes[sendLength - 1]+=senddatatail[0];
                 }
                 else
                 {
                     if (senddatatail.Length == 1)
                     {
-                        sendBytes[letter - 1] += senddatatail[0];
+                        sendBytes[sendLength - 1] += senddatatail[0];
                     }
                     else
                     {
-                        sendBytes[letter - 2] += senddatatail[0];
-                        sendBytes[letter - 1] += senddatatail[1];
+                        sendBytes[sendLength - 2] += senddatatail[0];
+                        sendBytes[sendLength - 1] += senddatatail[1];
                     }
                 }
 
@@ -1073,10 +1073,7 @@ namespace DorlaLor
             // 送受信履歴取得用日時
             string sNow;
             // 送受信履歴取得用
-            string temp1 = "";
-            string temp2 = "";
-
-            string   temp;
+            string logLine = "";
 
             // UDP受信バッファOFF
             GlobalClass1.m_UdpReceive = "";
@@ -1102,8 +1099,8 @@ namespace DorlaLor
 			// ログ記録
 			now = DateTime.Now;
             sNow = now.ToString();
-            temp1 = sNow + " UDP(" + GlobalClass1.m_PortNo[2] + ")>> " + sendMsg;
-            textBoxConnectLog.Text += temp1;
+            logLine = sNow + " UDP(" + GlobalClass1.m_PortNo[2] + ")>> " + sendMsg;
+            textBoxConnectLog.Text += logLine;
             textBoxConnectLog.Text += "\r\n";
 
 			waitCount = 0;
@@ -1121,14 +1118,14 @@ namespace DorlaLor
 				// 接続機器からの応答（複数可）を記録する
 				if (mainForm.comUDP.rcvArray[0] != ""){
 					// 表示
-					temp = "";
+					logLine = "";
 					now = DateTime.Now;
 					sNow = now.ToString();
 					for(int i = 0; i < mainForm.comUDP.rcvArrayCnt; i++){
 						udpRcv[i] = mainForm.comUDP.rcvArray[i];
 
-						temp = sNow + " UDP(" + GlobalClass1.m_PortNo[2] + ")<< " + mainForm.comUDP.rcvArray[i];
-						textBoxConnectLog.Text += temp;
+						logLine = sNow + " UDP(" + GlobalClass1.m_PortNo[2] + ")<< " + mainForm.comUDP.rcvArray[i];
+						textBoxConnectLog.Text += logLine;
 						textBoxConnectLog.Text += "\r\n";
 					}
 				}else{
@@ -1151,28 +1148,28 @@ namespace DorlaLor
                 iPos = 0;
                 strLX = "";
                 strLY = "";
-                string temp3 = "";
+                string reply = "";
                 
 				for(int i = 0; i < mainForm.comUDP.rcvArrayCnt; i++){
 					iPos = udpRcv[i].IndexOf("\0");
 					// 型式/シリアル / IP の形（"/" が2つ）の応答だけを読む
 					if (iPos > 19 && udpRcv[i].Split('/').Length > 2)
 						{
-							temp3 = udpRcv[i].Substring(0, iPos + 1);
-							temp3 = temp3.Substring(19, iPos - 19); // '19文字目からNULLまでを取得
+							reply = udpRcv[i].Substring(0, iPos + 1);
+							reply = reply.Substring(19, iPos - 19); // '19文字目からNULLまでを取得
 
-							iPos = temp3.IndexOf("/");
-							strLY = temp3.Substring(0, iPos + 1); //XXXX/
+							iPos = reply.IndexOf("/");
+							strLY = reply.Substring(0, iPos + 1); //XXXX/
 							strLX += strLY;
-							temp3 = temp3.Remove(0, iPos + 1);
-							iPos = temp3.IndexOf("/");
-							strLY = temp3.Substring(0, iPos - 1); //XXXX/
+							reply = reply.Remove(0, iPos + 1);
+							iPos = reply.IndexOf("/");
+							strLY = reply.Substring(0, iPos - 1); //XXXX/
 							strLX += strLY;
-							temp3 = temp3.Remove(0, iPos + 2);
+							reply = reply.Remove(0, iPos + 2);
 							macType[iRtnCode] = strLX;
-							macIpAdd[iRtnCode] = temp3;
+							macIpAdd[iRtnCode] = reply;
 							strLX = "";
-							temp3 = "";
+							reply = "";
 							strLY = "";
 							iRtnCode++;
 						}
@@ -1446,18 +1443,17 @@ namespace DorlaLor
                     if (mainForm.comUDP.rcvMsg.EndsWith("\0"))
                     {
                         // ログ記録
-                        temp1 = "";
+                        logLine = "";
                         now = DateTime.Now;
                         sNow = now.ToString();
-                        temp1 = sNow + " UDP(" + GlobalClass1.m_PortNo[2] + ")<< " + mainForm.comUDP.rcvMsg;
-                        textBoxConnectLog.Text += temp1;
+                        logLine = sNow + " UDP(" + GlobalClass1.m_PortNo[2] + ")<< " + mainForm.comUDP.rcvMsg;
+                        textBoxConnectLog.Text += logLine;
                         textBoxConnectLog.Text += "\r\n";
 
                         if (mainForm.comUDP.rcvMsg.IndexOf(":inf:") > -1)
                         {
-                            temp2 = mainForm.comUDP.rcvMsg;
                             // UDP受信データ
-                            GlobalClass1.m_UdpReceive = temp2;
+                            GlobalClass1.m_UdpReceive = mainForm.comUDP.rcvMsg;
                         }
                         else
                         {
@@ -1513,8 +1509,7 @@ namespace DorlaLor
         public void UdpPcIpSet()
         {
             // 送受信履歴取得用
-            string temp1 = "";
-            string temp2 = "";
+            string logLine = "";
 			// 送受信履歴取得用日時
 			DateTime now;
             // 送受信履歴取得用日時
@@ -1564,11 +1559,11 @@ namespace DorlaLor
             mainForm.comUDP.Send(sendMsg);
 
 			// ログ記録
-			temp1 = "";
+			logLine = "";
 			now = DateTime.Now;
             sNow = now.ToString();
-            temp1 = sNow + " UDP(" + GlobalClass1.m_PortNo[2] + ")>> " + sendMsg;
-            textBoxConnectLog.Text += temp1;
+            logLine = sNow + " UDP(" + GlobalClass1.m_PortNo[2] + ")>> " + sendMsg;
+            textBoxConnectLog.Text += logLine;
             textBoxConnectLog.Text += "\r\n";
 
 			waitCount = 0;
@@ -1578,11 +1573,11 @@ namespace DorlaLor
 				if (mainForm.comUDP.rcvMsg.EndsWith("\0"))
 				{
                     // ログ記録
-                    temp1 = "";
+                    logLine = "";
                     now = DateTime.Now;
                     sNow = now.ToString();
-                    temp1 = sNow + " UDP(" + GlobalClass1.m_PortNo[2] + ")<< " + mainForm.comUDP.rcvMsg;
-                    textBoxConnectLog.Text += temp1;
+                    logLine = sNow + " UDP(" + GlobalClass1.m_PortNo[2] + ")<< " + mainForm.comUDP.rcvMsg;
+                    textBoxConnectLog.Text += logLine;
                     textBoxConnectLog.Text += "\r\n";
 
                     if (mainForm.comUDP.rcvMsg.IndexOf(":set:") > -1)
@@ -1592,9 +1587,8 @@ namespace DorlaLor
                             // 設定したIPアドレスが返ってきたか確認する（自IP自動取得時）
                             if (mainForm.comUDP.rcvMsg.IndexOf(pcIpAddress) > -1)
                             {
-                                temp2 = mainForm.comUDP.rcvMsg;
                                 // UDP受信データ
-                                GlobalClass1.m_UdpReceive = temp2;
+                                GlobalClass1.m_UdpReceive = mainForm.comUDP.rcvMsg;
                                 GlobalClass1.m_Connected = true;
                                 // ステータス表示
                                 ConnectStatus();
@@ -1609,9 +1603,8 @@ namespace DorlaLor
                             // 設定したIPアドレスが返ってきたか確認する（自IP手動入力時）
                             if (mainForm.comUDP.rcvMsg.IndexOf(GlobalClass1.m_MyIpAddress) > -1)
                             {
-                                temp2 = mainForm.comUDP.rcvMsg;
                                 // UDP受信データ
-                                GlobalClass1.m_UdpReceive = temp2;
+                                GlobalClass1.m_UdpReceive = mainForm.comUDP.rcvMsg;
                                 GlobalClass1.m_Connected = true;
                                 // ステータス表示
                                 ConnectStatus();
@@ -1684,25 +1677,21 @@ namespace DorlaLor
         /// <remarks></remarks>
         public void TcpDataSend(string msg) {
             // 送受信履歴取得用
-            string temp1 = "";
+            string logLine = "";
 			// 送受信履歴取得用日時
 			DateTime now;
             // 送受信履歴取得用日時
             string sNow;
 
-            // 送信メッセージ
-            string sendMsg = "";
-            sendMsg = msg;
-
             // TCP送信
-            mainForm.comTCP.Send(sendMsg);
+            mainForm.comTCP.Send(msg);
 
             // ログ記録
-            temp1 = "";
+            logLine = "";
             now = DateTime.Now;
             sNow = now.ToString();
-            temp1 = sNow + " TCP(" + GlobalClass1.m_PortNo[0] + ")>> " + sendMsg;
-            textBoxConnectLog.Text += temp1;
+            logLine = sNow + " TCP(" + GlobalClass1.m_PortNo[0] + ")>> " + msg;
+            textBoxConnectLog.Text += logLine;
 
             // ログ記録終端（改行）
             if ((GlobalClass1.m_TcpDataSendCr && GlobalClass1.m_TcpDataSendLf) == false)
@@ -1718,28 +1707,24 @@ namespace DorlaLor
         public void Tcp2DataSend(string msg)
         {
             // 送受信履歴取得用
-            string temp1 = "";
+            string logLine = "";
             // 送受信履歴取得用日時
             DateTime now;
             // 送受信履歴取得用日時
             string sNow;
 
             // 受信用データバッファ
-            GlobalClass1.m_Tcp2Receive = Enumerable.Repeat((byte)0, 256).ToArray();
-
-            // 送信メッセージ
-            string sendMsg = "";
-            sendMsg = msg;
+            GlobalClass1.m_Tcp2Receive = Enumerable.Repeat((byte)0, define.tcpReceiveCharMax).ToArray();
 
             // TCP送信
-            mainForm.comTCP2.Send(sendMsg);
+            mainForm.comTCP2.Send(msg);
 
             // ログ記録
-            temp1 = "";
+            logLine = "";
             now = DateTime.Now;
             sNow = now.ToString();
-            temp1 = sNow + " TCP(" + GlobalClass1.m_PortNo[3] + ")>> " + sendMsg;
-            textBoxConnectLog.Text += temp1;
+            logLine = sNow + " TCP(" + GlobalClass1.m_PortNo[3] + ")>> " + msg;
+            textBoxConnectLog.Text += logLine;
 
             // ログ記録終端（改行）
             if ((GlobalClass1.m_TcpDataSendCr && GlobalClass1.m_TcpDataSendLf) == false)
@@ -1755,28 +1740,25 @@ namespace DorlaLor
         public void Tcp2ByteDataSend(byte[] msg)
         {
             // 送受信履歴取得用
-            string temp1 = "";
+            string logLine = "";
             // 送受信履歴取得用日時
             DateTime now;
             // 送受信履歴取得用日時
             string sNow;
 
             // 受信用データバッファ
-            GlobalClass1.m_Tcp2Receive = Enumerable.Repeat((byte)0, 256).ToArray();
-
-            // 送信メッセージ
-            byte[] sendMsg = msg;
+            GlobalClass1.m_Tcp2Receive = Enumerable.Repeat((byte)0, define.tcpReceiveCharMax).ToArray();
 
             // TCP送信
-            mainForm.comTCP2.ByteSend(sendMsg);
+            mainForm.comTCP2.ByteSend(msg);
 
             // ログ記録
-            temp1 = "";
+            logLine = "";
             now = DateTime.Now;
             sNow = now.ToString();
-            string RXString = BitConverter.ToString(sendMsg).Replace("-", " ");
-            temp1 = sNow + " TCP(" + GlobalClass1.m_PortNo[3] + ")>> " + RXString;
-            textBoxConnectLog.Text += temp1;
+            string TXString = BitConverter.ToString(msg).Replace("-", " ");
+            logLine = sNow + " TCP(" + GlobalClass1.m_PortNo[3] + ")>> " + TXString;
+            textBoxConnectLog.Text += logLine;
 
             // ログ記録終端（改行）
             textBoxConnectLog.Text += "\r\n";
@@ -1877,8 +1859,8 @@ namespace DorlaLor
                 string sNow = mainForm.comTCP2.nowTime.ToString();
 
                 // ログ記録
-                string temp1 = sNow + " TCP(" + GlobalClass1.m_PortNo[3] + ")<< " + RXString + "\r\n";
-                textBoxConnectLog.Text += temp1;
+                string logLine = sNow + " TCP(" + GlobalClass1.m_PortNo[3] + ")<< " + RXString + "\r\n";
+                textBoxConnectLog.Text += logLine;
             }
         }
 
@@ -1909,8 +1891,8 @@ namespace DorlaLor
         {
             //　一時使用変数
 
-            string temp1 = "";
-            int temp2 = 0;  // 記録していく文字を管理
+            string text = "";
+            int lfIndex = 0;  // 記録していく文字を管理
 
             // フォームの番号（表示順とは関係なく分類ごとにつけていく）
             int formNo = 5;
@@ -1918,14 +1900,14 @@ namespace DorlaLor
             int selLang = GlobalClass1.m_Language.SelectLanguage;
 
             // ボタン
-            language.Button = new string[100];
+            language.Button = new string[define.languageElementMax];
             // ラベル出力
-            language.Label = new string[100];
+            language.Label = new string[define.languageElementMax];
             // メッセージボックス
-            language.Msg = new string[100];
+            language.Msg = new string[define.languageElementMax];
 
             // 初期化
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 language.Button[i] = "";
                 language.Label[i] = "";
@@ -1933,38 +1915,38 @@ namespace DorlaLor
             }
 
             // ボタン
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
-                temp1 = GlobalClass1.m_Language.Form[formNo, selLang].Button[i];
+                text = GlobalClass1.m_Language.Form[formNo, selLang].Button[i];
 
                 while (true)
                 {
                     // ラインフィードを見つける
-                    temp2 = temp1.IndexOf("<LF>");
+                    lfIndex = text.IndexOf("<LF>");
 
                     // ラインフィードが見つからなくなったら終了
-                    if (temp2 <= -1)
+                    if (lfIndex <= -1)
                     {
                         break;
                     }
 
                     // <LF>を改行（CRLF）に置き換え、残りの文字列を処理する
-                    language.Button[i] += temp1.Substring(0, temp2);
+                    language.Button[i] += text.Substring(0, lfIndex);
                     language.Button[i] += "\r\n";
-                    temp1 = temp1.Remove(0, temp2 + 4);
+                    text = text.Remove(0, lfIndex + 4);
 
                     // temp1が0になったら終了
-                    if (temp1.Length <= 0)
+                    if (text.Length <= 0)
                     {
                         break;
                     }
                 }
 
                 // ラインフィードが見つからなくなったら・・・
-                if (temp1.Length > 0)
+                if (text.Length > 0)
                 {
                     // そのまま記録
-                    language.Button[i] += temp1;
+                    language.Button[i] += text;
                 }
 
             }
@@ -1996,7 +1978,7 @@ namespace DorlaLor
 
 
             // ラベル出力
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 language.Label[i] = GlobalClass1.m_Language.Form[formNo, selLang].Label[i];
             }
@@ -2025,37 +2007,37 @@ namespace DorlaLor
             labelConnectTestFileName.Text = language.Label[21];
 
             // 言語毎メッセージ出力
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
-                temp1 = GlobalClass1.m_Language.Form[formNo, selLang].Msg[i];
+                text = GlobalClass1.m_Language.Form[formNo, selLang].Msg[i];
 
                 while (true)
                 {
                     // 改行を見つける
-                    temp2 = temp1.IndexOf("<LF>");
+                    lfIndex = text.IndexOf("<LF>");
 
                     // 改行が見つからなくなったら終了
-                    if (temp2 <= -1)
+                    if (lfIndex <= -1)
                     {
                         break;
                     }
 
                     // <LF>を改行（CRLF）に置き換え、残りの文字列を処理する
-                    language.Msg[i] += temp1.Substring(0, temp2);
+                    language.Msg[i] += text.Substring(0, lfIndex);
                     language.Msg[i] += "\r\n";
-                    temp1 = temp1.Remove(0, temp2 + 4);
+                    text = text.Remove(0, lfIndex + 4);
 
                     // Temp1が0になったら終了
-                    if (temp1.Length <= 0)
+                    if (text.Length <= 0)
                     {
                         break;
                     }
                 }
                 // ラインフィードが見つからなくなったら・・・
-                if (temp1.Length > 0)
+                if (text.Length > 0)
                 {
                     // そのまま記録
-                    language.Msg[i] += temp1;
+                    language.Msg[i] += text;
                 }
             }
         }

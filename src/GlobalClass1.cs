@@ -85,21 +85,21 @@ namespace DorlaLor
         // 塗布エンジン動作中フラグ
         public static bool m_Coating = false;
         // Parameterデータ格納
-        static public string[] m_ParamTempReadData = new string[100];
-        static public string[] m_ParamMachineReadData = new string[100];
-        static public string[] m_ParamServoReadData = new string[100];
-        static public string[] m_ParamTempWriteData = new string[100];
-        static public string[] m_ParamMachineWriteData = new string[100];
-        static public string[] m_ParamServoWriteData = new string[100];
-        static public string[] m_ParamTempData = new string[100];
-        static public string[] m_ParamMachineData = new string[100];
-        static public string[] m_ParamServoData = new string[100];
-        static public string[] m_ParamTempMax = new string[16];
-        static public string[] m_ParamMachineMax = new string[16];
-        static public string[] m_ParamServoMax = new string[16];
-        static public string[,] m_EachTypeParamTempData = new string[16, 100];
-        static public string[,] m_EachTypeParamMachineData = new string[16, 100];
-        static public string[,] m_EachTypeParamServoData = new string[16, 100];
+        static public string[] m_ParamTempReadData = new string[define.languageParamMax];
+        static public string[] m_ParamMachineReadData = new string[define.languageParamMax];
+        static public string[] m_ParamServoReadData = new string[define.languageParamMax];
+        static public string[] m_ParamTempWriteData = new string[define.languageParamMax];
+        static public string[] m_ParamMachineWriteData = new string[define.languageParamMax];
+        static public string[] m_ParamServoWriteData = new string[define.languageParamMax];
+        static public string[] m_ParamTempData = new string[define.languageParamMax];
+        static public string[] m_ParamMachineData = new string[define.languageParamMax];
+        static public string[] m_ParamServoData = new string[define.languageParamMax];
+        static public string[] m_ParamTempMax = new string[define.machineMax];
+        static public string[] m_ParamMachineMax = new string[define.machineMax];
+        static public string[] m_ParamServoMax = new string[define.machineMax];
+        static public string[,] m_EachTypeParamTempData = new string[define.machineMax, define.languageParamMax];
+        static public string[,] m_EachTypeParamMachineData = new string[define.machineMax, define.languageParamMax];
+        static public string[,] m_EachTypeParamServoData = new string[define.machineMax, define.languageParamMax];
         // IPアドレス -> SystemFile
         static public string[] m_MyIp = new string[4];
         static public string[] m_MacIp = new string[4];
@@ -109,21 +109,21 @@ namespace DorlaLor
         static public bool m_TcpPortOpen = false;
         // Tcp2ポート情報
         static public bool m_Tcp2PortOpen = false;
-        static public byte[] m_Tcp2Receive = new byte[256];
+        static public byte[] m_Tcp2Receive = new byte[define.tcpReceiveCharMax];
         static public int m_Tcp2ReceiveLen = 0;
         // PCアドレス管理
         static public bool searchOk = false;     // PCアドレス検索OK
         static public int m_pcIpAddSelectRow = -1;
-        static public string[] pcAdpter = new string[8];
-        static public string[] pcIpAdd = new string[8];
+        static public string[] pcAdpter = new string[define.ipAddMax];
+        static public string[] pcIpAdd = new string[define.ipAddMax];
         // MACアドレス管理
         static public int m_macIpAddSelectRow = -1;
-        static public string[] macType = new string[8];
-        static public string[] macIpAdd = new string[8];
+        static public string[] macType = new string[define.ipAddMax];
+        static public string[] macIpAdd = new string[define.ipAddMax];
         // 機種名
-        static public string[] m_MachineTypeNameList = new string[16];
+        static public string[] m_MachineTypeNameList = new string[define.machineMax];
         // 機種別データ
-        static public double[] m_MachineData = new double[64];
+        static public double[] m_MachineData = new double[define.machinDataMax];
 
         // ********* CLASS ACCESS SYSTEM FILE READ/WRITE *********** //
         static public void SystemFileRead()
@@ -184,35 +184,35 @@ namespace DorlaLor
         // ********* SYSTEM FILE READ/WRITE *********** //
         static private void LanguageFileRead()
         {
-            m_Language.LCode = new string[8];
-            m_Language.SourceMes = new string[8, 100];
-            m_Language.Form = new LanguageFormDefine[35, 8];
-            for (int i = 0; i < 35; i++)
+            m_Language.LCode = new string[define.languageMax];
+            m_Language.SourceMes = new string[define.languageMax, define.languageElementMax];
+            m_Language.Form = new LanguageFormDefine[define.languageFormMax, define.languageMax];
+            for (int i = 0; i < define.languageFormMax; i++)
             {
-                for (int j = 0; j < 8; j++)
+                for (int j = 0; j < define.languageMax; j++)
                 {
-                    m_Language.Form[i, j].Button = new string[100];
-                    m_Language.Form[i, j].Label = new string[100];
-                    m_Language.Form[i, j].Msg = new string[100];
+                    m_Language.Form[i, j].Button = new string[define.languageElementMax];
+                    m_Language.Form[i, j].Label = new string[define.languageElementMax];
+                    m_Language.Form[i, j].Msg = new string[define.languageElementMax];
                 }
             }
-            m_Language.Param = new LanguageParamDefine[16, 8];
-            for (int k = 0; k < 16; k++)
+            m_Language.Param = new LanguageParamDefine[define.machineMax, define.languageMax];
+            for (int k = 0; k < define.machineMax; k++)
             {
-                for (int l = 0; l < 8; l++)
+                for (int l = 0; l < define.languageMax; l++)
                 {
-                    m_Language.Param[k, l].Temp = new string[100];
-                    m_Language.Param[k, l].TempUnit = new string[100];
-                    m_Language.Param[k, l].TempRange = new string[100];
-                    m_Language.Param[k, l].TempDataType = new string[100];
-                    m_Language.Param[k, l].Machine = new string[100];
-                    m_Language.Param[k, l].MachineUnit = new string[100];
-                    m_Language.Param[k, l].MachineRange = new string[100];
-                    m_Language.Param[k, l].MachineDataType = new string[100];
-                    m_Language.Param[k, l].Servo = new string[100];
-                    m_Language.Param[k, l].ServoUnit = new string[100];
-                    m_Language.Param[k, l].ServoRange = new string[100];
-                    m_Language.Param[k, l].ServoDataType = new string[100];
+                    m_Language.Param[k, l].Temp = new string[define.languageParamMax];
+                    m_Language.Param[k, l].TempUnit = new string[define.languageParamMax];
+                    m_Language.Param[k, l].TempRange = new string[define.languageParamMax];
+                    m_Language.Param[k, l].TempDataType = new string[define.languageParamMax];
+                    m_Language.Param[k, l].Machine = new string[define.languageParamMax];
+                    m_Language.Param[k, l].MachineUnit = new string[define.languageParamMax];
+                    m_Language.Param[k, l].MachineRange = new string[define.languageParamMax];
+                    m_Language.Param[k, l].MachineDataType = new string[define.languageParamMax];
+                    m_Language.Param[k, l].Servo = new string[define.languageParamMax];
+                    m_Language.Param[k, l].ServoUnit = new string[define.languageParamMax];
+                    m_Language.Param[k, l].ServoRange = new string[define.languageParamMax];
+                    m_Language.Param[k, l].ServoDataType = new string[define.languageParamMax];
                 }
             }
 
@@ -238,7 +238,7 @@ namespace DorlaLor
                     {
                         if (wsData == "LCode")
                         {
-                            for (int col = 0; col < 8; col++)
+                            for (int col = 0; col < define.languageMax; col++)
                             {
                                 readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                 m_Language.LCode[col] = readStr;
@@ -260,9 +260,9 @@ namespace DorlaLor
                         {
                             int len = wsData.Length;
                             noData = int.Parse(wsData.Substring(17, len - 17));
-                            if (1 <= noData && noData <= 100)
+                            if (1 <= noData && noData <= define.languageElementMax)
                             {
-                                for (int col = 0; col < 8; col++)
+                                for (int col = 0; col < define.languageMax; col++)
                                 {
                                     readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                     m_Language.SourceMes[col, dataCnt] = readStr;
@@ -275,7 +275,7 @@ namespace DorlaLor
 
                 sheetNum = 3;
                 dataCnt = 0;
-                for (int sheetNo = 0; sheetNo < 35; sheetNo++)
+                for (int sheetNo = 0; sheetNo < define.languageFormMax; sheetNo++)
                 {
                     worksheet = workbook.Worksheet(sheetNum + sheetNo);
                     lastRow = worksheet.LastRowUsed().RowNumber();
@@ -289,9 +289,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(6, len - 6));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageElementMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Form[sheetNo, col].Button[dataCnt] = readStr;
@@ -304,9 +304,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(5, len - 5));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageElementMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Form[sheetNo, col].Label[dataCnt] = readStr;
@@ -319,9 +319,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(7, len - 7));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageElementMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Form[sheetNo, col].Msg[dataCnt] = readStr;
@@ -349,9 +349,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(21, len - 21));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageParamMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Param[sheetNo, col].TempDataType[dataCnt] = readStr;
@@ -364,9 +364,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(18, len - 18));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageParamMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Param[sheetNo, col].TempRange[dataCnt] = readStr;
@@ -379,9 +379,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(17, len - 17));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageParamMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Param[sheetNo, col].TempUnit[dataCnt] = readStr;
@@ -394,9 +394,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(13, len - 13));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageParamMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Param[sheetNo, col].Temp[dataCnt] = readStr;
@@ -409,9 +409,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(28, len - 28));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageParamMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Param[sheetNo, col].MachineDataType[dataCnt] = readStr;
@@ -424,9 +424,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(25, len - 25));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageParamMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Param[sheetNo, col].MachineRange[dataCnt] = readStr;
@@ -439,9 +439,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(24, len - 24));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageParamMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Param[sheetNo, col].MachineUnit[dataCnt] = readStr;
@@ -454,9 +454,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(20, len - 20));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageParamMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Param[sheetNo, col].Machine[dataCnt] = readStr;
@@ -469,9 +469,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(22, len - 22));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageParamMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Param[sheetNo, col].ServoDataType[dataCnt] = readStr;
@@ -484,9 +484,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(19, len - 19));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageParamMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Param[sheetNo, col].ServoRange[dataCnt] = readStr;
@@ -499,9 +499,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(18, len - 18));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageParamMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Param[sheetNo, col].ServoUnit[dataCnt] = readStr;
@@ -514,9 +514,9 @@ namespace DorlaLor
                                 int len = wsData.Length;
                                 noData = int.Parse(wsData.Substring(14, len - 14));
                                 if (noData == 1) dataCnt = 0;
-                                if (1 <= noData && noData <= 100)
+                                if (1 <= noData && noData <= define.languageParamMax)
                                 {
-                                    for (int col = 0; col < 8; col++)
+                                    for (int col = 0; col < define.languageMax; col++)
                                     {
                                         readStr = worksheet.Cell(row, col + 2).Value.ToString();
                                         m_Language.Param[sheetNo, col].Servo[dataCnt] = readStr;
@@ -825,17 +825,17 @@ namespace DorlaLor
         {
             // TempParameter
             m_MachineData[11] = double.Parse(m_ParamTempMax[m_SelectMachineType]);
-            for (int dataCnt = 0; dataCnt < 100; dataCnt++)
+            for (int dataCnt = 0; dataCnt < define.languageParamMax; dataCnt++)
                 m_ParamTempData[dataCnt] = m_EachTypeParamTempData[m_SelectMachineType, dataCnt];
 
             // CoatMachineParameter
             m_MachineData[12] = double.Parse(m_ParamMachineMax[m_SelectMachineType]);
-            for (int dataCnt = 0; dataCnt < 100; dataCnt++)
+            for (int dataCnt = 0; dataCnt < define.languageParamMax; dataCnt++)
                 m_ParamMachineData[dataCnt] = m_EachTypeParamMachineData[m_SelectMachineType, dataCnt];
 
             // ServoParameter
             m_MachineData[13] = double.Parse(m_ParamServoMax[m_SelectMachineType]);
-            for (int dataCnt = 0; dataCnt < 100; dataCnt++)
+            for (int dataCnt = 0; dataCnt < define.languageParamMax; dataCnt++)
                 m_ParamServoData[dataCnt] = m_EachTypeParamServoData[m_SelectMachineType, dataCnt];
 
         }

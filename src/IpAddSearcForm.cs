@@ -123,7 +123,7 @@ namespace DorlaLor
         void ButtonSearchClick(object sender, EventArgs e)
         {
             int i = 0;
-            string str1, str2;
+            string machineType, reply;
 
             this.initGrid();
             this.ethernetInfoInit();
@@ -178,34 +178,30 @@ namespace DorlaLor
             }
             i = 0;
             int index = 0;
-            str1 = "";
-            str2 = "";
-            string str3 = "";
+            machineType = "";
+            reply = "";
             for (int r = 0; r < mainForm.comUDP.rcvArrayCnt; r++)
             {
                 index = recvAll[r].IndexOf("\0");
                 // 型式/シリアル / IP の形（"/" が2つ）の応答だけを読む
                 if (index > 19 && recvAll[r].Split('/').Length > 2)
                 {
-                    str2 = recvAll[r].Substring(0, index + 1);
+                    reply = recvAll[r].Substring(0, index + 1);
                     //$netconfig:inf:whoareyou,function=MotorController_v4,device=VTL2,address=10.1.133.94/255.0.0.0\0
-                    str2 = str2.Substring(19, index - 19);
+                    reply = reply.Substring(19, index - 19);
                     //function=MotorController_v4,device=VTL2,address=10.1.133.94/255.0.0.0\0
-                    index = str2.IndexOf("/");
-                    str3 = str2.Substring(0, index + 1);
-                    str1 += str3;
-                    str2 = str2.Remove(0, index + 1);
-                    index = str2.IndexOf("/");
-                    str3 = str2.Substring(0, index - 1);
-                    str1 += str3;
-                    str2 = str2.Remove(0, index + 2);
-                    GlobalClass1.macType[i] = str1;
-                    GlobalClass1.macIpAdd[i] = str2;
+                    index = reply.IndexOf("/");
+                    machineType += reply.Substring(0, index + 1);
+                    reply = reply.Remove(0, index + 1);
+                    index = reply.IndexOf("/");
+                    machineType += reply.Substring(0, index - 1);
+                    reply = reply.Remove(0, index + 2);
+                    GlobalClass1.macType[i] = machineType;
+                    GlobalClass1.macIpAdd[i] = reply;
                     dataGridViewMacIpAdd[0, i].Value = GlobalClass1.macType[i];
                     dataGridViewMacIpAdd[1, i].Value = GlobalClass1.macIpAdd[i];
-                    str1 = "";
-                    str2 = "";
-                    str3 = "";
+                    machineType = "";
+                    reply = "";
                     i++;//8 count
                 }
             }
@@ -254,44 +250,42 @@ namespace DorlaLor
             GlobalClass1.m_macIpAddSelectRow = macIpAddRow;
 
             int ipIndex;
-            string mystr1, mystr2;
+            string address;
             GlobalClass1.m_MyIpAutoSelect = false;//Automatic acquisition of IP address Not used
             //
             //インターネットプロトコルバージョン4
             //PC network settings
             //
             GlobalClass1.m_MyIpAddress = GlobalClass1.pcIpAdd[pcIpAddRow];
-            mystr1 = GlobalClass1.pcIpAdd[pcIpAddRow];
+            address = GlobalClass1.pcIpAdd[pcIpAddRow];
             for (int i = 0; i < 4; i++)
             {
                 if (i < 3)
                 {
-                    ipIndex = mystr1.IndexOf(".");
-                    mystr2 = mystr1.Substring(0, ipIndex);
-                    GlobalClass1.m_MyIp[i] = mystr2;
-                    mystr1 = mystr1.Remove(0, ipIndex + 1);
+                    ipIndex = address.IndexOf(".");
+                    GlobalClass1.m_MyIp[i] = address.Substring(0, ipIndex);
+                    address = address.Remove(0, ipIndex + 1);
                 }
                 else
                 {
-                    GlobalClass1.m_MyIp[i] = mystr1;
+                    GlobalClass1.m_MyIp[i] = address;
                 }
             }
             GlobalClass1.m_MacIpAutoSelect = false;
 
             GlobalClass1.m_MacIpAddress = GlobalClass1.macIpAdd[macIpAddRow];
-            mystr1 = GlobalClass1.macIpAdd[macIpAddRow];
+            address = GlobalClass1.macIpAdd[macIpAddRow];
             for (int i = 0; i < 4; i++)
             {
                 if (i < 3)
                 {
-                    ipIndex = mystr1.IndexOf(".");
-                    mystr2 = mystr1.Substring(0, ipIndex);
-                    GlobalClass1.m_MacIp[i] = mystr2;
-                    mystr1 = mystr1.Remove(0, ipIndex + 1);
+                    ipIndex = address.IndexOf(".");
+                    GlobalClass1.m_MacIp[i] = address.Substring(0, ipIndex);
+                    address = address.Remove(0, ipIndex + 1);
                 }
                 else
                 {
-                    GlobalClass1.m_MacIp[i] = mystr1;
+                    GlobalClass1.m_MacIp[i] = address;
                 }
             }
             
@@ -480,17 +474,17 @@ namespace DorlaLor
             int i, j;
             int mode = 3;//pc_setting
             int lang = GlobalClass1.m_Language.SelectLanguage;
-            language.Button = new string[100];
-            language.Label = new string[100];
-            language.Msg = new string[100];
-            for (i = 0; i < 100; i++)
+            language.Button = new string[define.languageElementMax];
+            language.Label = new string[define.languageElementMax];
+            language.Msg = new string[define.languageElementMax];
+            for (i = 0; i < define.languageElementMax; i++)
             {
                 language.Button[i] = "";
                 language.Label[i] = "";
                 language.Msg[i] = "";
             }
 			//button
-            for (i = 0; i < 100; i++)
+            for (i = 0; i < define.languageElementMax; i++)
             {
                 buffer = GlobalClass1.m_Language.Form[mode, lang].Button[i];
                 do {
@@ -520,7 +514,7 @@ namespace DorlaLor
             buttonIpSetRelease.Text = language.Button[2];
             buttonClose.Text = language.Button[3];
 			//Label
-            for (i = 0; i < 100; i++)
+            for (i = 0; i < define.languageElementMax; i++)
             {
                 language.Label[i] = GlobalClass1.m_Language.Form[mode, lang].Label[i];
             }
@@ -528,7 +522,7 @@ namespace DorlaLor
             labelMyIpAdd.Text = language.Label[1];
             labelMacIpAdd.Text = language.Label[2];
             //Message
-            for (i = 0; i < 100; i++)
+            for (i = 0; i < define.languageElementMax; i++)
             {
                 buffer = GlobalClass1.m_Language.Form[mode, lang].Msg[i];
                 do {

@@ -749,10 +749,10 @@ namespace DorlaLor
             barcodeInputFromGfileSet(openFileDialogGfile.FileName);
         }
 
-        public void barcodeInputFromGfileSet(string pass)
+        public void barcodeInputFromGfileSet(string path)
         {
-            openGcodeFileName = pass;
-            textBoxGfileName.Text = pass;
+            openGcodeFileName = path;
+            textBoxGfileName.Text = path;
             if (operateGcodeDataFileViewform != null && !operateGcodeDataFileViewform.IsDisposed)
             {
                 operateGcodeDataFileViewform.fileView(openGcodeFileName);
@@ -1666,10 +1666,10 @@ namespace DorlaLor
         {
             int formNo = 1;
             int selectLanguage = GlobalClass1.m_Language.SelectLanguage;
-            language.Button = new string[100];
-            language.Label = new string[100];
-            language.Msg = new string[100];
-            for (int i = 0; i < 100; i++)
+            language.Button = new string[define.languageElementMax];
+            language.Label = new string[define.languageElementMax];
+            language.Msg = new string[define.languageElementMax];
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 language.Button[i] = "";
                 language.Label[i] = "";
@@ -1677,7 +1677,7 @@ namespace DorlaLor
             }
 
             // "<LF>" を改行に置き換える
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 language.Button[i] += GlobalClass1.m_Language.Form[formNo, selectLanguage].Button[i].Replace("<LF>", "\r\n");
             }
@@ -1699,7 +1699,7 @@ namespace DorlaLor
             buttonCoatCheck.Text = language.Button[15];
             buttonWasteLiquidClear.Text = language.Button[16];
 
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 language.Label[i] = GlobalClass1.m_Language.Form[formNo, selectLanguage].Label[i];
             }
@@ -1726,7 +1726,7 @@ namespace DorlaLor
             groupBoxMessage.Text = language.Label[23];
             groupBoxOperate.Text = language.Label[24];
 
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 language.Msg[i] += GlobalClass1.m_Language.Form[formNo, selectLanguage].Msg[i].Replace("<LF>", "\r\n");
             }

@@ -134,11 +134,11 @@ namespace DorlaLor
                     rangeLowLength = inputData.Length;
                     if (rangeLowLength == 6)
                     {
-                        String data1 = inputData.Substring(2, 2);
-                        String data2 = inputData.Substring(4, 2);
+                        String upperByte = inputData.Substring(2, 2);
+                        String lowerByte = inputData.Substring(4, 2);
                         try
                         {
-                            rangeHighIndex = System.Convert.ToInt32(data1, 16);
+                            rangeHighIndex = System.Convert.ToInt32(upperByte, 16);
                         }
                         catch
                         {
@@ -149,12 +149,12 @@ namespace DorlaLor
                             MessageBox.Show(message, caption);
                             return;
                         }
-                        rangeHighIndex = System.Convert.ToInt32(data1, 16);
+                        rangeHighIndex = System.Convert.ToInt32(upperByte, 16);
                         if (rangeHighIndex >= 0)
                         {
                             try
                             {
-                                data = System.Convert.ToInt32(data2, 16);
+                                data = System.Convert.ToInt32(lowerByte, 16);
                             }
                             catch
                             {
@@ -165,10 +165,10 @@ namespace DorlaLor
                                 MessageBox.Show(message, caption);
                                 return;
                             }
-                            data = System.Convert.ToInt32(data2, 16);
+                            data = System.Convert.ToInt32(lowerByte, 16);
                             if (data >= 0)
                             {
-                                int data3 = System.Convert.ToInt32(data1 + data2, 16);
+                                int inputValue = System.Convert.ToInt32(upperByte + lowerByte, 16);
                         
                                 rangeLowLength = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].TempRange[e.RowIndex].Length;
                                 rangeSepIndex = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].TempRange[e.RowIndex].IndexOf(" - ");
@@ -178,13 +178,13 @@ namespace DorlaLor
                                     rangeHighIndex = rangeSepIndex + 3 + 2;
                                     int rangeLength = rangeLowLength - rangeHighIndex;
                                     rangeHigh = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].TempRange[e.RowIndex].Substring(rangeHighIndex, rangeLength);
-                                    data1 = rangeLow.Substring(0, 2);
-                                    data2 = rangeLow.Substring(2, 2);
-                                    rangeHighIndex = System.Convert.ToInt32(data1 + data2, 16);
-                                    data1 = rangeHigh.Substring(0, 2);
-                                    data2 = rangeHigh.Substring(2, 2);
-                                    rangeLength = System.Convert.ToInt32(data1 + data2, 16);
-                                    if (rangeHighIndex > data3 || data3 > rangeLength)
+                                    upperByte = rangeLow.Substring(0, 2);
+                                    lowerByte = rangeLow.Substring(2, 2);
+                                    rangeHighIndex = System.Convert.ToInt32(upperByte + lowerByte, 16);
+                                    upperByte = rangeHigh.Substring(0, 2);
+                                    lowerByte = rangeHigh.Substring(2, 2);
+                                    rangeLength = System.Convert.ToInt32(upperByte + lowerByte, 16);
+                                    if (rangeHighIndex > inputValue || inputValue > rangeLength)
                                     {
                                         dataGridView1.CancelEdit();
                                         e.Cancel = true;
@@ -338,11 +338,11 @@ namespace DorlaLor
                     rangeLowLength = inputData.Length;
                     if (rangeLowLength == 6)
                     {
-                        String data1 = inputData.Substring(2, 2);
-                        String data2 = inputData.Substring(4, 2);
+                        String upperByte = inputData.Substring(2, 2);
+                        String lowerByte = inputData.Substring(4, 2);
                         try
                         {
-                            rangeHighIndex = System.Convert.ToInt32(data1, 16);
+                            rangeHighIndex = System.Convert.ToInt32(upperByte, 16);
                         }
                         catch
                         {
@@ -353,12 +353,12 @@ namespace DorlaLor
                             MessageBox.Show(message, caption);
                             return;
                         }
-                        rangeHighIndex = System.Convert.ToInt32(data1, 16);
+                        rangeHighIndex = System.Convert.ToInt32(upperByte, 16);
                         if (rangeHighIndex >= 0)
                         {
                             try
                             {
-                                data = System.Convert.ToInt32(data2, 16);
+                                data = System.Convert.ToInt32(lowerByte, 16);
                             }
                             catch
                             {
@@ -369,10 +369,10 @@ namespace DorlaLor
                                 MessageBox.Show(message, caption);
                                 return;
                             }
-                            data = System.Convert.ToInt32(data2, 16);
+                            data = System.Convert.ToInt32(lowerByte, 16);
                             if (data >= 0)
                             {
-                                int data3 = System.Convert.ToInt32(data1 + data2, 16);
+                                int inputValue = System.Convert.ToInt32(upperByte + lowerByte, 16);
 
                                 rangeLowLength = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].MachineRange[e.RowIndex].Length;
                                 rangeSepIndex = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].MachineRange[e.RowIndex].IndexOf(" - ");
@@ -382,13 +382,13 @@ namespace DorlaLor
                                     rangeHighIndex = rangeSepIndex + 3 + 2;
                                     int rangeLength = rangeLowLength - rangeHighIndex;
                                     rangeHigh = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].MachineRange[e.RowIndex].Substring(rangeHighIndex, rangeLength);
-                                    data1 = rangeLow.Substring(0, 2);
-                                    data2 = rangeLow.Substring(2, 2);
-                                    rangeHighIndex = System.Convert.ToInt32(data1 + data2, 16);
-                                    data1 = rangeHigh.Substring(0, 2);
-                                    data2 = rangeHigh.Substring(2, 2);
-                                    rangeLength = System.Convert.ToInt32(data1 + data2, 16);
-                                    if (rangeHighIndex > data3 || data3 > rangeLength)
+                                    upperByte = rangeLow.Substring(0, 2);
+                                    lowerByte = rangeLow.Substring(2, 2);
+                                    rangeHighIndex = System.Convert.ToInt32(upperByte + lowerByte, 16);
+                                    upperByte = rangeHigh.Substring(0, 2);
+                                    lowerByte = rangeHigh.Substring(2, 2);
+                                    rangeLength = System.Convert.ToInt32(upperByte + lowerByte, 16);
+                                    if (rangeHighIndex > inputValue || inputValue > rangeLength)
                                     {
                                         dataGridView1.CancelEdit();
                                         e.Cancel = true;
@@ -542,11 +542,11 @@ namespace DorlaLor
                     rangeLowLength = inputData.Length;
                     if (rangeLowLength == 6)
                     {
-                        String data1 = inputData.Substring(2, 2);
-                        String data2 = inputData.Substring(4, 2);
+                        String upperByte = inputData.Substring(2, 2);
+                        String lowerByte = inputData.Substring(4, 2);
                         try
                         {
-                            rangeHighIndex = System.Convert.ToInt32(data1, 16);
+                            rangeHighIndex = System.Convert.ToInt32(upperByte, 16);
                         }
                         catch
                         {
@@ -557,12 +557,12 @@ namespace DorlaLor
                             MessageBox.Show(message, caption);
                             return;
                         }
-                        rangeHighIndex = System.Convert.ToInt32(data1, 16);
+                        rangeHighIndex = System.Convert.ToInt32(upperByte, 16);
                         if (rangeHighIndex >= 0)
                         {
                             try
                             {
-                                data = System.Convert.ToInt32(data2, 16);
+                                data = System.Convert.ToInt32(lowerByte, 16);
                             }
                             catch
                             {
@@ -573,10 +573,10 @@ namespace DorlaLor
                                 MessageBox.Show(message, caption);
                                 return;
                             }
-                            data = System.Convert.ToInt32(data2, 16);
+                            data = System.Convert.ToInt32(lowerByte, 16);
                             if (data >= 0)
                             {
-                                int data3 = System.Convert.ToInt32(data1 + data2, 16);
+                                int inputValue = System.Convert.ToInt32(upperByte + lowerByte, 16);
 
                                 rangeLowLength = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].ServoRange[e.RowIndex].Length;
                                 rangeSepIndex = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].ServoRange[e.RowIndex].IndexOf(" - ");
@@ -586,13 +586,13 @@ namespace DorlaLor
                                     rangeHighIndex = rangeSepIndex + 3 + 2;
                                     int rangeLength = rangeLowLength - rangeHighIndex;
                                     rangeHigh = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].ServoRange[e.RowIndex].Substring(rangeHighIndex, rangeLength);
-                                    data1 = rangeLow.Substring(0, 2);
-                                    data2 = rangeLow.Substring(2, 2);
-                                    rangeHighIndex = System.Convert.ToInt32(data1 + data2, 16);
-                                    data1 = rangeHigh.Substring(0, 2);
-                                    data2 = rangeHigh.Substring(2, 2);
-                                    rangeLength = System.Convert.ToInt32(data1 + data2, 16);
-                                    if (rangeHighIndex > data3 || data3 > rangeLength)
+                                    upperByte = rangeLow.Substring(0, 2);
+                                    lowerByte = rangeLow.Substring(2, 2);
+                                    rangeHighIndex = System.Convert.ToInt32(upperByte + lowerByte, 16);
+                                    upperByte = rangeHigh.Substring(0, 2);
+                                    lowerByte = rangeHigh.Substring(2, 2);
+                                    rangeLength = System.Convert.ToInt32(upperByte + lowerByte, 16);
+                                    if (rangeHighIndex > inputValue || inputValue > rangeLength)
                                     {
                                         dataGridView1.CancelEdit();
                                         e.Cancel = true;
@@ -796,34 +796,34 @@ namespace DorlaLor
                     rangeLowLength = inputData.Length;
                     if (rangeLowLength == 6)
                     {
-                        String data1 = inputData.Substring(2, 2);
-                        String data2 = inputData.Substring(4, 2);
+                        String upperByte = inputData.Substring(2, 2);
+                        String lowerByte = inputData.Substring(4, 2);
 
                         try
                         {
-                            rangeHighIndex = System.Convert.ToInt32(data1, 16);
+                            rangeHighIndex = System.Convert.ToInt32(upperByte, 16);
                         }
                         catch 
                         {
                             result = false;
                             return result;
                         }
-                        rangeHighIndex = System.Convert.ToInt32(data1, 16);
+                        rangeHighIndex = System.Convert.ToInt32(upperByte, 16);
                         if (rangeHighIndex >= 0)
                         {
                             try
                             {
-                                data = System.Convert.ToInt32(data2, 16);
+                                data = System.Convert.ToInt32(lowerByte, 16);
                             }
                             catch 
                             {
                                 result = false;
                                 return result;
                             }
-                            data = System.Convert.ToInt32(data2, 16);
+                            data = System.Convert.ToInt32(lowerByte, 16);
                             if (data >= 0)
                             {
-                                int data3 = System.Convert.ToInt32(data1 + data2, 16);
+                                int inputValue = System.Convert.ToInt32(upperByte + lowerByte, 16);
 
                                 rangeLowLength = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].TempRange[cell].Length;
                                 rangeSepIndex = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].TempRange[cell].IndexOf(" - ");
@@ -833,13 +833,13 @@ namespace DorlaLor
                                     rangeHighIndex = rangeSepIndex + 3 + 2;
                                     int rangeLength = rangeLowLength - rangeHighIndex;
                                     rangeHigh = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].TempRange[cell].Substring(rangeHighIndex, rangeLength);
-                                    data1 = rangeLow.Substring(0, 2);
-                                    data2 = rangeLow.Substring(2, 2);
-                                    rangeHighIndex = System.Convert.ToInt32(data1 + data2, 16);
-                                    data1 = rangeHigh.Substring(0, 2);
-                                    data2 = rangeHigh.Substring(2, 2);
-                                    rangeLength = System.Convert.ToInt32(data1 + data2, 16);
-                                    if (rangeHighIndex > data3 || data3 > rangeLength)
+                                    upperByte = rangeLow.Substring(0, 2);
+                                    lowerByte = rangeLow.Substring(2, 2);
+                                    rangeHighIndex = System.Convert.ToInt32(upperByte + lowerByte, 16);
+                                    upperByte = rangeHigh.Substring(0, 2);
+                                    lowerByte = rangeHigh.Substring(2, 2);
+                                    rangeLength = System.Convert.ToInt32(upperByte + lowerByte, 16);
+                                    if (rangeHighIndex > inputValue || inputValue > rangeLength)
                                     {
                                         result = false;
                                     }
@@ -1023,34 +1023,34 @@ namespace DorlaLor
                     rangeLowLength = inputData.Length;
                     if (rangeLowLength == 6)
                     {
-                        String data1 = inputData.Substring(2, 2);
-                        String data2 = inputData.Substring(4, 2);
+                        String upperByte = inputData.Substring(2, 2);
+                        String lowerByte = inputData.Substring(4, 2);
 
                         try
                         {
-                            rangeHighIndex = System.Convert.ToInt32(data1, 16);
+                            rangeHighIndex = System.Convert.ToInt32(upperByte, 16);
                         }
                         catch
                         {
                             result = false;
                             return result;
                         }
-                        rangeHighIndex = System.Convert.ToInt32(data1, 16);
+                        rangeHighIndex = System.Convert.ToInt32(upperByte, 16);
                         if (rangeHighIndex >= 0)
                         {
                             try
                             {
-                                data = System.Convert.ToInt32(data2, 16);
+                                data = System.Convert.ToInt32(lowerByte, 16);
                             }
                             catch
                             {
                                 result = false;
                                 return result;
                             }
-                            data = System.Convert.ToInt32(data2, 16);
+                            data = System.Convert.ToInt32(lowerByte, 16);
                             if (data >= 0)
                             {
-                                int data3 = System.Convert.ToInt32(data1 + data2, 16);
+                                int inputValue = System.Convert.ToInt32(upperByte + lowerByte, 16);
 
                                 rangeLowLength = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].MachineRange[cell].Length;
                                 rangeSepIndex = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].MachineRange[cell].IndexOf(" - ");
@@ -1060,13 +1060,13 @@ namespace DorlaLor
                                     rangeHighIndex = rangeSepIndex + 3 + 2;
                                     int rangeLength = rangeLowLength - rangeHighIndex;
                                     rangeHigh = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].MachineRange[cell].Substring(rangeHighIndex, rangeLength);
-                                    data1 = rangeLow.Substring(0, 2);
-                                    data2 = rangeLow.Substring(2, 2);
-                                    rangeHighIndex = System.Convert.ToInt32(data1 + data2, 16);
-                                    data1 = rangeHigh.Substring(0, 2);
-                                    data2 = rangeHigh.Substring(2, 2);
-                                    rangeLength = System.Convert.ToInt32(data1 + data2, 16);
-                                    if (rangeHighIndex > data3 || data3 > rangeLength)
+                                    upperByte = rangeLow.Substring(0, 2);
+                                    lowerByte = rangeLow.Substring(2, 2);
+                                    rangeHighIndex = System.Convert.ToInt32(upperByte + lowerByte, 16);
+                                    upperByte = rangeHigh.Substring(0, 2);
+                                    lowerByte = rangeHigh.Substring(2, 2);
+                                    rangeLength = System.Convert.ToInt32(upperByte + lowerByte, 16);
+                                    if (rangeHighIndex > inputValue || inputValue > rangeLength)
                                     {
                                         result = false;
                                     }
@@ -1250,33 +1250,33 @@ namespace DorlaLor
                     rangeLowLength = inputData.Length;
                     if (rangeLowLength == 6)
                     {
-                        String data1 = inputData.Substring(2, 2);
-                        String data2 = inputData.Substring(4, 2);
+                        String upperByte = inputData.Substring(2, 2);
+                        String lowerByte = inputData.Substring(4, 2);
                         try
                         {
-                            rangeHighIndex = System.Convert.ToInt32(data1, 16);
+                            rangeHighIndex = System.Convert.ToInt32(upperByte, 16);
                         }
                         catch
                         {
                             result = false;
                             return result;
                         }
-                        rangeHighIndex = System.Convert.ToInt32(data1, 16);
+                        rangeHighIndex = System.Convert.ToInt32(upperByte, 16);
                         if (rangeHighIndex >= 0)
                         {
                             try
                             {
-                                data = System.Convert.ToInt32(data2, 16);
+                                data = System.Convert.ToInt32(lowerByte, 16);
                             }
                             catch
                             {
                                 result = false;
                                 return result;
                             }
-                            data = System.Convert.ToInt32(data2, 16);
+                            data = System.Convert.ToInt32(lowerByte, 16);
                             if (data >= 0)
                             {
-                                int data3 = System.Convert.ToInt32(data1 + data2, 16);
+                                int inputValue = System.Convert.ToInt32(upperByte + lowerByte, 16);
 
                                 rangeLowLength = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].ServoRange[cell].Length;
                                 rangeSepIndex = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].ServoRange[cell].IndexOf(" - ");
@@ -1286,13 +1286,13 @@ namespace DorlaLor
                                     rangeHighIndex = rangeSepIndex + 3 + 2;
                                     int rangeLength = rangeLowLength - rangeHighIndex;
                                     rangeHigh = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].ServoRange[cell].Substring(rangeHighIndex, rangeLength);
-                                    data1 = rangeLow.Substring(0, 2);
-                                    data2 = rangeLow.Substring(2, 2);
-                                    rangeHighIndex = System.Convert.ToInt32(data1 + data2, 16);
-                                    data1 = rangeHigh.Substring(0, 2);
-                                    data2 = rangeHigh.Substring(2, 2);
-                                    rangeLength = System.Convert.ToInt32(data1 + data2, 16);
-                                    if (rangeHighIndex > data3 || data3 > rangeLength)
+                                    upperByte = rangeLow.Substring(0, 2);
+                                    lowerByte = rangeLow.Substring(2, 2);
+                                    rangeHighIndex = System.Convert.ToInt32(upperByte + lowerByte, 16);
+                                    upperByte = rangeHigh.Substring(0, 2);
+                                    lowerByte = rangeHigh.Substring(2, 2);
+                                    rangeLength = System.Convert.ToInt32(upperByte + lowerByte, 16);
+                                    if (rangeHighIndex > inputValue || inputValue > rangeLength)
                                     {
                                         result = false;
                                     }
@@ -1415,9 +1415,9 @@ namespace DorlaLor
             dataGridViewTemp.Columns[7].ReadOnly = true;
 
             dataGridViewTemp.RowHeadersVisible = false;
-            dataGridViewTemp.Rows.Add(100);
+            dataGridViewTemp.Rows.Add(define.languageParamMax);
 
-            for(int index = 0; index < 100; index++)
+            for(int index = 0; index < define.languageParamMax; index++)
             {
                 dataGridViewTemp[0, index].Value = String.Format("{0:D3}", index);
                 dataGridViewTemp[1, index].Value = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].Temp[index];
@@ -1475,9 +1475,9 @@ namespace DorlaLor
             dataGridViewMac.Columns[7].ReadOnly = true;
 
             dataGridViewMac.RowHeadersVisible = false;
-            dataGridViewMac.Rows.Add(100);
+            dataGridViewMac.Rows.Add(define.languageParamMax);
 
-            for (int index = 0; index < 100; index++)
+            for (int index = 0; index < define.languageParamMax; index++)
             {
                 dataGridViewMac[0, index].Value = String.Format("{0:D3}", index);
                 dataGridViewMac[1, index].Value = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].Machine[index];
@@ -1535,9 +1535,9 @@ namespace DorlaLor
             dataGridViewServo.Columns[7].ReadOnly = true;
 
             dataGridViewServo.RowHeadersVisible = false;
-            dataGridViewServo.Rows.Add(100);
+            dataGridViewServo.Rows.Add(define.languageParamMax);
 
-            for (int index = 0; index < 100; index++)
+            for (int index = 0; index < define.languageParamMax; index++)
             {
                 dataGridViewServo[0, index].Value = String.Format("{0:D3}", index);
                 dataGridViewServo[1, index].Value = GlobalClass1.m_Language.Param[GlobalClass1.m_SelectMachineType, GlobalClass1.m_Language.SelectLanguage].Servo[index];
@@ -1742,16 +1742,16 @@ namespace DorlaLor
 
         private void loadCellAdToGramConv()
         {
-            double value1;
+            double initialGram;
             double value;
 
-            value1 = (double)((double)GlobalClass1.m_MachineData[7] * (double)GlobalClass1.m_MachineData[5]);
+            initialGram = GlobalClass1.m_MachineData[7] * GlobalClass1.m_MachineData[5];
             textBoxLoadCellInitGram.Text = "0";
 
-            value = (double)((double)GlobalClass1.m_MachineData[8] * (double)GlobalClass1.m_MachineData[5] - value1);
+            value = GlobalClass1.m_MachineData[8] * GlobalClass1.m_MachineData[5] - initialGram;
             textBoxLoadCellEmptyGram.Text = value.ToString("#.###");
 
-            value = (double)((double)GlobalClass1.m_MachineData[9] * (double)GlobalClass1.m_MachineData[5] - value1);
+            value = GlobalClass1.m_MachineData[9] * GlobalClass1.m_MachineData[5] - initialGram;
             textBoxLoadCellFullGram.Text = value.ToString("#.###");
         }
 
@@ -1759,7 +1759,7 @@ namespace DorlaLor
         {
             double value;
 
-            value = (double)((double)GlobalClass1.m_MachineData[17] * (double)GlobalClass1.m_MachineData[5]);
+            value = GlobalClass1.m_MachineData[17] * GlobalClass1.m_MachineData[5];
             if (value <= 0)
             {
                 textBoxWasteLiquidCureentGram.Text = "0";
@@ -1769,7 +1769,7 @@ namespace DorlaLor
                 textBoxWasteLiquidCureentGram.Text = value.ToString("#.###");
             }
 
-            value = (double)((double)GlobalClass1.m_MachineData[18] * (double)GlobalClass1.m_MachineData[5]);
+            value = GlobalClass1.m_MachineData[18] * GlobalClass1.m_MachineData[5];
             textBoxWasteLiquidFullGram.Text = value.ToString("#.###");
         }
 
@@ -2361,10 +2361,10 @@ namespace DorlaLor
         private void timer2_Tick(object sender, EventArgs e)
         {
             progressBarRW.Value = GlobalClass1.m_ParamFromRdWrNum;
-            double x = (double)progressBarRW.Value;
+            double x = progressBarRW.Value;
             double len;
-            double max = (double)progressBarRW.Maximum;
-            len = (double)(x / max) * 100;
+            double max = progressBarRW.Maximum;
+            len = x / max * 100;
             labelprogressBarStatus.Text = len.ToString("#") + "%";
             labelprogressBarStatus.Update();
             if (GlobalClass1.m_ParamFromRdWrEnd)
@@ -2410,7 +2410,7 @@ namespace DorlaLor
         {
             GlobalClass1.m_ParamFromRdWrEnd = false;
             GlobalClass1.m_ParamFromRdWrError = false;
-            for (int cell = 0; cell < 100; cell++)
+            for (int cell = 0; cell < define.languageParamMax; cell++)
             {
                 if (!readParam)
                 {
@@ -2592,7 +2592,7 @@ namespace DorlaLor
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                for (int cell = 0; cell < 100; cell++)
+                for (int cell = 0; cell < define.languageParamMax; cell++)
                 {
                     GlobalClass1.m_ParamTempWriteData[cell] = dataGridViewTemp[2, cell].Value.ToString();
                 }
@@ -2618,7 +2618,7 @@ namespace DorlaLor
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                for (int cell = 0; cell < 100; cell++)
+                for (int cell = 0; cell < define.languageParamMax; cell++)
                 {
                     GlobalClass1.m_ParamMachineWriteData[cell] = dataGridViewMac[2, cell].Value.ToString();
                 }
@@ -2644,7 +2644,7 @@ namespace DorlaLor
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                for (int cell = 0; cell < 100; cell++)
+                for (int cell = 0; cell < define.languageParamMax; cell++)
                 {
                     GlobalClass1.m_ParamServoWriteData[cell] = dataGridViewServo[2, cell].Value.ToString();
                 }
@@ -2671,7 +2671,7 @@ namespace DorlaLor
                 int maxValue = 0;
                 Cursor.Current = Cursors.WaitCursor;
 
-                for (int cell = 0; cell < 100; cell++)
+                for (int cell = 0; cell < define.languageParamMax; cell++)
                 {
                     GlobalClass1.m_ParamTempWriteData[cell] = dataGridViewTemp[2, cell].Value.ToString();
                     GlobalClass1.m_ParamMachineWriteData[cell] = dataGridViewMac[2, cell].Value.ToString();
@@ -2707,7 +2707,7 @@ namespace DorlaLor
             {
                 if (changedTempParam)
                 {
-                    for (int cell = 0; cell < 100; cell++)
+                    for (int cell = 0; cell < define.languageParamMax; cell++)
                     {
                         GlobalClass1.m_ParamTempData[cell] = GlobalClass1.m_ParamTempReadData[cell];
                         dataGridViewTemp[2, cell].Value = GlobalClass1.m_ParamTempData[cell];
@@ -2733,7 +2733,7 @@ namespace DorlaLor
             {
                 if (changedMacParam)
                 {
-                    for (int cell = 0; cell < 100; cell++)
+                    for (int cell = 0; cell < define.languageParamMax; cell++)
                     {
                         GlobalClass1.m_ParamMachineData[cell] = GlobalClass1.m_ParamMachineReadData[cell];
                         dataGridViewMac[2, cell].Value = GlobalClass1.m_ParamMachineData[cell];
@@ -2759,7 +2759,7 @@ namespace DorlaLor
             {
                 if (changedServoParam)
                 {
-                    for (int cell = 0; cell < 100; cell++)
+                    for (int cell = 0; cell < define.languageParamMax; cell++)
                     {
                         GlobalClass1.m_ParamServoData[cell] = GlobalClass1.m_ParamServoReadData[cell];
                         dataGridViewServo[2, cell].Value = GlobalClass1.m_ParamServoData[cell];
@@ -2785,7 +2785,7 @@ namespace DorlaLor
             {
                 if (changedTempParam && changedMacParam && changedServoParam)
                 {
-                    for (int cell = 0; cell < 100; cell++)
+                    for (int cell = 0; cell < define.languageParamMax; cell++)
                     {
                         GlobalClass1.m_ParamTempData[cell] = GlobalClass1.m_ParamTempReadData[cell];
                         GlobalClass1.m_ParamMachineData[cell] = GlobalClass1.m_ParamMachineReadData[cell];
@@ -2848,18 +2848,18 @@ namespace DorlaLor
             int formIndex = 2;
             int languageSelect = GlobalClass1.m_Language.SelectLanguage;
 
-            language.Button = new String[100];
-            language.Label = new String[100];
-            language.Msg = new String[100];
+            language.Button = new String[define.languageElementMax];
+            language.Label = new String[define.languageElementMax];
+            language.Msg = new String[define.languageElementMax];
 
-            for (int index = 0; index < 100; index++)
+            for (int index = 0; index < define.languageElementMax; index++)
             {
                 language.Button[index] = "";
                 language.Label[index] = "";
                 language.Msg[index] = "";
             }
 
-            for (int index = 0; index < 100; index++)
+            for (int index = 0; index < define.languageElementMax; index++)
             {
                 workString = GlobalClass1.m_Language.Form[formIndex, languageSelect].Button[index];
                 for(;;)
@@ -2910,7 +2910,7 @@ namespace DorlaLor
             buttonWasteLiquidRdStart.Text = language.Button[33];
             checkBoxPurgeTimeAppUse.Text = language.Button[34];
 
-            for (int index = 0; index < 100; index++)
+            for (int index = 0; index < define.languageElementMax; index++)
             {
                 language.Label[index] = GlobalClass1.m_Language.Form[formIndex, languageSelect].Label[index];
             }
@@ -2952,7 +2952,7 @@ namespace DorlaLor
             labelPugeTime2.Text = language.Label[51];
             labelPurgeTimeComent.Text = language.Label[52];
 
-            for (int index = 0; index < 100; index++)
+            for (int index = 0; index < define.languageElementMax; index++)
             {
                 workString = GlobalClass1.m_Language.Form[formIndex, languageSelect].Msg[index];
                 for (; ; )

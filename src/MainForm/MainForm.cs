@@ -33,10 +33,10 @@ namespace DorlaLor
         {
             LanguageFormDefine source = GlobalClass1.m_Language.Form[formNo, GlobalClass1.m_Language.SelectLanguage];
             LanguageFormDefine result;
-            result.Button = new string[100];
-            result.Label = new string[100];
-            result.Msg = new string[100];
-            for (int i = 0; i < 100; i++)
+            result.Button = new string[define.languageElementMax];
+            result.Label = new string[define.languageElementMax];
+            result.Msg = new string[define.languageElementMax];
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 result.Button[i] = (source.Button[i] ?? "").Replace("<LF>", "\r\n");
                 result.Label[i] = (source.Label[i] ?? "").Replace("<LF>", "\r\n");

@@ -10,7 +10,7 @@ namespace DorlaLor
     {
         const int defaultGridRow = 9;
         static LanguageFormDefine language;    //言語クラス
-        static string pass = "";
+        static string path = "";
         static bool coatStartOk = false;
         static bool coatEndCheck = false;
         static bool keyPrsChk = false;
@@ -136,7 +136,7 @@ namespace DorlaLor
         private void buttonSearch_Click(object sender, EventArgs e)
         {
             int iTotal = 0;
-            string foundPass = "";
+            string foundPath = "";
             string barcodeSearchFolder = GlobalClass1.m_BarcodeSearchFolder;
             GlobalClass1.m_Barcode = textBoxBarcode.Text;
             string barcode = GlobalClass1.m_Barcode;
@@ -155,7 +155,7 @@ namespace DorlaLor
                             var readDataRow = reader.ReadLine();
                             if (readDataRow == barcode)
                             {
-                                foundPass = sFind;
+                                foundPath = sFind;
                                 iTotal++;
                             }
                             reader.Dispose(); // インスタンスを破棄  
@@ -200,11 +200,11 @@ namespace DorlaLor
                     }
                     else if (iTotal == 1)
                     {
-                        pass = foundPass.Replace("barcode.csv", "workData.gcd");
-                        if (File.Exists(pass))
+                        path = foundPath.Replace("barcode.csv", "workData.gcd");
+                        if (File.Exists(path))
                         {
                             //ファイル選択欄のイエローアウト
-                            operateForm.barcodeInputFromGfileSet(pass);
+                            operateForm.barcodeInputFromGfileSet(path);
                             System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
                             //塗布開始確認
                             message = language.Msg[7];
@@ -329,21 +329,21 @@ namespace DorlaLor
             //言語処理にボタンを加える
             int languageNo = GlobalClass1.m_Language.SelectLanguage;
             //ボタンの初期化
-            language.Button = new string[100];
+            language.Button = new string[define.languageElementMax];
             //ラベルの初期化
-            language.Label = new string[100];
+            language.Label = new string[define.languageElementMax];
             //メッセージの初期化
-            language.Msg = new string[100];
+            language.Msg = new string[define.languageElementMax];
 
             //表示文字の初期化
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 language.Button[i] = "";
                 language.Label[i] = "";
                 language.Msg[i] = "";
             }
             //ボタン文字の読み込み
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 srcMsg = GlobalClass1.m_Language.Form[forms_number, languageNo].Button[i];
                 do
@@ -373,7 +373,7 @@ namespace DorlaLor
             buttonStart.Text = language.Button[7];
 
             //ラベルの読み込み
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 language.Label[i] = GlobalClass1.m_Language.Form[forms_number, languageNo].Label[i];
             }
@@ -385,7 +385,7 @@ namespace DorlaLor
             labelSearchFolderList.Text = language.Label[5];
             
             //メッセージの読み込み
-            for (int i = 0; i < 100; i++)
+            for (int i = 0; i < define.languageElementMax; i++)
             {
                 srcMsg = GlobalClass1.m_Language.Form[forms_number, languageNo].Msg[i];
                 do
@@ -455,10 +455,10 @@ namespace DorlaLor
                         var reader = new System.IO.StreamReader(sFind);
                         var readDataRow = reader.ReadLine();
                         reader.Dispose();
-                        string subPass = sFind.Replace(barcodeSearchFolder + "\\", "");
+                        string subPath = sFind.Replace(barcodeSearchFolder + "\\", "");
                         //SearchOption.AllDirectoriesの結果は検索フォルダごと取得するのでフォルダを削除し表示を短くする\
                         dataGridViewFindList[0, row].Value = (row + 1);
-                        dataGridViewFindList[1, row].Value = subPass; 
+                        dataGridViewFindList[1, row].Value = subPath; 
                         dataGridViewFindList[2, row].Value = readDataRow;
                         row++;
                     }
@@ -505,9 +505,9 @@ namespace DorlaLor
                         if (readDataRow == barcode)
                         {
                             if (defaultGridRow <= row) dataGridViewFindList.Rows.Add();
-                            string subPass = sFind.Replace(barcodeSearchFolder + "\\", "");
+                            string subPath = sFind.Replace(barcodeSearchFolder + "\\", "");
                             dataGridViewFindList[0, row].Value = (row + 1);
-                            dataGridViewFindList[1, row].Value = subPass;
+                            dataGridViewFindList[1, row].Value = subPath;
                             dataGridViewFindList[2, row].Value = barcode;
 
                             row++;
