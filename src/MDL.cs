@@ -1141,14 +1141,14 @@ namespace DorlaLor
                                     if ((GlobalClass1.m_Tcp2Receive[9] == 0x04)
                                         && GlobalClass1.m_Tcp2Receive[10] == 0x00)
                                     {
-                                        byte[] data0 = new byte[2];
-                                        byte[] data1 = new byte[2];
-                                        data0[0] = GlobalClass1.m_Tcp2Receive[11];
-                                        data0[1] = GlobalClass1.m_Tcp2Receive[12];
-                                        data1[0] = GlobalClass1.m_Tcp2Receive[13];
-                                        data1[1] = GlobalClass1.m_Tcp2Receive[14];
-                                        i = BitConverter.ToUInt16(data0, 0);
-                                        j = BitConverter.ToUInt16(data1, 0);
+                                        byte[] tank1Remain = new byte[2];
+                                        byte[] tank2Remain = new byte[2];
+                                        tank1Remain[0] = GlobalClass1.m_Tcp2Receive[11];
+                                        tank1Remain[1] = GlobalClass1.m_Tcp2Receive[12];
+                                        tank2Remain[0] = GlobalClass1.m_Tcp2Receive[13];
+                                        tank2Remain[1] = GlobalClass1.m_Tcp2Receive[14];
+                                        i = BitConverter.ToUInt16(tank1Remain, 0);
+                                        j = BitConverter.ToUInt16(tank2Remain, 0);
                                         GlobalClass1.m_MdlData.TankRemainCurrent = i.ToString();
                                         GlobalClass1.m_MdlData.Tank2RemainCurrent = j.ToString();
                                     }
@@ -1323,7 +1323,7 @@ namespace DorlaLor
                                     if (GlobalClass1.m_Tcp2Receive[9] == 0x02
                                         && GlobalClass1.m_Tcp2Receive[10] == 0x00)
                                     {
-                                        double temp = (double)((BitConverter.ToUInt16(GlobalClass1.m_Tcp2Receive, 11)) * 0.1);
+                                        double temp = BitConverter.ToUInt16(GlobalClass1.m_Tcp2Receive, 11) * 0.1;
                                         GlobalClass1.m_MdlData.TankTempCurrent = temp.ToString();
                                     }
                                     else
@@ -1352,7 +1352,7 @@ namespace DorlaLor
                                     if (GlobalClass1.m_Tcp2Receive[9] == 0x02
                                         && GlobalClass1.m_Tcp2Receive[10] == 0x00)
                                     {
-                                        double temp = (double)(BitConverter.ToUInt16(GlobalClass1.m_Tcp2Receive, 11));
+                                        double temp = BitConverter.ToUInt16(GlobalClass1.m_Tcp2Receive, 11);
                                         GlobalClass1.m_MdlData.TankTempSet = temp.ToString();
                                     }
                                     else
@@ -1389,7 +1389,7 @@ namespace DorlaLor
                                     if (GlobalClass1.m_Tcp2Receive[9] == 0x02
                                         && GlobalClass1.m_Tcp2Receive[10] == 0x00)
                                     {
-                                        double temp = (double)((BitConverter.ToUInt16(GlobalClass1.m_Tcp2Receive, 11)) * 0.1);
+                                        double temp = BitConverter.ToUInt16(GlobalClass1.m_Tcp2Receive, 11) * 0.1;
                                         GlobalClass1.m_MdlData.HeadTempCurrent = temp.ToString();
                                     }
                                     else
@@ -1418,7 +1418,7 @@ namespace DorlaLor
                                     if (GlobalClass1.m_Tcp2Receive[9] == 0x02
                                         && GlobalClass1.m_Tcp2Receive[10] == 0x00)
                                     {
-                                        double temp = (double)(BitConverter.ToUInt16(GlobalClass1.m_Tcp2Receive, 11));
+                                        double temp = BitConverter.ToUInt16(GlobalClass1.m_Tcp2Receive, 11);
                                         GlobalClass1.m_MdlData.HeadTempSet = temp.ToString();
                                     }
                                     else
@@ -1715,7 +1715,7 @@ namespace DorlaLor
                                         byte[] version = { GlobalClass1.m_Tcp2Receive[11], 0 };
                                         int number = BitConverter.ToUInt16(version, 0);
                                         string txt = number.ToString();
-                                        string txt1 = number.ToString();
+                                        string digits = number.ToString();
 
                                         version[0] = GlobalClass1.m_Tcp2Receive[12];
                                         version[1] = 0;
@@ -1723,7 +1723,7 @@ namespace DorlaLor
 
                                         txt += ".";
                                         txt += number.ToString();
-                                        txt1 += number.ToString();
+                                        digits += number.ToString();
 
                                         version[0] = GlobalClass1.m_Tcp2Receive[13];
                                         version[1] = 0;
@@ -1731,10 +1731,10 @@ namespace DorlaLor
 
                                         txt += ".";
                                         txt += number.ToString();
-                                        txt1 += number.ToString();
+                                        digits += number.ToString();
 
                                         GlobalClass1.m_FwVersionNo = txt;
-                                        GlobalClass1.m_FwVersionNum = int.Parse(txt1);
+                                        GlobalClass1.m_FwVersionNum = int.Parse(digits);
                                         GlobalClass1.m_GetFwVersion = true;
                                     }
                                     else
@@ -1915,9 +1915,8 @@ namespace DorlaLor
         {
             try
             {
-                GlobalClass1.m_Tcp2Receive = Enumerable.Repeat<byte>((byte)0, 256).ToArray();
-                byte[] msg = sendMsg;
-                mainForm.comTCP2.ByteSend(msg);
+                GlobalClass1.m_Tcp2Receive = Enumerable.Repeat<byte>(0, define.tcpReceiveCharMax).ToArray();
+                mainForm.comTCP2.ByteSend(sendMsg);
             }
             catch
             {
@@ -2023,9 +2022,8 @@ namespace DorlaLor
         }
         private void SendDataMake(string data)
         {
-            string str1;                    // 送信文字列
             byte[] delimiter;
-            int chkSum;
+            int sendLength;
 
             // 送る文字コードを決定
             if (GlobalClass1.m_TcpDataSendCr == true && GlobalClass1.m_TcpDataSendLf == true)
@@ -2049,19 +2047,18 @@ namespace DorlaLor
             {
                 return;
             }
-            str1 = data;
-            byte[] msg1 = mainForm.comTCP2.MsgPlusCheckSum(str1);
-            chkSum = msg1.Length + delimiter.Length;
-            sendMsg = new byte[chkSum];
-            msg1.CopyTo(sendMsg, 0);
+            byte[] message = mainForm.comTCP2.MsgPlusCheckSum(data);
+            sendLength = message.Length + delimiter.Length;
+            sendMsg = new byte[sendLength];
+            message.CopyTo(sendMsg, 0);
             if (delimiter.Length == 1)
             {
-                sendMsg[chkSum - 1] += delimiter[0];
+                sendMsg[sendLength - 1] += delimiter[0];
             }
             else
             {
-                sendMsg[chkSum - 2] += delimiter[0];
-                sendMsg[chkSum - 1] += delimiter[1];
+                sendMsg[sendLength - 2] += delimiter[0];
+                sendMsg[sendLength - 1] += delimiter[1];
             }
         }
     }

@@ -7,7 +7,7 @@ namespace DorlaLor {
     public class TCP2{
         public bool onReceived = false;
         TcpClient tcpSocket;
-        public byte[] rcvBytes = new byte[256];
+        public byte[] rcvBytes = new byte[define.tcpReceiveCharMax];
         public bool onTestConnect = false;
         public int rcvMsgLen = 0;
         public DateTime nowTime;
@@ -34,8 +34,7 @@ namespace DorlaLor {
         public bool ByteSend(byte[] sendMsg){
             try{
                 onReceived = false;
-                byte[] data = sendMsg;
-                tcpSocket.GetStream().Write(data, 0, data.Length);
+                tcpSocket.GetStream().Write(sendMsg, 0, sendMsg.Length);
                 return true;
             }catch{
                 return false;
@@ -59,8 +58,8 @@ namespace DorlaLor {
                         }
                     }else{
                         if(readLen >= 11){
-                            byte[] byte6 = new byte[]{rcvBytes[9], (byte)0, (byte)0, (byte)0};
-                            int dataLen = BitConverter.ToInt32(byte6, 0);
+                            byte[] dataLenBytes = new byte[]{rcvBytes[9], 0, 0, 0};
+                            int dataLen = BitConverter.ToInt32(dataLenBytes, 0);
                             int proLen = 11+dataLen+1;
 
                             if (ns.DataAvailable == false && readLen >= proLen){
@@ -97,8 +96,7 @@ namespace DorlaLor {
             byte[] byteArray = new byte[trimMsg.Length / 2];
             int n = 0;
             for (int i = 0; i < trimMsg.Length; i+=2){
-                var a = trimMsg.Substring(i, 2);
-                byteArray[n] = Convert.ToByte(a, 16);
+                byteArray[n] = Convert.ToByte(trimMsg.Substring(i, 2), 16);
                 n++;
             }
 
@@ -143,8 +141,7 @@ namespace DorlaLor {
         }
         public bool ByteSend(byte[] sendMsg){
             try{
-                byte[] data = sendMsg;
-                tcpSocket.GetStream().Write(data, 0, data.Length);
+                tcpSocket.GetStream().Write(sendMsg, 0, sendMsg.Length);
                 return true;
             }catch{
                 return false;
@@ -155,12 +152,12 @@ namespace DorlaLor {
             while (true){
                 try{
                     NetworkStream ns = tcpSocket.GetStream();
-                    byte[] bytes = new Byte[256];
-                    int value = ns.Read(bytes, 0, bytes.Length);
-                    if (value == 0) return;     // 相手が接続を閉じた
-                    line += Encoding.ASCII.GetString(bytes, 0, value);
+                    byte[] bytes = new byte[define.tcpReceiveCharMax];
+                    int readLen = ns.Read(bytes, 0, bytes.Length);
+                    if (readLen == 0) return;     // 相手が接続を閉じた
+                    line += Encoding.ASCII.GetString(bytes, 0, readLen);
                     if(ns.DataAvailable == false){
-                        if (bytes[value-1] == 0x0a || bytes[value-1] == 0x0d){
+                        if (bytes[readLen-1] == 0x0a || bytes[readLen-1] == 0x0d){
                             Interlocked.Exchange(ref rcvMsg, line);
                             nowTime = DateTime.Now;
                             rcvMsgLen = line.Length;
@@ -187,7 +184,7 @@ namespace DorlaLor {
         }
         public byte[] MsgPlusCheckSum(string msg){
             int sumValue = 0;
-            byte[] byteArray = Encoding.GetEncoding("utf-8").GetBytes(msg);
+            byte[] byteArray = Encoding.UTF8.GetBytes(msg);
             int length = byteArray.Length;
 
             for (int i = 0; i < length; i++){

@@ -54,8 +54,8 @@ namespace DorlaLor
 
         public void Receive()
         {
-            int Port = int.Parse(GlobalClass1.m_PortNo[2]);
-            IPEndPoint remoteIP = new IPEndPoint(IPAddress.Parse(GlobalClass1.m_MacIpAddress), Port);
+            int port = int.Parse(GlobalClass1.m_PortNo[2]);
+            IPEndPoint remoteIP = new IPEndPoint(IPAddress.Parse(GlobalClass1.m_MacIpAddress), port);
 
             while (true)
             {
