@@ -591,10 +591,10 @@ namespace DorlaLor
                 }
 
                 m_MyIpAddress = "";
-                m_MyIp[0] = MyIp1.Value.ToString();
-                m_MyIp[1] = MyIp2.Value.ToString();
-                m_MyIp[2] = MyIp3.Value.ToString();
-                m_MyIp[3] = MyIp4.Value.ToString();
+                m_MyIp[0] = MyIp1.Value;
+                m_MyIp[1] = MyIp2.Value;
+                m_MyIp[2] = MyIp3.Value;
+                m_MyIp[3] = MyIp4.Value;
                 m_MyIpAddress = m_MyIp[0] + "." + m_MyIp[1] + "." + m_MyIp[2] + "." + m_MyIp[3];
 
                 //　MacIP自動設定
@@ -616,10 +616,10 @@ namespace DorlaLor
                 }
 
                 m_MacIpAddress = "";
-                m_MacIp[0] = MacIp1.Value.ToString();
-                m_MacIp[1] = MacIp2.Value.ToString();
-                m_MacIp[2] = MacIp3.Value.ToString();
-                m_MacIp[3] = MacIp4.Value.ToString();
+                m_MacIp[0] = MacIp1.Value;
+                m_MacIp[1] = MacIp2.Value;
+                m_MacIp[2] = MacIp3.Value;
+                m_MacIp[3] = MacIp4.Value;
                 m_MacIpAddress = m_MacIp[0] + "." + m_MacIp[1] + "." + m_MacIp[2] + "." + m_MacIp[3];
 
                 // ポートNO
@@ -628,13 +628,13 @@ namespace DorlaLor
                 XElement PortControl = Ethernet.Element("ControlPortNo");
                 XElement PortCommand = Ethernet.Element("CommandPortNo");
 
-                m_PortNo[0] = PortData.Value.ToString();
-                m_PortNo[1] = PortStatus.Value.ToString();
-                m_PortNo[2] = PortControl.Value.ToString();
-                m_PortNo[3] = PortCommand.Value.ToString();
+                m_PortNo[0] = PortData.Value;
+                m_PortNo[1] = PortStatus.Value;
+                m_PortNo[2] = PortControl.Value;
+                m_PortNo[3] = PortCommand.Value;
 
                 //TCP/IPデータ送信ディレイ
-                m_TcpDataSendDelay = Ethernet.Element("TcpDataSendDelay").Value.ToString();
+                m_TcpDataSendDelay = Ethernet.Element("TcpDataSendDelay").Value;
 
                 //TCP/IPデータ送信改行CR
                 if (Ethernet.Element("TcpDataSendCr").Value == "0")
@@ -747,9 +747,9 @@ namespace DorlaLor
                 XElement param = doc.Element("SystemData");
 
                 XElement BarCode = param.Element("BarCode");
-                m_BarcodeSearchFolder = BarCode.Element("Folder").Value.ToString();
+                m_BarcodeSearchFolder = BarCode.Element("Folder").Value;
 
-                m_Barcode = BarCode.Element("No").Value.ToString();
+                m_Barcode = BarCode.Element("No").Value;
             }
             else
             {
@@ -867,24 +867,24 @@ namespace DorlaLor
                 XElement Data15 = param.Element("Data15");
                 XElement Data16 = param.Element("Data16");
 
-                m_CoatCheckData.Direction = int.Parse(Data1.Value.ToString());
-                m_CoatCheckData.Angle = int.Parse(Data2.Value.ToString());
-                m_CoatCheckData.Length = Data3.Value.ToString();
-                m_CoatCheckData.StartX = Data4.Value.ToString();
-                m_CoatCheckData.StartY = Data5.Value.ToString();
-                m_CoatCheckData.Pitch = Data6.Value.ToString();
-                m_CoatCheckData.BoardThick = Data7.Value.ToString();
-                m_CoatCheckData.Height = Data8.Value.ToString();
-                m_CoatCheckData.Speed = Data9.Value.ToString();
-                m_CoatCheckData.Offset = Data10.Value.ToString();
+                m_CoatCheckData.Direction = int.Parse(Data1.Value);
+                m_CoatCheckData.Angle = int.Parse(Data2.Value);
+                m_CoatCheckData.Length = Data3.Value;
+                m_CoatCheckData.StartX = Data4.Value;
+                m_CoatCheckData.StartY = Data5.Value;
+                m_CoatCheckData.Pitch = Data6.Value;
+                m_CoatCheckData.BoardThick = Data7.Value;
+                m_CoatCheckData.Height = Data8.Value;
+                m_CoatCheckData.Speed = Data9.Value;
+                m_CoatCheckData.Offset = Data10.Value;
                 if (Data11.Value == "0") m_CoatCheckData.OffsetUse = false;
                 else m_CoatCheckData.OffsetUse = true;
-                m_CoatCheckData.MoveMode = int.Parse(Data12.Value.ToString());
-                m_CoatCheckData.WaitTime = Data13.Value.ToString();
+                m_CoatCheckData.MoveMode = int.Parse(Data12.Value);
+                m_CoatCheckData.WaitTime = Data13.Value;
                 if (Data14.Value == "0") m_CoatCheckData.WaitTimeUse = false;
                 else m_CoatCheckData.WaitTimeUse = true;
-                m_CoatCheckData.valveOnDelayTime = Data15.Value.ToString();
-                m_CoatCheckData.valveOffDelayTime = Data16.Value.ToString();
+                m_CoatCheckData.valveOnDelayTime = Data15.Value;
+                m_CoatCheckData.valveOffDelayTime = Data16.Value;
             }
             else
             {
