@@ -118,7 +118,7 @@ namespace DorlaLor
                                           BoardSetX = (double)xBoard.Element("boardSetX"),
                                           BoardSetY = (double)xBoard.Element("boardSetY"),
                                           BoardImage = xBoard.Element("boardImage") != null ?
-                                              Board.DeserializeImage(xBoard.Element("boardImage").Value.ToString()):null
+                                              Board.DeserializeImage(xBoard.Element("boardImage").Value):null
                                       }
                                   );
         }

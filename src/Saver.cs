@@ -187,8 +187,7 @@ namespace DorlaLor
             //現在のバージョンを取得する
             string version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
 
-            XElement xVersion = new XElement("Version", version);
-            return xVersion;
+            return new XElement("Version", version);
         }
 
         
