@@ -258,7 +258,7 @@ namespace DorlaLor
         /// 描画内容を更新する
         /// <para>動作確認を行う描画から参照（Forインスタンス）で呼ばれる</para>
         /// </summary>
-        public void RefleshImage()
+        public void RefreshImage()
         {
             pictureBox1.Image = _previewCreater.DrawnImage;
         }

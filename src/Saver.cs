@@ -68,7 +68,7 @@ namespace DorlaLor
         /// <summary>
         /// ワークリストをXML要素に変換
         /// </summary>
-        /// <returns>XLMに変換したワークリスト</returns>
+        /// <returns>XMLに変換したワークリスト</returns>
         private XElement ConvertBoardsToXML()
         {
             XElement boards = new XElement("boards");
@@ -95,7 +95,7 @@ namespace DorlaLor
         /// <summary>
         /// 禁止エリア情報リストをXML要素に変換
         /// </summary>
-        /// <returns>XLMに変換した禁止エリア情報リスト</returns>
+        /// <returns>XMLに変換した禁止エリア情報リスト</returns>
         private XElement ConvertProhibitedAreasToXML()
         {
             XElement prohibitedAreas = new XElement("prohibitedAreas");
@@ -121,7 +121,7 @@ namespace DorlaLor
         /// <summary>
         /// データグリッドビューの値をXML要素に変換
         /// </summary>
-        /// <returns>XLMに変換した値</returns>
+        /// <returns>XMLに変換した値</returns>
         private XElement ConvertWorkingDataToXML()
         {
             XElement workingData = new XElement("workingData");
@@ -145,7 +145,7 @@ namespace DorlaLor
         /// <summary>
         /// 塗布条件要素をXMLに変換
         /// </summary>
-        /// <returns>XLMに変換した値</returns>
+        /// <returns>XMLに変換した値</returns>
         private XElement ConvertCoatingConditionToXML()
         {
             XElement coatingCondition = new XElement("coatingCondition");
@@ -167,7 +167,7 @@ namespace DorlaLor
         /// <summary>
         /// ユーザーとモードの情報要素をXMLに変換
         /// </summary>
-        /// <returns>XLMに変換した値</returns>
+        /// <returns>XMLに変換した値</returns>
         private XElement ConvertUserAndModeInfoToXML()
         {
             XElement userAndModeInfo = new XElement("userAndModeInfo");
@@ -181,7 +181,7 @@ namespace DorlaLor
         /// <summary>
         /// バージョン情報要素をXMLに変換
         /// </summary>
-        /// <returns>XLMに変換した値</returns>
+        /// <returns>XMLに変換した値</returns>
         private XElement ConvertVersionInfoToXML()
         {
             //現在のバージョンを取得する
@@ -198,7 +198,7 @@ namespace DorlaLor
         {
             System.IO.Directory.CreateDirectory(_filePath);
             SaveXML(_filePath + "\\editData.xml");
-            System.IO.File.WriteAllLines(_filePath + "\\workData.gcd", CreateGcodeSorce());
+            System.IO.File.WriteAllLines(_filePath + "\\workData.gcd", CreateGcodeSource());
         }
 
         /// <summary>
@@ -209,14 +209,14 @@ namespace DorlaLor
         {
             System.IO.Directory.CreateDirectory(_filePath);
             SaveXML(_filePath + "\\editData.xml");
-            System.IO.File.WriteAllLines(_filePath + "\\workData.gcd", CreateGcodeSorce());
+            System.IO.File.WriteAllLines(_filePath + "\\workData.gcd", CreateGcodeSource());
             System.IO.File.WriteAllText(_filePath + "\\barcode.csv", barcode);
         }
 
         /// <summary>
         /// GCodeファイル用のソースを作る
         /// </summary>
-        private IEnumerable<string> CreateGcodeSorce()
+        private IEnumerable<string> CreateGcodeSource()
         {
             DataGridView dgv = _workingDataForm.WorkingDataTableRef();
 
@@ -230,7 +230,7 @@ namespace DorlaLor
                 {
                     row[j] = _workingDataForm.GetCorrectDataString(j, i);
                 }
-                gcodeSource.Add(ZAxisEvacuationModeForm.ZAxisEvacuationModeON ? ConverToGcodeForZAxisEvacuationMode(row) : ConvertToGcode(row));
+                gcodeSource.Add(ZAxisEvacuationModeForm.ZAxisEvacuationModeON ? ConvertToGcodeForZAxisEvacuationMode(row) : ConvertToGcode(row));
                 if (row[WorkingDataForm.CodeColNum] == "M30") break;
             }
             gcodeSource.Add("%");
@@ -496,7 +496,7 @@ namespace DorlaLor
         /// </summary>
         /// <param name="data">行データ</param>
         /// <returns>GCode</returns>
-        private string ConverToGcodeForZAxisEvacuationMode(string[] data)
+        private string ConvertToGcodeForZAxisEvacuationMode(string[] data)
         {
             string gcode = "";
             switch (data[WorkingDataForm.CodeColNum])

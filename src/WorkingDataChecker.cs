@@ -91,7 +91,7 @@ namespace DorlaLor
             return errorMessage;
         }
 
-        // acCeleration
+        // acceleration
         public static string AccelerationCheck_G100(string[] correctData)
         {
             string errorMessage = "";
@@ -351,21 +351,21 @@ namespace DorlaLor
             PointF ep = new PointF((float)EX, (float)EY);
             double[] rangex = { MachineCondition.DXLowerLim, MachineCondition.DXUpperLim };
             double[] rangey = { MachineCondition.DYLowerLim, MachineCondition.DYUpperLim };
-            double[] rangethera = new double[2];
+            double[] rangeTheta = new double[2];
             if (data[_codeColNum].Contains("G02"))
             {
-                rangethera[1] = x + 360;
-                rangethera[0] = thetaS + 360;
+                rangeTheta[1] = x + 360;
+                rangeTheta[0] = thetaS + 360;
             }
             else
             {
-                rangethera[1] = thetaS;
-                rangethera[0] = x;
+                rangeTheta[1] = thetaS;
+                rangeTheta[0] = x;
             }
             if (!PointInArea(sp, rangex, rangey) || !PointInArea(ep, rangex, rangey))
                 errorMessage = _language.Msg[20] + data[_noColNum] + _language.Msg[21];
             else
-            if (!ArcInArea(cx, cy, rangethera, radius, rangex, rangey))
+            if (!ArcInArea(cx, cy, rangeTheta, radius, rangex, rangey))
                 errorMessage = _language.Msg[20] + data[_noColNum] + _language.Msg[21];
 
             return errorMessage;
@@ -423,21 +423,21 @@ namespace DorlaLor
             PointF ep = new PointF((float)EX, (float)EZ);
             double[] rangex = { MachineCondition.DXLowerLim, MachineCondition.DXUpperLim };
             double[] rangez = { MachineCondition.MZLowerLim, MachineCondition.MZUpperLim };
-            double[] rangethera = new double[2];
+            double[] rangeTheta = new double[2];
             if (data[_codeColNum].Contains("G02"))
             {
-                rangethera[1] = x + 360;
-                rangethera[0] = thetaS + 360;
+                rangeTheta[1] = x + 360;
+                rangeTheta[0] = thetaS + 360;
             }
             else
             {
-                rangethera[1] = thetaS;
-                rangethera[0] = x;
+                rangeTheta[1] = thetaS;
+                rangeTheta[0] = x;
             }
             if (!PointInArea(sp, rangex, rangez) || !PointInArea(ep, rangex, rangez))
                 errorMessage = _language.Msg[20] + data[_noColNum] + _language.Msg[21];
             else
-            if (!ArcInArea(cx, cz, rangethera, radius, rangex, rangez))
+            if (!ArcInArea(cx, cz, rangeTheta, radius, rangex, rangez))
                 errorMessage = _language.Msg[20] + data[_noColNum] + _language.Msg[21];
             return errorMessage;
         }
@@ -493,21 +493,21 @@ namespace DorlaLor
             PointF ep = new PointF((float)EY, (float)EZ);
             double[] rangey = { MachineCondition.DYLowerLim, MachineCondition.DYUpperLim };
             double[] rangez = { MachineCondition.MZLowerLim, MachineCondition.MZUpperLim };
-            double[] rangethera = new double[2];
+            double[] rangeTheta = new double[2];
             if (data[_codeColNum].Contains("G02"))
             {
-                rangethera[1] = x + 360;
-                rangethera[0] = thetaS + 360;
+                rangeTheta[1] = x + 360;
+                rangeTheta[0] = thetaS + 360;
             }
             else
             {
-                rangethera[1] = thetaS;
-                rangethera[0] = x;
+                rangeTheta[1] = thetaS;
+                rangeTheta[0] = x;
             }
             if (!PointInArea(sp, rangey, rangez) || !PointInArea(ep, rangey, rangez))
                 errorMessage = _language.Msg[20] + data[_noColNum] + _language.Msg[21];
             else
-            if (!ArcInArea(cy, cz, rangethera, radius, rangey, rangez))
+            if (!ArcInArea(cy, cz, rangeTheta, radius, rangey, rangez))
                 errorMessage = _language.Msg[20] + data[_noColNum] + _language.Msg[21];
             return errorMessage;
         }

@@ -76,7 +76,7 @@ namespace DorlaLor
         }
 
         /// <summary>
-        /// 動作確認: 1行ずつ描き足し、フォームの RefleshImage を UI スレッドで呼び、DrawSpan [ms] 待つ（ContinueToDraw が false で止める）
+        /// 動作確認: 1行ずつ描き足し、フォームの RefreshImage を UI スレッドで呼び、DrawSpan [ms] 待つ（ContinueToDraw が false で止める）
         /// </summary>
         public void StartPreview()
         {
@@ -87,7 +87,7 @@ namespace DorlaLor
                 _previewForm.Invoke((MethodInvoker)(() =>
                 {
                     Render(rows.Take(shown).ToList(), DrawingOptionForm.CoatAreaColor);
-                    _previewForm.RefleshImage();
+                    _previewForm.RefreshImage();
                 }));
                 Thread.Sleep(_previewForm.DrawSpan);
             }
