@@ -27,10 +27,10 @@ namespace DorlaLor
         // 自IP自動選択取得フラグ
         private static bool autoIpAddGet = false;
         // PCのアダプタタイプ・IPアドレス、接続機器のTYPE・IPアドレス
-        private static string[] pcAdpter = new string[8];
-        private static string[] pcIpAdd = new string[8];
-        private static string[] macType = new string[8];
-        private static string[] macIpAdd = new string[8];
+        private static string[] pcAdapter = new string[define.ipAddMax];
+        private static string[] pcIpAdd = new string[define.ipAddMax];
+        private static string[] macType = new string[define.ipAddMax];
+        private static string[] macIpAdd = new string[define.ipAddMax];
         // 設定PCのIPアドレス
         private static string pcIpAddress = "";
         // 設定機器のIPアドレス
@@ -1183,7 +1183,7 @@ namespace DorlaLor
 				{
 					if ((bool)MO["IPEnabled"] == true)
 					{
-						pcAdpter[iRtnCode] = (string)(MO["Caption"]);
+						pcAdapter[iRtnCode] = (string)(MO["Caption"]);
 						var ips = ((string[])MO["IPAddress"]);
 						pcIpAdd[iRtnCode] = ips[0];
 						iRtnCode++;
@@ -1202,7 +1202,7 @@ namespace DorlaLor
 				int iRtnCode2 = 0;
 				int iRtnCode_Cnt = -1;
 				int iRtnCode_Pcip = -1;
-				for(int i = 0; i < 8; i++){
+				for(int i = 0; i < define.ipAddMax; i++){
 					// IP自動検出とIP自動入力で場合分け
 					if (GlobalClass1.m_MyIpAutoSelect == false)
 					{
@@ -1258,7 +1258,7 @@ namespace DorlaLor
 								bLP = false;
 
 								// 接続先から取得した169.254.***.***のIPアドレスと一致するか確認し一致ならOK
-								for(int j = 0; j < 8; j++){
+								for(int j = 0; j < define.ipAddMax; j++){
 									if (macIpAdd[j].IndexOf("169.254.") > -1)
 									{
 										if (iRtnCode_Cnt == -1)
@@ -1325,7 +1325,7 @@ namespace DorlaLor
 							{
 								// 自IPアドレスが169.254.***.***以外で接続先から取得したIPアドレスと一致するか確認し一致ならOK(繰り返し)
 								bLP = false;
-								for(int j = 0; j < 8; j++){
+								for(int j = 0; j < define.ipAddMax; j++){
 									if (macIpAdd[j].IndexOf(strLY) > -1)
 									{
 										if (iRtnCode_Cnt == -1)
@@ -1876,7 +1876,7 @@ namespace DorlaLor
 
             for (int i = 0; i <= 7; i++)
             {
-                pcAdpter[i] = "";
+                pcAdapter[i] = "";
                 pcIpAdd[i] = "";
                 macType[i] = "";
                 macIpAdd[i] = "";

@@ -114,7 +114,7 @@ namespace DorlaLor
         // PCアドレス管理
         static public bool searchOk = false;     // PCアドレス検索OK
         static public int m_pcIpAddSelectRow = -1;
-        static public string[] pcAdpter = new string[define.ipAddMax];
+        static public string[] pcAdapter = new string[define.ipAddMax];
         static public string[] pcIpAdd = new string[define.ipAddMax];
         // MACアドレス管理
         static public int m_macIpAddSelectRow = -1;
@@ -137,7 +137,7 @@ namespace DorlaLor
             ParameterDataFileRead();
             CoatingFileRead();
         }
-        static public void SysytemFileWrite()
+        static public void SystemFileWrite()
         {
             SystemDataFileWrite();
         }

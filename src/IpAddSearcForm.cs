@@ -78,7 +78,7 @@ namespace DorlaLor
             //
             //Rows
             //
-            dataGridViewMyIpAdd.Rows.Add(8); // 8 row
+            dataGridViewMyIpAdd.Rows.Add(define.ipAddMax);
 			//
 			//mac IP loop
 			//
@@ -115,7 +115,7 @@ namespace DorlaLor
             //
             //Rows
             //
-            dataGridViewMacIpAdd.Rows.Add(8); // 8 row
+            dataGridViewMacIpAdd.Rows.Add(define.ipAddMax);
         }
         //
         //Search IP Adress button
@@ -213,7 +213,7 @@ namespace DorlaLor
             {
                 if ((bool)mo["IPEnabled"])
                 {
-                    GlobalClass1.pcAdpter[i] = (string)mo["Caption"];
+                    GlobalClass1.pcAdapter[i] = (string)mo["Caption"];
                     string[] addresses = (string[])mo["IPAddress"];
                     GlobalClass1.pcIpAdd[i] = addresses[0];
                     i++;
@@ -226,7 +226,7 @@ namespace DorlaLor
             {
                 for (int r = 0; r <= i - 1; r++)
                 {
-                    dataGridViewMyIpAdd[0, r].Value = GlobalClass1.pcAdpter[r];
+                    dataGridViewMyIpAdd[0, r].Value = GlobalClass1.pcAdapter[r];
                     dataGridViewMyIpAdd[1, r].Value = GlobalClass1.pcIpAdd[r];
                 }
             }
@@ -320,9 +320,9 @@ namespace DorlaLor
         // m_macIpAddSelectRow
         // pcIpAddRow 
         // macIpAddRow
-        // pcAdpter
+        // pcAdapter
         // pcIpAdd
-        // macAdpter
+        // macAdapter
         // macIpAdd
         // dataGridViewMyIpAdd datagridview checkmark
         // dataGridViewMacIpAdd datagridview checkmark
@@ -332,9 +332,9 @@ namespace DorlaLor
             GlobalClass1.searchOk = false;
             GlobalClass1.m_pcIpAddSelectRow = pcIpAddRow = -1;
             GlobalClass1.m_macIpAddSelectRow = macIpAddRow = -1;
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < define.ipAddMax; i++)
             {
-                GlobalClass1.pcAdpter[i] = "";
+                GlobalClass1.pcAdapter[i] = "";
                 GlobalClass1.pcIpAdd[i] = "";
                 GlobalClass1.macType[i] = "";
                 GlobalClass1.macIpAdd[i] = "";
@@ -343,7 +343,7 @@ namespace DorlaLor
 			dataGridViewMyIpAdd.ClearSelection();
 			dataGridViewMacIpAdd.ClearSelection();
 
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < define.ipAddMax; i++)
             {
                 dataGridViewMyIpAdd[0, i].Value = null;
                 dataGridViewMyIpAdd[1, i].Value = null;
@@ -351,12 +351,12 @@ namespace DorlaLor
                 dataGridViewMacIpAdd[1, i].Value = null;
             }
             
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < define.ipAddMax; i++)
             {
                 dataGridViewMyIpAdd[0, i].Style.BackColor = Color.White;
                 dataGridViewMyIpAdd[1, i].Style.BackColor = Color.White;
             }
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < define.ipAddMax; i++)
             {
                 dataGridViewMacIpAdd[0, i].Style.BackColor = Color.White;
                 dataGridViewMacIpAdd[1, i].Style.BackColor = Color.White;
@@ -368,9 +368,9 @@ namespace DorlaLor
         void ethernetNameSet()
         {
             //表示
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < define.ipAddMax; i++)
             {
-                dataGridViewMyIpAdd[0, i].Value = GlobalClass1.pcAdpter[i];
+                dataGridViewMyIpAdd[0, i].Value = GlobalClass1.pcAdapter[i];
                 dataGridViewMyIpAdd[1, i].Value = GlobalClass1.pcIpAdd[i];
                 dataGridViewMacIpAdd[0, i].Value = GlobalClass1.macType[i];
                 dataGridViewMacIpAdd[1, i].Value = GlobalClass1.macIpAdd[i];
@@ -378,7 +378,7 @@ namespace DorlaLor
             //my ip
             if (GlobalClass1.searchOk && GlobalClass1.m_pcIpAddSelectRow != -1)
             {
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < define.ipAddMax; i++)
             	{
              	   dataGridViewMyIpAdd[0, i].Style.BackColor = Color.White;
              	   dataGridViewMyIpAdd[1, i].Style.BackColor = Color.White;
@@ -388,7 +388,7 @@ namespace DorlaLor
             //mac ip address
             if (GlobalClass1.searchOk && GlobalClass1.m_macIpAddSelectRow != -1)
             {
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < define.ipAddMax; i++)
                 {
                     dataGridViewMacIpAdd[0, i].Style.BackColor = Color.White;
                     dataGridViewMacIpAdd[1, i].Style.BackColor = Color.White;
@@ -414,7 +414,7 @@ namespace DorlaLor
                 {
                     return;
                 }
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < define.ipAddMax; i++)
                 {
                     dataGridViewMyIpAdd[0, i].Style.BackColor = Color.White;
                     dataGridViewMyIpAdd[1, i].Style.BackColor = Color.White;
@@ -441,7 +441,7 @@ namespace DorlaLor
 				{
 					return;
 				}
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < define.ipAddMax; i++)
                 {
                     dataGridViewMacIpAdd[0, i].Style.BackColor = Color.White;
                     dataGridViewMacIpAdd[1, i].Style.BackColor = Color.White;

@@ -119,7 +119,7 @@ namespace DorlaLor
             {
                 statusCode = 1;
             }
-            else if (!FwVersionChek())
+            else if (!FwVersionCheck())
             {
                 statusCode = 2;
             }
@@ -196,7 +196,7 @@ namespace DorlaLor
             }
 
             if (!GlobalClass1.m_Connected
-                || !FwVersionChek()
+                || !FwVersionCheck()
                 || !GlobalClass1.m_MdlData.TankTempOk
                 || !GlobalClass1.m_MdlData.HeadTempOk
                 || !GlobalClass1.m_MdlData.TankRemainOk
@@ -492,7 +492,7 @@ namespace DorlaLor
                 {
                     if ((bool)adapter["IPEnabled"])
                     {
-                        GlobalClass1.pcAdpter[adapterCount] = (string)adapter["Caption"];
+                        GlobalClass1.pcAdapter[adapterCount] = (string)adapter["Caption"];
                         string[] addresses = (string[])adapter["IPAddress"];
                         GlobalClass1.pcIpAdd[adapterCount] = addresses[0];
                         adapterCount++;
@@ -508,7 +508,7 @@ namespace DorlaLor
                 int macIndex = -1;
                 int matchPcCount = 0;
                 int matchMacCount = 0;
-                for (int pc = 0; pc < 8; pc++)
+                for (int pc = 0; pc < define.ipAddMax; pc++)
                 {
                     string myIp = GlobalClass1.m_MyIpAutoSelect ? GlobalClass1.pcIpAdd[pc] : GlobalClass1.m_MyIpAddress;
                     if (myIp == "")
@@ -557,7 +557,7 @@ namespace DorlaLor
                         break;
                     }
 
-                    for (int mac = 0; mac < 8; mac++)
+                    for (int mac = 0; mac < define.ipAddMax; mac++)
                     {
                         if (GlobalClass1.macIpAdd[mac].IndexOf(prefix) > -1)
                         {
@@ -1303,9 +1303,9 @@ namespace DorlaLor
         {
             GlobalClass1.m_MyAutoIpAddress = "";
             GlobalClass1.m_MacAutoIpAddress = "";
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < define.ipAddMax; i++)
             {
-                GlobalClass1.pcAdpter[i] = "";
+                GlobalClass1.pcAdapter[i] = "";
                 GlobalClass1.pcIpAdd[i] = "";
                 GlobalClass1.macType[i] = "";
                 GlobalClass1.macIpAdd[i] = "";
@@ -1348,7 +1348,7 @@ namespace DorlaLor
             buttonWasteLiquidClear.Enabled = true;
         }
 
-        private bool FwVersionChek()
+        private bool FwVersionCheck()
         {
             if (!GlobalClass1.m_GetFwVersion)
             {

@@ -40,9 +40,9 @@ namespace DorlaLor
 
             EtcTabDataSet();
 
-            fwParamDispVisivle();
+            fwParamDispVisible();
 
-            buttonVisivle();
+            buttonVisible();
 
             buttonEnabled();
 
@@ -1690,7 +1690,7 @@ namespace DorlaLor
             }
         }
 
-        private void fwParamDispVisivle()
+        private void fwParamDispVisible()
         {
             if (GlobalClass1.m_LoginLevel == 0)
             {
@@ -1716,7 +1716,7 @@ namespace DorlaLor
             }
         }
 
-        private void buttonVisivle()
+        private void buttonVisible()
         {
             if (GlobalClass1.m_LoginLevel != 0)
             {
@@ -1737,7 +1737,7 @@ namespace DorlaLor
 
         private void tabControlParam_SelectedIndexChanged(object sender, EventArgs e)
         {
-            buttonVisivle();
+            buttonVisible();
         }
 
         private void loadCellAdToGramConv()

@@ -155,7 +155,7 @@ namespace DorlaLor
         private void MainForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             // 設定保存（IPアドレス検索の選択など）
-            GlobalClass1.SysytemFileWrite();
+            GlobalClass1.SystemFileWrite();
             // 通信を閉じ、受信スレッドを止める
             comUDP.UdpEnd();
             comTCP.TcpEnd();
