@@ -198,7 +198,7 @@ namespace DorlaLor {
         private void OKButton_Click(object sender, EventArgs e)
         {
             //コピー数
-            int num = int.Parse(CopyNumTextBox.Text);
+            int copyNum = int.Parse(CopyNumTextBox.Text);
 
             //回転
             List<string[]> rotateData = null;
@@ -214,7 +214,7 @@ namespace DorlaLor {
             //順番を回転を後にすると、元データのインデックスが変わってしまうため先に回転を実行している
             //平行移動
             List<string[]> offsetData = new List<string[]>();
-            for (int i = 1; i <= num; i++){                
+            for (int i = 1; i <= copyNum; i++){                
                 double offsetX = double.Parse(OffsetXTextBox.Text) * i;
                 double offsetY = double.Parse(OffsetYTextBox.Text) * i;
 
