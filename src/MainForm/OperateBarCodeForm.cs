@@ -325,7 +325,7 @@ namespace DorlaLor
         {
             string srcMsg = "";
             int j = 0;
-            int forms_number = 33;
+            int formIndex = 33;
             //言語処理にボタンを加える
             int languageNo = GlobalClass1.m_Language.SelectLanguage;
             //ボタンの初期化
@@ -345,7 +345,7 @@ namespace DorlaLor
             //ボタン文字の読み込み
             for (int i = 0; i < define.languageElementMax; i++)
             {
-                srcMsg = GlobalClass1.m_Language.Form[forms_number, languageNo].Button[i];
+                srcMsg = GlobalClass1.m_Language.Form[formIndex, languageNo].Button[i];
                 do
                 {
                     j = srcMsg.IndexOf("<LF>");
@@ -375,7 +375,7 @@ namespace DorlaLor
             //ラベルの読み込み
             for (int i = 0; i < define.languageElementMax; i++)
             {
-                language.Label[i] = GlobalClass1.m_Language.Form[forms_number, languageNo].Label[i];
+                language.Label[i] = GlobalClass1.m_Language.Form[formIndex, languageNo].Label[i];
             }
             this.Text = language.Label[0];
             labelBarcodeInput.Text = language.Label[1];
@@ -387,7 +387,7 @@ namespace DorlaLor
             //メッセージの読み込み
             for (int i = 0; i < define.languageElementMax; i++)
             {
-                srcMsg = GlobalClass1.m_Language.Form[forms_number, languageNo].Msg[i];
+                srcMsg = GlobalClass1.m_Language.Form[formIndex, languageNo].Msg[i];
                 do
                 {
                     j = srcMsg.IndexOf("<LF>");
